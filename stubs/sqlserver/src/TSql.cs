@@ -145,6 +145,13 @@ namespace SqlServerStandIn
             return char.IsLetterOrDigit(c) || c == '_' || c == '#' || c == '$';
         }
 
+        static string DollarTag(string s, int i)
+        {
+            int j = i + 1;
+            while (j < s.Length && (char.IsLetter(s[j]) || s[j] == '_')) j++;
+            return j < s.Length && s[j] == '$' ? s.Substring(i, j - i + 1) : null;
+        }
+
         public static IEnumerable<Token> Tokenize(string s)
         {
             int i = 0;
@@ -177,6 +184,14 @@ namespace SqlServerStandIn
                         else if (s[i] == '\'') { i++; break; }
                         else i++;
                     }
+                    yield return new Token(TokenKind.Text, s.Substring(start, i - start));
+                }
+                else if (c == '$' && DollarTag(s, i) != null)
+                {
+                    // a PostgreSQL $tag$ ... $tag$ string, kept whole
+                    string tag = DollarTag(s, i);
+                    int end = s.IndexOf(tag, i + tag.Length, StringComparison.Ordinal);
+                    i = end < 0 ? s.Length : end + tag.Length;
                     yield return new Token(TokenKind.Text, s.Substring(start, i - start));
                 }
                 else if (c == '[' || c == '"')
