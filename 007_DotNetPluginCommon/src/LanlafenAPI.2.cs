@@ -258,4 +258,32 @@ namespace DotNetPluginCommon
         CT_BUYER = 2,        // خریدار
         CT_BROKER = 3        // واسط
     }
+
+    /// <summary>
+    /// Host dialog id of DoShowDialog; passed as its int.
+    /// </summary>
+    public enum LanlafenDialog
+    {
+    }
+
+    /// <summary>
+    /// Factor type of CreateFactor; passed as its int.
+    /// </summary>
+    public enum FactorType
+    {
+    }
+
+    /// <summary>
+    /// Account code of DoSelAccount; passed as its int.
+    /// </summary>
+    public enum SP_ACC_ID
+    {
+    }
+
+    /// <summary>
+    /// Account group of DoSelAccount; passed as its int.
+    /// </summary>
+    public enum SP_GROUP_ID
+    {
+    }
 }
