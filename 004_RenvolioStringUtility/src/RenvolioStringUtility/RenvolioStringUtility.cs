@@ -12,15 +12,15 @@ namespace RenvolioStringUtility
 	/// </summary>
 	public static class RenvolioStringUtility
 	{
-		static bool _IsLatin = TadbirAPI.IsTadbirInLatinMode();
+		static bool _IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 		static RenvolioConverter _RenvolioConvertor = new RenvolioConverter();
-		static int _CodePage = TadbirAPI.IsTadbirInLatinMode() ? 1252 : 1256;
+		static int _CodePage = LanlafenAPI.IsLanlafenInLatinMode() ? 1252 : 1256;
 
 		public static string GetRenvolioString(string UnicodeInput)
 		{
 			return Direction.GetLTRString(UnicodeInput);
 		}
-		public static string GetUnicodeString(string RenvolioInput)
+		public static string GetUnicodeString(this string RenvolioInput)
 		{
 			if (!_IsLatin)
 				return Direction.GetRTLString(RenvolioInput);
