@@ -61,8 +61,7 @@ namespace TadbirDataModel
 
 		/// <summary>
 		/// Weak classes: a single separator between two digits joins them, terminators next to
-		/// European digits join them, other separators and terminators become neutral, and European
-		/// digits after a left-to-right letter count as left-to-right.
+		/// European digits join them, and other separators and terminators become neutral.
 		/// </summary>
 		public static CharData[] StepTwo_CalculateTextDataInfo(CharData[] data)
 		{
@@ -86,33 +85,18 @@ namespace TadbirDataModel
 						data[j].Type = BidiCharacterType.EN;
 				i = end - 1;
 			}
-			BidiCharacterType lastStrong = BidiCharacterType.R;
 			for (int i = 0; i < data.Length; i++)
 			{
-				switch (data[i].Type)
-				{
-					case BidiCharacterType.ES:
-					case BidiCharacterType.ET:
-					case BidiCharacterType.CS:
-						data[i].Type = BidiCharacterType.ON;
-						break;
-					case BidiCharacterType.L:
-					case BidiCharacterType.R:
-						lastStrong = data[i].Type;
-						break;
-					case BidiCharacterType.EN:
-						if (lastStrong == BidiCharacterType.L)
-							data[i].Type = BidiCharacterType.L;
-						break;
-				}
+				if (data[i].Type == BidiCharacterType.ES || data[i].Type == BidiCharacterType.ET || data[i].Type == BidiCharacterType.CS)
+					data[i].Type = BidiCharacterType.ON;
 			}
 			return data;
 		}
 
 		/// <summary>
-		/// Neutrals: a run of white space and other neutrals between two characters of the same
-		/// direction takes that direction (digits count as right-to-left, the line ends as well);
-		/// any other run takes the line's right-to-left direction.
+		/// Neutrals: a run of white space and other neutrals between two left-to-right characters
+		/// (Latin letters and European digits) joins their run; any other run is right-to-left, as
+		/// are the line's ends.
 		/// </summary>
 		public static CharData[] StepThree_CalculateTextDataInfo(CharData[] data)
 		{
@@ -170,7 +154,7 @@ namespace TadbirDataModel
 
 		static BidiCharacterType StrongDirection(BidiCharacterType type)
 		{
-			return type == BidiCharacterType.L ? BidiCharacterType.L : BidiCharacterType.R;
+			return type == BidiCharacterType.L || type == BidiCharacterType.EN ? BidiCharacterType.L : BidiCharacterType.R;
 		}
 	}
 }
