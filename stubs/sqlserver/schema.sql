@@ -8,7 +8,50 @@ SET search_path = dbo, public;
 -- ==== end dashboard ====
 
 -- ==== host stand-in tables (issue 4) ====
-
+-- Tables of stubs/host (libLanlafenAPI.so), the host's own data. Text columns of type bytea hold the
+-- host's legacy ("Renvolio") bytes in visual order; the library hands them out as the mode's ANSI
+-- code page decodes them (cp1256, or cp1252 in Latin mode). Plain text columns are given as they are.
+CREATE TABLE IF NOT EXISTS host_users (id int PRIMARY KEY, name text NOT NULL, is_admin boolean NOT NULL DEFAULT false);
+-- rights: one 0/1 character per right position (SEC_GetRight); kind/item pairs for user reports and ratio values
+CREATE TABLE IF NOT EXISTS host_rights (user_id int, sys_id int, form_id int, rights text NOT NULL, PRIMARY KEY (user_id, sys_id, form_id));
+CREATE TABLE IF NOT EXISTS host_access (user_id int, kind text CHECK (kind IN ('report', 'ratio')), item_id int, PRIMARY KEY (user_id, kind, item_id));
+CREATE TABLE IF NOT EXISTS host_subsystems (id int PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS host_fiscal_periods (id int PRIMARY KEY, start_date date NOT NULL, end_date date NOT NULL, is_current boolean NOT NULL DEFAULT false);
+-- options by name (user_id 0 = global), lists are ';'-separated; numbered host options (GetLanlafenUserOption)
+CREATE TABLE IF NOT EXISTS host_options (name text, user_id int, value text NOT NULL, PRIMARY KEY (name, user_id));
+CREATE TABLE IF NOT EXISTS host_numbered_options (option_id int, user_id int, value text NOT NULL, PRIMARY KEY (option_id, user_id));
+-- dashboard registry (pages and page widgets are __DashboardPage__ and __DashboardPageWidget__ above)
+CREATE TABLE IF NOT EXISTS host_libraries (id int PRIMARY KEY, file_name text NOT NULL);
+CREATE TABLE IF NOT EXISTS host_widgets (id int PRIMARY KEY, library_id int NOT NULL, class_name text NOT NULL, name bytea, def_rights text NOT NULL DEFAULT '');
+CREATE TABLE IF NOT EXISTS host_widget_rights (widget_id int, pos int, name bytea, PRIMARY KEY (widget_id, pos));
+-- financial ratios, coloured ranges (color = FRRangeColor value) and values by date
+CREATE TABLE IF NOT EXISTS host_ratios (id int PRIMARY KEY, name bytea NOT NULL, min_value float8 NOT NULL, max_value float8 NOT NULL);
+CREATE TABLE IF NOT EXISTS host_ratio_ranges (ratio_id int, range_order int, min_value float8 NOT NULL, max_value float8 NOT NULL, color int NOT NULL, PRIMARY KEY (ratio_id, range_order));
+CREATE TABLE IF NOT EXISTS host_ratio_values (ratio_id int, value_date date, value float8 NOT NULL, PRIMARY KEY (ratio_id, value_date));
+-- drill-down methods of a ratio: proc_name is a procedure of this database, unique_col the item key's column
+CREATE TABLE IF NOT EXISTS host_drilldowns (ratio_id int, id int, name bytea NOT NULL, proc_name text NOT NULL, unique_col int NOT NULL DEFAULT 0, PRIMARY KEY (ratio_id, id));
+CREATE TABLE IF NOT EXISTS host_drilldown_values (ratio_id int, drilldown_id int, item_id text, value float8 NOT NULL, PRIMARY KEY (ratio_id, drilldown_id, item_id));
+-- merchandise and its monthly figures (month 1 = Farvardin)
+CREATE TABLE IF NOT EXISTS host_merchandise (id int PRIMARY KEY, code text NOT NULL, name bytea NOT NULL);
+CREATE TABLE IF NOT EXISTS host_merchandise_months (merch_id int, month int CHECK (month BETWEEN 1 AND 12), sales float8 NOT NULL DEFAULT 0, costs float8 NOT NULL DEFAULT 0,
+    sales_rets float8 NOT NULL DEFAULT 0, discounts float8 NOT NULL DEFAULT 0, PRIMARY KEY (merch_id, month));
+-- user reports: comma-separated parameter names (with @), defaults, field names (legacy) and SQL types
+CREATE TABLE IF NOT EXISTS host_user_reports (id int PRIMARY KEY, name bytea NOT NULL, proc_name text NOT NULL, param_names text NOT NULL DEFAULT '',
+    param_defaults text NOT NULL DEFAULT '', field_names bytea NOT NULL DEFAULT '', field_types text NOT NULL DEFAULT '');
+-- accounting diagrams: one row per account, 12 monthly values (index 1 = Farvardin)
+CREATE TABLE IF NOT EXISTS host_diagrams (id int PRIMARY KEY, name bytea NOT NULL, header bytea NOT NULL DEFAULT '');
+CREATE TABLE IF NOT EXISTS host_diagram_rows (diagram_id int, row_order int, account bytea NOT NULL, months float8[] NOT NULL, PRIMARY KEY (diagram_id, row_order));
+-- main menus (one active) and their items: parent_id NULL = top level, command_id -1 = popup, flags 0x1/0x2 = greyed
+CREATE TABLE IF NOT EXISTS host_menus (resource_id int PRIMARY KEY, name bytea NOT NULL, active boolean NOT NULL DEFAULT false);
+CREATE TABLE IF NOT EXISTS host_menu_items (id int PRIMARY KEY, menu_id int NOT NULL, parent_id int, pos int NOT NULL, command_id int NOT NULL, caption bytea NOT NULL DEFAULT '', flags int NOT NULL DEFAULT 0);
+-- the dialogs: each DoSelect... / Do_RunUserReport call takes the oldest pick of its kind
+-- (merchandise, ratio, drilldown, userreport, diagram, runreport); value = the run's final parameter values
+CREATE TABLE IF NOT EXISTS host_picks (id serial PRIMARY KEY, kind text NOT NULL, item_id int, value text);
+-- DoShowForm, MainMenu_RunCommand and SendMessage (libuser32.so) are recorded here
+CREATE TABLE IF NOT EXISTS host_calls (id serial PRIMARY KEY, func text NOT NULL, args text NOT NULL, called_at timestamp NOT NULL DEFAULT now());
+INSERT INTO host_users VALUES (1, 'admin', true) ON CONFLICT DO NOTHING;
+INSERT INTO host_subsystems VALUES (1000) ON CONFLICT DO NOTHING;
+INSERT INTO host_fiscal_periods VALUES (1, date_trunc('year', now())::date, (date_trunc('year', now()) + interval '1 year - 1 day')::date, true) ON CONFLICT DO NOTHING;
 -- ==== end host ====
 
 -- ==== calendar (issue 7) ====
