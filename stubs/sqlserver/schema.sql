@@ -1,7 +1,10 @@
 -- Stand-in for the host's SQL Server database, in PostgreSQL: the tables and functions that the
 -- project's SQL and the host stand-in (stubs/host) use. Run idempotently by stubs/start.sh.
 -- Names are left unquoted (PostgreSQL folds them to lower case); the SQL Server stand-in folds the code's
--- [bracketed] names the same way, so both match without regard to case, as on SQL Server.
+-- [bracketed] names the same way, so both match without regard to case, as on SQL Server. A procedure that
+-- the code runs as EXEC [dbo].[p] @A = @p0 is a set-returning function dbo.p here, called as
+-- SELECT * FROM dbo.p(a => ...): its parameters are the @names without @, in lower case. String parameters
+-- reach PostgreSQL as untyped literals, so they compare with int columns as nvarchar does on SQL Server.
 CREATE SCHEMA IF NOT EXISTS dbo;
 SET search_path = dbo, public;
 DO $$ BEGIN EXECUTE format('ALTER DATABASE %I SET search_path = dbo, public', current_database()); END $$;
