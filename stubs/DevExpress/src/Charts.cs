@@ -126,7 +126,7 @@ namespace DevExpress.XtraCharts
                         string[] values = new string[p.Values.Length];
                         for (int i = 0; i < values.Length; i++)
                             values[i] = p.Values[i].ToString(format);
-                        y = PlainText.Draw(e.Graphics, "    " + p.Argument + ": " + string.Join(", ", values), Font, brush, y);
+                        y = PlainText.Draw(e.Graphics, p.Argument + ": " + string.Join(", ", values), Font, brush, y, 1);
                     }
                 }
             }

@@ -337,7 +337,7 @@ namespace DevExpress.XtraDashboard
                     MsSqlConnectionParameters c = ds.ConnectionParameters;
                     y = PlainText.Draw(g, ds.ComponentName + (c == null ? "" : " (" + c.ServerName + ", " + c.DatabaseName + ", " + c.UserName + ")"), Font, brush, y);
                     foreach (string row in Rows(ds.Data))
-                        y = PlainText.Draw(g, "    " + row, Font, brush, y);
+                        y = PlainText.Draw(g, row, Font, brush, y, 1);
                 }
             }
         }

@@ -251,25 +251,34 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
         {
             foreach (LabelComponent label in Labels)
                 if (!string.IsNullOrEmpty(label.Text))
-                    y = PlainText.Draw(g, label.Text, label.AppearanceText.Font ?? font, Brushes.Black, y);
+                    using (Brush text = new SolidBrush(TextColor(label.AppearanceText)))
+                        y = PlainText.Draw(g, label.Text, label.AppearanceText.Font ?? font, text, y);
             foreach (ArcScaleComponent scale in Scales)
-            {
-                y = PlainText.Draw(g, scale.Name + ": " + scale.MinValue + " .. " + scale.MaxValue, font, Brushes.Black, y);
-                foreach (IRange r in scale.Ranges)
+                using (Brush text = new SolidBrush(TextColor(scale.AppearanceTickmarkText)))
                 {
-                    ArcScaleRange range = r as ArcScaleRange;
-                    if (range == null)
-                        continue;
-                    SolidBrushObject brush = range.AppearanceRange.ContentBrush as SolidBrushObject;
-                    if (brush != null)
-                        using (Brush swatch = new SolidBrush(brush.Color))
-                            g.FillRectangle(swatch, 4, y + 2, 10, font.GetHeight(g) - 4);
-                    y = PlainText.Draw(g, "      " + range.Name + ": " + range.StartValue + " .. " + range.EndValue, font, Brushes.Black, y);
+                    Font scaleFont = scale.AppearanceTickmarkText.Font ?? font;
+                    y = PlainText.Draw(g, scale.Name + ": " + scale.MinValue + " .. " + scale.MaxValue, scaleFont, text, y);
+                    foreach (IRange r in scale.Ranges)
+                    {
+                        ArcScaleRange range = r as ArcScaleRange;
+                        if (range == null)
+                            continue;
+                        SolidBrushObject brush = range.AppearanceRange.ContentBrush as SolidBrushObject;
+                        if (brush != null)
+                            using (Brush swatch = new SolidBrush(brush.Color))
+                                g.FillRectangle(swatch, 4, y + 2, 10, scaleFont.GetHeight(g) - 4);
+                        y = PlainText.Draw(g, range.Name + ": " + range.StartValue + " .. " + range.EndValue, scaleFont, text, y, 1);
+                    }
+                    foreach (ArcScaleNeedleComponent needle in Needles)
+                        if (needle.ArcScale == scale)
+                            y = PlainText.Draw(g, needle.Name + ": " + string.Format(scale.MajorTickmark.FormatString, scale.Value), scaleFont, text, y);
                 }
-            }
-            foreach (ArcScaleNeedleComponent needle in Needles)
-                if (needle.ArcScale != null)
-                    y = PlainText.Draw(g, needle.Name + ": " + string.Format(needle.ArcScale.MajorTickmark.FormatString, needle.ArcScale.Value), font, Brushes.Black, y);
+        }
+
+        private static Color TextColor(TextAppearance appearance)
+        {
+            SolidBrushObject brush = appearance.TextBrush as SolidBrushObject;
+            return brush == null ? Color.Black : brush.Color;
         }
     }
 

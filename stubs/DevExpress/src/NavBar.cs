@@ -53,7 +53,7 @@ namespace DevExpress.XtraNavBar
                 list.Items.Add(group.Caption ?? "");
                 if (group.Expanded)
                     foreach (NavBarItem item in group.ItemLinks)
-                        list.Items.Add("    " + item.Caption);
+                        list.Items.Add("\u200E    " + item.Caption);
             }
             list.EndUpdate();
         }

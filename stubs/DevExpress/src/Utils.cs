@@ -52,14 +52,15 @@ namespace DevExpress.XtraExport
 
 namespace DevExpress.Utils
 {
-    // Draws text line by line from the top left corner; what the plain controls of this stand-in paint with.
+    // Draws text line by line from the left, indented by the given level; what the plain controls of this
+    // stand-in paint with.
     internal static class PlainText
     {
-        internal static float Draw(Graphics g, string text, Font font, Brush brush, float y)
+        internal static float Draw(Graphics g, string text, Font font, Brush brush, float y, int indent = 0)
         {
             foreach (string line in (text ?? "").Replace("\r", "").Split('\n'))
             {
-                g.DrawString(line, font, brush, 2, y);
+                g.DrawString(line, font, brush, 2 + 20 * indent, y);
                 y += font.GetHeight(g);
             }
             return y;
