@@ -26,7 +26,7 @@ namespace TELRANIX
             {
                 // Only widgets for which the current user holds this right are listed, so
                 // SelectedWidgets can never return a type the user may not add.
-                if (!TadbirAPI.SEC_GetRight(1000, key, 0))
+                if (!LanlafenAPI.SEC_GetRight(1000, key, 0))
                     continue;
 
                 Type widget = WidgetManager.Widgets[key];

@@ -72,7 +72,7 @@ namespace TELRANIX
                         // still installed, and each installed one gets its own widget dialog.
                         if (!WidgetManager.InstallLibrary(file))
                         {
-                            TadbirMessageBox.Show("نصب کتابخانه با خطا مواجه شد.", "خطا");
+                            LanlafenMessageBox.Show("نصب کتابخانه با خطا مواجه شد.", "خطا");
                             continue;
                         }
 
@@ -91,7 +91,7 @@ namespace TELRANIX
 
         private void btnReInstallWidgets_Click(object sender, EventArgs e)
         {
-            if (TadbirMessageBox.Show("نصب مجدد ابزارکها تنها برای اعمال تغییرات در مدیریت گروهها و دسترسیها لازم می شود" + "\n"
+            if (LanlafenMessageBox.Show("نصب مجدد ابزارکها تنها برای اعمال تغییرات در مدیریت گروهها و دسترسیها لازم می شود" + "\n"
                  + "و بر نحوۀ عملکرد آنها تأثیر ندارد." + "\n"
                  + "آیا ادامه می دهید؟", "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
@@ -105,7 +105,7 @@ namespace TELRANIX
                 // The cast relies on the code column being typed int in LoadWidgets.
                 if (!WidgetManager.ReInstallWidget((int)row.Cells[CLMN_CODE].Value))
                 {
-                    TadbirMessageBox.Show(string.Format("نصب مجدد ابزارک {0} با خطا مواجه شد.",
+                    LanlafenMessageBox.Show(string.Format("نصب مجدد ابزارک {0} با خطا مواجه شد.",
                         row.Cells[CLMN_NAME].Value.ToString()), "خطا");
                 }
                 else
@@ -115,7 +115,7 @@ namespace TELRANIX
             }
 
             if (reinstalled)
-                TadbirMessageBox.Show("نصب مجدد ابزارکهای انتخاب شده با موفقیت انجام شد.", "اعلان");
+                LanlafenMessageBox.Show("نصب مجدد ابزارکهای انتخاب شده با موفقیت انجام شد.", "اعلان");
         }
 
         private void btnUninstallLibrary_Click(object sender, EventArgs e)
@@ -126,7 +126,7 @@ namespace TELRANIX
                 {
                     // Asked only after files were chosen; answering No returns before the grid is
                     // reloaded.
-                    if (TadbirMessageBox.Show("حذف یک کتابخانه باعث از کار افتادن تمام ابزارکهای داخل آن برای تمام کاربران می‌شود." + "\n"
+                    if (LanlafenMessageBox.Show("حذف یک کتابخانه باعث از کار افتادن تمام ابزارکهای داخل آن برای تمام کاربران می‌شود." + "\n"
                          + "آیا از این کار اطمینان دارید؟", "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
                         return;
 
@@ -135,7 +135,7 @@ namespace TELRANIX
                     {
                         if (!WidgetManager.UnInstallLibrary(file))
                         {
-                            TadbirMessageBox.Show(string.Format("حذف کتابخانه {0} با خطا مواجه شد.", file), "خطا");
+                            LanlafenMessageBox.Show(string.Format("حذف کتابخانه {0} با خطا مواجه شد.", file), "خطا");
                         }
                         else
                         {
@@ -144,7 +144,7 @@ namespace TELRANIX
                     }
 
                     if (removed)
-                        TadbirMessageBox.Show("نمونه\u200Cهای احتمالی از کتابخانه\u200Cها و ابزارکهای حذف شده روی برگه\u200Cها در اجرای بعدی برنامه ظاهر نخواهند شد.", "اعلان");
+                        LanlafenMessageBox.Show("نمونه\u200Cهای احتمالی از کتابخانه\u200Cها و ابزارکهای حذف شده روی برگه\u200Cها در اجرای بعدی برنامه ظاهر نخواهند شد.", "اعلان");
                 }
             }
 
@@ -154,7 +154,7 @@ namespace TELRANIX
 
         private void btnUnInstallWidget_Click(object sender, EventArgs e)
         {
-            if (TadbirMessageBox.Show("حذف یک ابزارک باعث از کار افتادن تمام نمونه‌های آن برای تمام کاربران می‌شود." + "\n"
+            if (LanlafenMessageBox.Show("حذف یک ابزارک باعث از کار افتادن تمام نمونه‌های آن برای تمام کاربران می‌شود." + "\n"
                  + "آیا از این کار اطمینان دارید؟", "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
 
@@ -163,7 +163,7 @@ namespace TELRANIX
             {
                 if (!WidgetManager.UnInstallWidget((int)row.Cells[CLMN_CODE].Value))
                 {
-                    TadbirMessageBox.Show(string.Format("حذف ابزارک {0} با خطا مواجه شد.",
+                    LanlafenMessageBox.Show(string.Format("حذف ابزارک {0} با خطا مواجه شد.",
                         row.Cells[CLMN_NAME].Value.ToString()), "خطا");
                 }
                 else
@@ -173,14 +173,14 @@ namespace TELRANIX
             }
 
             if (removed)
-                TadbirMessageBox.Show("نمونه\u200Cهای احتمالی از کتابخانه\u200Cها و ابزارکهای حذف شده روی برگه\u200Cها در اجرای بعدی برنامه ظاهر نخواهند شد.", "اعلان");
+                LanlafenMessageBox.Show("نمونه\u200Cهای احتمالی از کتابخانه\u200Cها و ابزارکهای حذف شده روی برگه\u200Cها در اجرای بعدی برنامه ظاهر نخواهند شد.", "اعلان");
 
             LoadWidgets();
         }
 
         private void btnAccessRights_Click(object sender, EventArgs e)
         {
-            TadbirAPI.DoShowForm(TadbirSubsystem.None, TadbirForm.AccessLevel);
+            LanlafenAPI.DoShowForm(LanlafenSubsystem.None, LanlafenForm.AccessLevel, 0, 0, null);
         }
 
         #endregion

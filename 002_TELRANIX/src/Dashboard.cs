@@ -92,11 +92,11 @@ namespace TELRANIX
         [System.Runtime.InteropServices.DispId(0x100)]
         public bool InitializePages()
         {
-            _LoggedOnUserId = DotNetPluginCommon.TadbirAPI.GetLoggedOnUserId();
-            _SystemReady = DotNetPluginCommon.TadbirAPI.IsDashboardSystemAvailable();
+            _LoggedOnUserId = DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserId();
+            _SystemReady = DotNetPluginCommon.LanlafenAPI.IsDashboardSystemAvailable();
             if (!_SystemReady)
             {
-                DotNetPluginCommon.TadbirMessageBox.Show("سیستم داشبورد به درستی در تدبیر شما تعریف نشده.", "خطا");
+                DotNetPluginCommon.LanlafenMessageBox.Show("سیستم داشبورد به درستی در تدبیر شما تعریف نشده.", "خطا");
                 return false;
             }
 
@@ -107,7 +107,7 @@ namespace TELRANIX
             int nDefaultPage = new WidgetOptionsAPI("", true, true).
                         GetIntegerOptionValue("DefaultPage", 0);
 
-            int numPages = DotNetPluginCommon.TadbirAPI.Dashboard_GetUserPageCount(_LoggedOnUserId);
+            int numPages = DotNetPluginCommon.LanlafenAPI.Dashboard_GetUserPageCount(_LoggedOnUserId);
             
             if (numPages > 0)
             {
@@ -116,7 +116,7 @@ namespace TELRANIX
                 ClearTabs();
 
                 int[] pageIds = new int[numPages];
-                DotNetPluginCommon.TadbirAPI.Dashboard_GetUserPages(_LoggedOnUserId, pageIds);
+                DotNetPluginCommon.LanlafenAPI.Dashboard_GetUserPages(_LoggedOnUserId, pageIds);
 
                 if (TabPages != null)
                     TabPages.Clear();
@@ -157,10 +157,10 @@ namespace TELRANIX
             // A layout pass on the page would normally run for every widget added below, so it is
             // held off until all of them are placed.
             newPage.SuspendLayout(); // When you use the SuspendLayout method, use the ResumeLayout method to resume the layout logic. The most that can occur during the intervening time is that the LayoutStarted event of the Panel is raised if the PerformLayout method is called.
-            int numWidgets = DotNetPluginCommon.TadbirAPI.Dashboard_GetPageWidgetsCount(PageId);
+            int numWidgets = DotNetPluginCommon.LanlafenAPI.Dashboard_GetPageWidgetsCount(PageId);
             int[] widgetIds = new int[numWidgets];
             
-            DotNetPluginCommon.TadbirAPI.Dashboard_GetPageWidgets(PageId, widgetIds);
+            DotNetPluginCommon.LanlafenAPI.Dashboard_GetPageWidgets(PageId, widgetIds);
             foreach (int widgetId in widgetIds)
                 LoadWidget(newPage, widgetId, _LoadInThread, null);
 
@@ -177,10 +177,10 @@ namespace TELRANIX
         {
             Panel newPage = LoadPage(PageId);
             newPage.SuspendLayout(); // When you use the SuspendLayout method, use the ResumeLayout method to resume the layout logic. The most that can occur during the intervening time is that the LayoutStarted event of the Panel is raised if the PerformLayout method is called.
-            int numWidgets = DotNetPluginCommon.TadbirAPI.Dashboard_GetPageWidgetsCount(PageId);
+            int numWidgets = DotNetPluginCommon.LanlafenAPI.Dashboard_GetPageWidgetsCount(PageId);
             int[] widgetIds = new int[numWidgets];
             
-            DotNetPluginCommon.TadbirAPI.Dashboard_GetPageWidgets(PageId, widgetIds);
+            DotNetPluginCommon.LanlafenAPI.Dashboard_GetPageWidgets(PageId, widgetIds);
             foreach (int widgetId in widgetIds)
                 LoadWidget(newPage, widgetId, false,null);
 
@@ -218,7 +218,7 @@ namespace TELRANIX
 
         private void mnuShowPagebar_Click(object sender, EventArgs e)
         {
-            if (DotNetPluginCommon.TadbirMessageBox.Show("نوار برگه‌ها را می‌توان از پیکربندی برگه‌ها مجدداً فعال کرد.\nاز عدم نمایش نوار برگه‌ها اطمینان دارید؟",
+            if (DotNetPluginCommon.LanlafenMessageBox.Show("نوار برگه‌ها را می‌توان از پیکربندی برگه‌ها مجدداً فعال کرد.\nاز عدم نمایش نوار برگه‌ها اطمینان دارید؟",
                 "تأییدیه", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 new WidgetOptionsAPI("", true, true).UpdateOptionValue("ShowPagebar", false);
@@ -288,7 +288,7 @@ namespace TELRANIX
 
         void mnuShowToolbar_Click(object sender, EventArgs e)
         {
-            if (DotNetPluginCommon.TadbirMessageBox.Show("نوار ابزار پیش فرض را می‌توان از پیکربندی برگه‌ها مجدداً فعال کرد.\nاز عدم نمایش نوار ابزار پیش فرض اطمینان دارید؟",
+            if (DotNetPluginCommon.LanlafenMessageBox.Show("نوار ابزار پیش فرض را می‌توان از پیکربندی برگه‌ها مجدداً فعال کرد.\nاز عدم نمایش نوار ابزار پیش فرض اطمینان دارید؟",
                 "تأییدیه", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 new WidgetOptionsAPI("", true, true).UpdateOptionValue("ShowToolbar", false);
@@ -339,7 +339,7 @@ namespace TELRANIX
             rc = new Rectangle();
             NewRc = new Rectangle();
 
-            DotNetPluginCommon.TadbirAPI.Dashboard_GetPageWidgetRect(DWidgetId, ref rc, out showTitlebar, out dockType);
+            DotNetPluginCommon.LanlafenAPI.Dashboard_GetPageWidgetRect(DWidgetId, ref rc, out showTitlebar, out dockType);
 
             // The page grows so the stored widget rectangle fits inside it.
             if (rc.Right > newPage.Width) newPage.Width = rc.Right;
@@ -593,9 +593,9 @@ namespace TELRANIX
                 return null;
 
             int WidgetId;
-            WidgetId = DotNetPluginCommon.TadbirAPI.Dashboard_GetPageWidgetWidgetId(DWidgetId);
+            WidgetId = DotNetPluginCommon.LanlafenAPI.Dashboard_GetPageWidgetWidgetId(DWidgetId);
 
-            if (!DotNetPluginCommon.TadbirAPI.SEC_GetRight(1000, WidgetId, 0))
+            if (!DotNetPluginCommon.LanlafenAPI.SEC_GetRight(1000, WidgetId, 0))
             {
                 if (cnt.InvokeRequired)
                 {
@@ -646,7 +646,7 @@ namespace TELRANIX
                     ConstructorInfo constructorInfo = type.GetConstructor(new Type[] { });
                     if (constructorInfo == null)
                     {
-                        DotNetPluginCommon.TadbirMessageBox.Show("Constrcutor is null for " + type.ToString());
+                        DotNetPluginCommon.LanlafenMessageBox.Show("Constrcutor is null for " + type.ToString());
                         return null;
                     }
 
@@ -871,9 +871,9 @@ namespace TELRANIX
         [System.Runtime.InteropServices.DispId(0x101)]
         public void AdministrateWidgets()
         {
-            if (!DotNetPluginCommon.TadbirAPI.IsAdmin(_LoggedOnUserId))
+            if (!DotNetPluginCommon.LanlafenAPI.IsAdmin(_LoggedOnUserId))
             {
-                DotNetPluginCommon.TadbirMessageBox.Show("جهت اجرای این فرمان نیاز به دسترسی مدیر سیستمی دارید.");
+                DotNetPluginCommon.LanlafenMessageBox.Show("جهت اجرای این فرمان نیاز به دسترسی مدیر سیستمی دارید.");
             }
             else
             {
@@ -940,7 +940,7 @@ namespace TELRANIX
                         {
                             // Only containers with a loaded widget are saved; containers showing
                             // an error or still loading keep their stored rectangle.
-                            DotNetPluginCommon.TadbirAPI.Dashboard_SetPageWidgetRect(wdgt.PageWidgetId, ctrl.Left, ctrl.Top, ctrl.Width, ctrl.Height, (ctrl as WidgetContainer).ShowTitlebar, (ctrl as WidgetContainer).DockTypeValue);
+                            DotNetPluginCommon.LanlafenAPI.Dashboard_SetPageWidgetRect(wdgt.PageWidgetId, ctrl.Left, ctrl.Top, ctrl.Width, ctrl.Height, (ctrl as WidgetContainer).ShowTitlebar, (ctrl as WidgetContainer).DockTypeValue);
 
                             WidgetSerializer.SerializeWidget(wdgt);
                         }
@@ -970,7 +970,7 @@ namespace TELRANIX
             int y = ptMouse.Y;
             if (SelectedIndex == -1)
             {
-                if (DotNetPluginCommon.TadbirMessageBox.Show("جهت اضافه کردن ابزارکها لازم است ابتدا برگه‌ای را اضافه کنید.\nآیا تمایل دارید این کار را هم‌اکنون انجام دهید؟",
+                if (DotNetPluginCommon.LanlafenMessageBox.Show("جهت اضافه کردن ابزارکها لازم است ابتدا برگه‌ای را اضافه کنید.\nآیا تمایل دارید این کار را هم‌اکنون انجام دهید؟",
                     "تأییدیه", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
                     AddPage();
@@ -1002,7 +1002,7 @@ namespace TELRANIX
                             int wdgtw = WidgetManager.GetWidgetWidth(type);
                             int wdgth = WidgetManager.GetWidgetHeight(type);
                             System.Drawing.Size size = new System.Drawing.Size(wdgtw, wdgth);
-                            int wdgtid = DotNetPluginCommon.TadbirAPI.
+                            int wdgtid = DotNetPluginCommon.LanlafenAPI.
                                 Dashboard_AddWidget(pageId, type.ToString(), x, y, size.Width, size.Height);
 
                             LoadWidget(SelectedTab, wdgtid, _LoadInThread);
@@ -1035,7 +1035,7 @@ namespace TELRANIX
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
                     string newTitle = frm.Title;
-                    int newPageId = TadbirAPIWrapper.AddPage(DotNetPluginCommon.TadbirAPI.GetLoggedOnUserId(), newTitle);
+                    int newPageId = TadbirAPIWrapper.AddPage(DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserId(), newTitle);
 
                     // An id of 0 or less means the page was not created and nothing is added to
                     // the view.
@@ -1058,18 +1058,18 @@ namespace TELRANIX
         {
             if (SelectedIndex == -1)
             {
-                DotNetPluginCommon.TadbirMessageBox.Show("هنوز برگه‌ای ایجاد نشده است.", "خطا");
+                DotNetPluginCommon.LanlafenMessageBox.Show("هنوز برگه‌ای ایجاد نشده است.", "خطا");
                 return false;
             }
 
-            if (DotNetPluginCommon.TadbirMessageBox.Show("از حذف برگه جاری و تمام ابزارکهای روی آن اطمینان دارید؟",
+            if (DotNetPluginCommon.LanlafenMessageBox.Show("از حذف برگه جاری و تمام ابزارکهای روی آن اطمینان دارید؟",
                 "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
                 return false;
 
             int pageId = (int)SelectedTab.Tag;
 
             // The page is removed from the view only after the database delete succeeds.
-            if (DotNetPluginCommon.TadbirAPI.Dashboard_RemovePage(pageId))
+            if (DotNetPluginCommon.LanlafenAPI.Dashboard_RemovePage(pageId))
             {
                 if (RemovePage(pageId))
                 {
@@ -1083,7 +1083,7 @@ namespace TELRANIX
         [System.Runtime.InteropServices.DispId(0x108)]
         public void SelectCurrentPage()
         {
-            using (SelectPage frm = new SelectPage(this))
+            using (SwitchPageForm frm = new SwitchPageForm(this))
             {
                 frm.ShowDialog();
             }
@@ -1324,7 +1324,7 @@ namespace TELRANIX
             get
             {
                 StringBuilder connectionString = new StringBuilder(256);
-                DotNetPluginCommon.TadbirAPI.GetWorkspaceConnectionStr(connectionString);
+                DotNetPluginCommon.LanlafenAPI.GetWorkspaceConnectionStr(connectionString);
                 // The workspace string is in OLE DB form. The provider clause is removed because
                 // SqlClient rejects the Provider keyword, and the removal matches only this exact
                 // text.
@@ -1346,14 +1346,14 @@ namespace TELRANIX
                 int ids = (int)SelectedTab.Tag;
                 string pageTitles = TadbirAPIWrapper.GetPageTitle(ids);
                 DialogResult result;
-                result = DotNetPluginCommon.TadbirMessageBox.Show("آیا از به اشتراک گذاشتن صفحه " + pageTitles + "  اطمینان دارید؟", pageTitles,
+                result = DotNetPluginCommon.LanlafenMessageBox.Show("آیا از به اشتراک گذاشتن صفحه " + pageTitles + "  اطمینان دارید؟", pageTitles,
                     MessageBoxButtons.OKCancel);
 
                 if (result == DialogResult.OK)
                 {
 
                     StringBuilder share = new StringBuilder(1024);
-                    DotNetPluginCommon.TadbirAPI.GetLoggedOnUserName(share);
+                    DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserName(share);
                     // The suggested share title is the page title followed by the sharing user's
                     // name in parentheses.
                     string shares = pageTitles + " (" + share + ")";
@@ -1383,7 +1383,7 @@ namespace TELRANIX
             }
             else
             {
-                DotNetPluginCommon.TadbirMessageBox.Show("هیچ صفحه ای برای به اشتراک گذاری وجود ندارد");
+                DotNetPluginCommon.LanlafenMessageBox.Show("هیچ صفحه ای برای به اشتراک گذاری وجود ندارد");
             }
 
         }
@@ -1400,7 +1400,7 @@ namespace TELRANIX
                     Ids = frm.SelectedPageId;
                     // The selected page value is hex-encoded, and that encoded string is what gets
                     // compared with PageTitle in the lookup below.
-                    ImageBinarys = HexString.Encode(frm.SelectedPage);
+                    ImageBinarys = DotNetPluginCommon.LanlafenAPIExtender.EncodeStringToHex(frm.SelectedPage);
                     if (Ids != -1)
                     {
                         // This query checks whether the user already has a page whose title
@@ -1414,13 +1414,13 @@ namespace TELRANIX
                             conn.Open();
                             using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(query1, conn))
                             {
-                                da.SelectCommand.Parameters.AddWithValue("@UserId", DotNetPluginCommon.TadbirAPI.GetLoggedOnUserId());
+                                da.SelectCommand.Parameters.AddWithValue("@UserId", DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserId());
                                 da.SelectCommand.Parameters.AddWithValue("@PageTitle", ImageBinarys);
                                 System.Data.DataTable dataTable = new System.Data.DataTable();
                                 da.Fill(dataTable);
                                 if (dataTable.Rows.Count != 0)
                                 {
-                                    using (TELRANIX.Forms.ShowSharePageEditeTitleForm frm1 = new TELRANIX.Forms.ShowSharePageEditeTitleForm(HexString.Decode(ImageBinarys)))
+                                    using (TELRANIX.Forms.ShowSharePageEditeTitleForm frm1 = new TELRANIX.Forms.ShowSharePageEditeTitleForm(DotNetPluginCommon.LanlafenAPIExtender.DecodeStringFromHex(ImageBinarys)))
                                     {
                                         if (frm1.ShowDialog() == DialogResult.OK)
                                         {
@@ -1428,7 +1428,7 @@ namespace TELRANIX
                                             if (PageTitles != "")
                                             {
                                                 int NewId;
-                                                NewId = NewSharePage(Ids, DotNetPluginCommon.TadbirAPI.GetLoggedOnUserId(), PageTitles, null);
+                                                NewId = NewSharePage(Ids, DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserId(), PageTitles, null);
                                                 DRY_LoadPageCopy(NewId);
                                             }
                                         }
@@ -1437,7 +1437,7 @@ namespace TELRANIX
                                 else
                                 {                                   
                                     int NewId;
-                                    NewId = NewSharePage(Ids, DotNetPluginCommon.TadbirAPI.GetLoggedOnUserId(), "", null);
+                                    NewId = NewSharePage(Ids, DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserId(), "", null);
                                     DRY_LoadPageCopy(NewId);
                                 }
                             }
@@ -1457,7 +1457,7 @@ namespace TELRANIX
             {
                 conn.Open();
                 StringBuilder SHAREs = new StringBuilder(1024);
-                DotNetPluginCommon.TadbirAPI.GetLoggedOnUserName(SHAREs);
+                DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserName(SHAREs);
                 share = SHAREs.ToString();
                 string query = "SELECT * FROM __DashboardPage__ WHERE Id = @Id";
                 using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(query, conn))
@@ -1520,7 +1520,7 @@ VALUES (@Id,@UserId,@PageOrder,@PageTitle,@BackgroundStyle,@BackColor1,@BackColo
                         commInsert.Parameters.AddWithValue("@BackgroundImage", row["BackgroundImage"]);
                         commInsert.Parameters.AddWithValue("@BackgroundImageStyle", row["BackgroundImageStyle"]);
                         commInsert.Parameters.AddWithValue("@Active", row["Active"]);
-                        commInsert.Parameters.AddWithValue("@ShareUserId", DotNetPluginCommon.TadbirAPI.GetLoggedOnUserId());
+                        commInsert.Parameters.AddWithValue("@ShareUserId", DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserId());
                         commInsert.Parameters.AddWithValue("@ShareUserName", share);
                         commInsert.Parameters.AddWithValue("@Thumbnail", img);
                         commInsert.ExecuteNonQuery();

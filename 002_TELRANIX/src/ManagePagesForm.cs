@@ -130,14 +130,14 @@ namespace TELRANIX
             bool doit = true;
             if (_PreFetch)
             {
-                if (TadbirMessageBox.Show("غیرفعال کردن این گزینه ممکن است باعث افزایش زمان انتظار در هنگام بارگذاری ابزارکها یا انتخاب ابزارکها\nجهت اضافه کردن به برگه ها شود.\nاز انجام این کار اطمینان دارید؟", "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
+                if (LanlafenMessageBox.Show("غیرفعال کردن این گزینه ممکن است باعث افزایش زمان انتظار در هنگام بارگذاری ابزارکها یا انتخاب ابزارکها\nجهت اضافه کردن به برگه ها شود.\nاز انجام این کار اطمینان دارید؟", "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     doit = false;
                 }
             }
             else
             {
-                if (TadbirMessageBox.Show("فعال کردن این گزینه ممکن است باعث افزایش زمان انتظار در ابتدای شروع برنامه شود\nاز انجام این کار اطمینان دارید؟", "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
+                if (LanlafenMessageBox.Show("فعال کردن این گزینه ممکن است باعث افزایش زمان انتظار در ابتدای شروع برنامه شود\nاز انجام این کار اطمینان دارید؟", "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     doit = false;
                 }
@@ -153,7 +153,7 @@ namespace TELRANIX
                 // Checked already holds the new state here, so it becomes the stored flag and is
                 // written out as "1" or "0".
                 _PreFetch = btnPreFetchWidgets.Checked;
-                TadbirAPI.SetTadbirOption(OPT_DASHBOARD_PREFETCHINSTALLEDWIDGETS, (_PreFetch) ? "1" : "0");
+                LanlafenAPI.SetLanlafenOption(OPT_DASHBOARD_PREFETCHINSTALLEDWIDGETS, (_PreFetch) ? "1" : "0");
             }
         }
 
@@ -232,12 +232,12 @@ namespace TELRANIX
 
         private void DoLoad()
         {
-            _LoggedOnUserId = TadbirAPI.GetLoggedOnUserId();
+            _LoggedOnUserId = LanlafenAPI.GetLoggedOnUserId();
             // The array is sized from the count first, and the second call then fills it with page
             // ids.
-            int count = TadbirAPI.Dashboard_GetUserPageCount(_LoggedOnUserId);
+            int count = LanlafenAPI.Dashboard_GetUserPageCount(_LoggedOnUserId);
             int[] PageIds = new int[count];
-            TadbirAPI.Dashboard_GetUserPages(_LoggedOnUserId, PageIds);
+            LanlafenAPI.Dashboard_GetUserPages(_LoggedOnUserId, PageIds);
             cmbPages.Items.Clear();
             _ComboIndexToId = new Dictionary<int, int>();
             foreach (int pageId in PageIds)
@@ -255,7 +255,7 @@ namespace TELRANIX
             }
 
             StringBuilder stb = new StringBuilder(256);
-            TadbirAPI.GetTadbirUserOption(OPT_DASHBOARD_PREFETCHINSTALLEDWIDGETS, _LoggedOnUserId, stb);
+            LanlafenAPI.GetLanlafenUserOption(OPT_DASHBOARD_PREFETCHINSTALLEDWIDGETS, _LoggedOnUserId, stb);
             // Any stored value other than "0" counts as prefetch on.
             _PreFetch = (stb.ToString() != "0");
             btnPreFetchWidgets.Checked = _PreFetch;
@@ -371,7 +371,7 @@ namespace TELRANIX
                     foreach (Type t in frm.SelectedWidgets)
                     {
                         Size s = WidgetManager.GetWidgetDefaultSize(t);
-                        int id = TadbirAPI.Dashboard_AddWidget(pageId, t.ToString(), w, h, s.Width, s.Height);
+                        int id = LanlafenAPI.Dashboard_AddWidget(pageId, t.ToString(), w, h, s.Width, s.Height);
                         Panel pnl = PageIdToTabPage(pageId);
                         if (pnl != null)
                         {
@@ -391,7 +391,7 @@ namespace TELRANIX
         private void DelWidget()
         {
             if (cmbPages.SelectedIndex == -1) return;
-            if (TadbirMessageBox.Show("از حذف ابزارک ردیف جاری اطمینان دارید؟",
+            if (LanlafenMessageBox.Show("از حذف ابزارک ردیف جاری اطمینان دارید؟",
                  "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No) return;
             // The panel is looked up once, because every selected row belongs to the current page.
             int pageId = _ComboIndexToId[cmbPages.SelectedIndex];
@@ -405,7 +405,7 @@ namespace TELRANIX
                 {
                     // The row and the on-screen container are dropped only when the database
                     // removal succeeds.
-                    if (TadbirAPI.Dashboard_RemoveWidget(w.PageWidgetId))
+                    if (LanlafenAPI.Dashboard_RemoveWidget(w.PageWidgetId))
                     {
                         rowsToRemove.Add(row);
                         // A widget sits two levels below its WidgetContainer, so the container is
@@ -424,7 +424,7 @@ namespace TELRANIX
             // Configuring works on exactly one row, and the loop below stops after the first one.
             if (grdWidgets.SelectedRows.Count != 1)
             {
-                TadbirMessageBox.Show("لطفاً یک ردیف را انتخاب کنید.");
+                LanlafenMessageBox.Show("لطفاً یک ردیف را انتخاب کنید.");
                 return;
             }
             foreach (DataGridViewRow r in grdWidgets.SelectedRows)
@@ -434,10 +434,10 @@ namespace TELRANIX
                 {
                     // The user's right is checked against the widget id behind this page widget
                     // before its dialog opens.
-                    if (!TadbirAPI.SEC_GetRight(1000,
-                        TadbirAPI.Dashboard_GetPageWidgetWidgetId(w.PageWidgetId), 1))
+                    if (!LanlafenAPI.SEC_GetRight(1000,
+                        LanlafenAPI.Dashboard_GetPageWidgetWidgetId(w.PageWidgetId), 1))
                     {
-                        TadbirMessageBox.Show("کاربر جاری دسترسی پیکربندی ابزارک جاری را ندارد.", "خطا");
+                        LanlafenMessageBox.Show("کاربر جاری دسترسی پیکربندی ابزارک جاری را ندارد.", "خطا");
                         return;
                     }
                     Cursor.Current = Cursors.WaitCursor;
@@ -456,7 +456,7 @@ namespace TELRANIX
         {
             if (grdWidgets.SelectedRows.Count != 1)
             {
-                TadbirMessageBox.Show("لطفاً یک ردیف را انتخاب کنید.");
+                LanlafenMessageBox.Show("لطفاً یک ردیف را انتخاب کنید.");
                 return;
             }
             foreach (DataGridViewRow r in grdWidgets.SelectedRows)
@@ -470,13 +470,13 @@ namespace TELRANIX
                     if (dockType != (int)DockType.None &&
                         dockType != (int)DockType.Treeview)
                     {
-                        TadbirMessageBox.Show("در این حالت امکان حذف نوار عنوان وجود ندارد");
+                        LanlafenMessageBox.Show("در این حالت امکان حذف نوار عنوان وجود ندارد");
                         return;
                     }
                     // Confirmation is asked only when hiding the bar. Showing it again happens
                     // without a prompt.
                     if (((WidgetContainer)((w.Parent.Parent))).ShowTitlebar &&
-                        TadbirMessageBox.Show("از عدم نمایش نوار عنوان اطمینان دارید؟",
+                        LanlafenMessageBox.Show("از عدم نمایش نوار عنوان اطمینان دارید؟",
                         "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No)
                         continue;
 
@@ -491,7 +491,7 @@ namespace TELRANIX
             get
             {
                 StringBuilder connStr = new StringBuilder(256);
-                TadbirAPI.GetWorkspaceConnectionStr(connStr);
+                LanlafenAPI.GetWorkspaceConnectionStr(connStr);
                 // The stored string carries an OLE DB provider token, which SqlClient connection
                 // strings do not accept, so it is stripped.
                 return connStr.ToString().Replace("Provider=SQLOLEDB;", "");
@@ -508,7 +508,7 @@ namespace TELRANIX
                     // A positive id means the page was created. Otherwise nothing changes on
                     // screen.
                     int PageId = TadbirAPIWrapper.AddPage(
-                        TadbirAPI.GetLoggedOnUserId(), Title);
+                        LanlafenAPI.GetLoggedOnUserId(), Title);
                     if (PageId > 0)
                     {
                         Panel p = _Dashboard.LoadPage(PageId);
@@ -532,11 +532,11 @@ namespace TELRANIX
         private void DelPage()
         {
             if (cmbPages.SelectedIndex == -1) return;
-            if (TadbirMessageBox.Show("از حذف برگه و تمام ابزارکهای روی آن اطمینان دارید؟",
+            if (LanlafenMessageBox.Show("از حذف برگه و تمام ابزارکهای روی آن اطمینان دارید؟",
                  "تأییدیه", MessageBoxButtons.YesNo) == DialogResult.No) return;
             int pageId = _ComboIndexToId[cmbPages.SelectedIndex];
             // The dashboard is updated only after the database delete succeeds.
-            if (TadbirAPI.Dashboard_RemovePage(pageId))
+            if (LanlafenAPI.Dashboard_RemovePage(pageId))
             {
                 _Dashboard.RemovePage(pageId);
                 _Dashboard.CreateShowPagebar();
@@ -584,7 +584,7 @@ namespace TELRANIX
             }
             else
             {
-                TadbirMessageBox.Show("هیچ صفحه ای برای به اشتراک گذاری وجود ندارد");
+                LanlafenMessageBox.Show("هیچ صفحه ای برای به اشتراک گذاری وجود ندارد");
             }
         }
 
@@ -593,10 +593,10 @@ namespace TELRANIX
             // The imported pages are unknown here, so the combo and map are rebuilt exactly as in
             // DoLoad.
             _Dashboard.CopySharePage();
-            _LoggedOnUserId = TadbirAPI.GetLoggedOnUserId();
-            int count = TadbirAPI.Dashboard_GetUserPageCount(_LoggedOnUserId);
+            _LoggedOnUserId = LanlafenAPI.GetLoggedOnUserId();
+            int count = LanlafenAPI.Dashboard_GetUserPageCount(_LoggedOnUserId);
             int[] PageIds = new int[count];
-            TadbirAPI.Dashboard_GetUserPages(_LoggedOnUserId, PageIds);
+            LanlafenAPI.Dashboard_GetUserPages(_LoggedOnUserId, PageIds);
             cmbPages.Items.Clear();
             _ComboIndexToId = new Dictionary<int, int>();
             foreach (int pageId in PageIds)
@@ -650,7 +650,7 @@ namespace TELRANIX
             // Resetting works on one row only, and the loop stops after the first.
             if (grdWidgets.SelectedRows.Count != 1)
             {
-                TadbirMessageBox.Show("لطفاً یک ردیف را انتخاب کنید.");
+                LanlafenMessageBox.Show("لطفاً یک ردیف را انتخاب کنید.");
                 return;
             }
             foreach (DataGridViewRow r in grdWidgets.SelectedRows)

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
-using TadbirInterface;
 
 namespace TELRANIX
 {
@@ -918,7 +917,7 @@ namespace TELRANIX
                 // The host writes the string into a StringBuilder whose starting capacity is 256
                 // characters.
                 StringBuilder connstr = new StringBuilder(256);
-                DotNetPluginCommon.TadbirAPI.GetWorkspaceConnectionStr(connstr);
+                DotNetPluginCommon.LanlafenAPI.GetWorkspaceConnectionStr(connstr);
                 return connstr.ToString().Replace("Provider=SQLOLEDB;", "");
             }
         }

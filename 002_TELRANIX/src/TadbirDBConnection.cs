@@ -15,7 +15,7 @@ namespace TELRANIX
             get
             {
                 StringBuilder sb = new StringBuilder(256);
-                DotNetPluginCommon.TadbirAPI.GetWorkspaceConnectionStr(sb);
+                DotNetPluginCommon.LanlafenAPI.GetWorkspaceConnectionStr(sb);
                 // SqlConnection does not take the OLE DB provider clause, so that prefix's length
                 // is cut from the front. The workspace string must therefore begin with it.
                 return sb.ToString().Trim().Substring("Provider=SQLOLEDB;".Length);
@@ -185,7 +185,7 @@ namespace TELRANIX
 
         static string FromRenvolio(string strInput)
         {
-            return TadbirDecoder.DecodeOnlyTadbirStrings(strInput, true, true, true, true);
+            return RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(strInput);
         }
     }
 }

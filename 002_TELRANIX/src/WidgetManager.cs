@@ -24,7 +24,7 @@ namespace TELRANIX
         /// Code page 1252 in Latin mode and 1256 otherwise; the install step uses it to turn
         /// converter bytes back into strings.
         /// </summary>
-        static int _CodePage = TadbirAPI.IsTadbirInLatinMode() ? 1252 : 1256;
+        static int _CodePage = LanlafenAPI.IsLanlafenInLatinMode() ? 1252 : 1256;
 
         /// <summary>
         /// Widget id, as registered in the application, to its loaded type.
@@ -66,28 +66,28 @@ namespace TELRANIX
         /// </summary>
         private void LoadAllWidgets()
         {
-            int WidgetsCount = TadbirAPI.Dashboard_GetRegisteredWidgetsCount();
+            int WidgetsCount = LanlafenAPI.Dashboard_GetRegisteredWidgetsCount();
             // The array is sized from the count call first because the fill call writes into a
             // buffer the caller supplies; an empty registry gives an empty loop.
             int[] WidgetIds = new int[WidgetsCount];
             
-            TadbirAPI.Dashboard_GetRegisteredWidgets(WidgetIds);
+            LanlafenAPI.Dashboard_GetRegisteredWidgets(WidgetIds);
 
             foreach (int WidgetId in WidgetIds)
             {
                 LoadWidget(WidgetId);
             }
 
-            int LibrariesCount = TadbirAPI.Dashboard_GetRegisteredLibrariesCount();
+            int LibrariesCount = LanlafenAPI.Dashboard_GetRegisteredLibrariesCount();
             int[] LibraryIds = new int[LibrariesCount];
 
-            TadbirAPI.Dashboard_GetRegisteredLibraries(LibraryIds);
+            LanlafenAPI.Dashboard_GetRegisteredLibraries(LibraryIds);
 
             foreach (int LibraryId in LibraryIds)
             {
                 // Fixed 255-character buffer for the file name filled in by the application.
                 StringBuilder LibFileName = new StringBuilder(255);
-                TadbirAPI.Dashboard_GetLibFileName(LibraryId, LibFileName);
+                LanlafenAPI.Dashboard_GetLibFileName(LibraryId, LibFileName);
 
                 string sLibFileName = LibFileName.ToString();
 
@@ -116,7 +116,7 @@ namespace TELRANIX
             StringBuilder LibFileName = new StringBuilder(255);
             StringBuilder WidgetClass = new StringBuilder(255);
 
-            if (TadbirAPI.Dashboard_GetWidgetInfo(WidgetId, LibFileName, WidgetClass))
+            if (LanlafenAPI.Dashboard_GetWidgetInfo(WidgetId, LibFileName, WidgetClass))
             {
                 string fileName = LibFileName.ToString();
 
@@ -320,7 +320,7 @@ namespace TELRANIX
             if (!IsWidgetLibrary(LibFileName))
                 return false;
 
-            if (TadbirAPI.Dashboard_InstallLibary(LibFileName) != 0)
+            if (LanlafenAPI.Dashboard_InstallLibary(LibFileName) != 0)
             {
                 _Instance.LoadWidgetLibrary(LibFileName);
                 return true;
@@ -466,10 +466,10 @@ namespace TELRANIX
                 catch (Exception ex)
                 {
                     // A converter failure is shown to the user but does not stop registration.
-                    TadbirMessageBox.Show(ex.ToString());
+                    LanlafenMessageBox.Show(ex.ToString());
                 }
 
-                return TadbirAPI.Dashboard_InstallWidget(
+                return LanlafenAPI.Dashboard_InstallWidget(
                     LibFileName, WidgetClass.ToString(), WidgetName, 
                     DefFullRights, HasInAppendPosRight, InAppendPosRightName,
                     HasInModifyPosRight, InModifyPosRightName, HasInDeletePosRight, 
@@ -500,7 +500,7 @@ namespace TELRANIX
         {
             // After a successful uninstall all four maps are emptied; later calls rebuild them
             // through MakeSureAllWidgetsAreLoaded or GetWidgetTypeById.
-            if (TadbirAPI.Dashboard_UnInstallLibary(LibFileName))
+            if (LanlafenAPI.Dashboard_UnInstallLibary(LibFileName))
             {
                 _Instance._Libraries.Clear();
                 _Instance._LibraryWidgets.Clear();
@@ -515,7 +515,7 @@ namespace TELRANIX
 
         public static bool UnInstallWidget(int nWidgetId)
         {
-            if (TadbirAPI.Dashboard_UnInstallWidget(nWidgetId))
+            if (LanlafenAPI.Dashboard_UnInstallWidget(nWidgetId))
             {
                 _Instance._Libraries.Clear();
                 _Instance._LibraryWidgets.Clear();
@@ -708,7 +708,7 @@ namespace TELRANIX
             UserLevel = bUserLevel;
             // GlobalLevel is the inverse of the company flag; it is not used by the members shown.
             GlobalLevel = !bCompanyLevel;
-            UserId = TadbirAPI.GetLoggedOnUserId();
+            UserId = LanlafenAPI.GetLoggedOnUserId();
         }
 
         /// <summary>
@@ -734,7 +734,7 @@ namespace TELRANIX
             OptionOld = OptionValue.ToString();
             _OptionValuesCache.Add(OptionName, OptionOld);
 
-            TadbirAPI.Dashboard_UpdateOptionValue(OptionsPrefix + OptionName, OptionOld, OptionUserId);
+            LanlafenAPI.Dashboard_UpdateOptionValue(OptionsPrefix + OptionName, OptionOld, OptionUserId);
         }
 
         /// <summary>
@@ -748,7 +748,7 @@ namespace TELRANIX
             OptionOld = OptionValue.ToString();
             _OptionValuesCache.Add(OptionName, OptionOld);
 
-            TadbirAPI.Dashboard_AppendOptionValue(OptionsPrefix + OptionName, OptionOld, OptionUserId);
+            LanlafenAPI.Dashboard_AppendOptionValue(OptionsPrefix + OptionName, OptionOld, OptionUserId);
         }
 
         /// <summary>
@@ -758,7 +758,7 @@ namespace TELRANIX
         public bool GetOptionValueAt(string OptionName, int nIndex, ref string optionValue)
         {
             StringBuilder strInput = new StringBuilder(256);
-            if (TadbirAPI.Dashboard_GetOptionValueAt(OptionsPrefix + OptionName, OptionUserId, nIndex, strInput))
+            if (LanlafenAPI.Dashboard_GetOptionValueAt(OptionsPrefix + OptionName, OptionUserId, nIndex, strInput))
             {
                 optionValue = strInput.ToString();
                 return true;
@@ -768,7 +768,7 @@ namespace TELRANIX
 
         public bool DeleteOptionGroup(string OptionName)
         {
-            return TadbirAPI.Dashboard_DeleteOptionGroup(OptionsPrefix + OptionName, OptionUserId);
+            return LanlafenAPI.Dashboard_DeleteOptionGroup(OptionsPrefix + OptionName, OptionUserId);
         }
 
         public bool GetBooleanOptionValue(string OptionName)
@@ -787,7 +787,7 @@ namespace TELRANIX
                 return Convert.ToBoolean(OptionOld);
 
             StringBuilder strInput = new StringBuilder(256);
-            if (TadbirAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
+            if (LanlafenAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
             {
                 OptionOld = strInput.ToString();
                 bool valueIsCorrect;
@@ -817,7 +817,7 @@ namespace TELRANIX
                 return Convert.ToInt32(OptionOld);
 
             StringBuilder strInput = new StringBuilder(256);
-            if (TadbirAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
+            if (LanlafenAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
             {
                 OptionOld = strInput.ToString();
                 int nValueIsCorrect;
@@ -847,7 +847,7 @@ namespace TELRANIX
                 return OptionOld;
 
             StringBuilder strInput = new StringBuilder(256);
-            if (TadbirAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
+            if (LanlafenAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
             {
                 OptionOld = strInput.ToString();
                 _OptionValuesCache.Add(OptionName, OptionOld);
@@ -898,7 +898,7 @@ namespace TELRANIX
                 return Convert.ToDecimal(OptionOld);
 
             StringBuilder strInput = new StringBuilder(256);
-            if (TadbirAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
+            if (LanlafenAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
             {
                 OptionOld = strInput.ToString();
                 decimal decimalValueIsCorrect;
@@ -923,12 +923,12 @@ namespace TELRANIX
         /// </summary>
         public bool UnicodeUpdateOptionValue(string OptionName, string OptionValue)
         {
-            return TadbirAPI.Dashboard_UpdateOptionValue(OptionName, TadbirAPIExtender.EncodeStringToHex(OptionValue), OptionUserId);
+            return LanlafenAPI.Dashboard_UpdateOptionValue(OptionName, LanlafenAPIExtender.EncodeStringToHex(OptionValue), OptionUserId);
         }
 
         public bool UnicodeAppendOptionValue(string OptionName, string OptionValue)
         {
-            return TadbirAPI.Dashboard_AppendOptionValue(OptionsPrefix + OptionName, TadbirAPIExtender.EncodeStringToHex(OptionValue), OptionUserId);
+            return LanlafenAPI.Dashboard_AppendOptionValue(OptionsPrefix + OptionName, LanlafenAPIExtender.EncodeStringToHex(OptionValue), OptionUserId);
         }
 
         /// <summary>
@@ -937,11 +937,11 @@ namespace TELRANIX
         public string UnicodeGetOptionValue(string OptionName)
         {
             StringBuilder strInput = new StringBuilder(256);
-            if (TadbirAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
+            if (LanlafenAPI.Dashboard_GetOptionValue(OptionsPrefix + OptionName, OptionUserId, strInput))
             {
                 try
                 {
-                    return TadbirAPIExtender.DecodeStringFromHex(strInput.ToString());
+                    return LanlafenAPIExtender.DecodeStringFromHex(strInput.ToString());
                 }
                 catch { }
             }
@@ -951,11 +951,11 @@ namespace TELRANIX
         public string UnicodeGetOptionValueAt(string OptionName, int nIndex)
         {
             StringBuilder strInput = new StringBuilder(256);
-            if (TadbirAPI.Dashboard_GetOptionValueAt(OptionsPrefix + OptionName, OptionUserId, nIndex, strInput))
+            if (LanlafenAPI.Dashboard_GetOptionValueAt(OptionsPrefix + OptionName, OptionUserId, nIndex, strInput))
             {
                 try
                 {
-                    return TadbirAPIExtender.DecodeStringFromHex(strInput.ToString());
+                    return LanlafenAPIExtender.DecodeStringFromHex(strInput.ToString());
                 }
                 catch { }
             }
@@ -978,7 +978,7 @@ namespace TELRANIX
             get 
             {
                 StringBuilder sb = new StringBuilder(256);
-                TadbirAPI.GetWorkspaceConnectionStr(sb);
+                LanlafenAPI.GetWorkspaceConnectionStr(sb);
                 // The OLE DB provider part is removed because SqlConnection does not accept a
                 // Provider keyword.
                 return sb.ToString().Replace("Provider=SQLOLEDB;", ""); 

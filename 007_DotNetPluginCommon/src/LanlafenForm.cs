@@ -1212,6 +1212,7 @@ public enum LanlafenForm
     /// type: the largest value overall is SPF_TEMPORARY_CREDIT_REPORT = 163.
     /// </summary>
     FOM_REPEXPIRINGBILLOFLADINGS = 71, // گزارش حوالههای در بنادر مونده منقضی شده
+    AccessLevel = AF_GROUPMGR, // host's access-rights (group rights) form, opened by 002 AdministrateForm
     // Fom end}
 }
 }

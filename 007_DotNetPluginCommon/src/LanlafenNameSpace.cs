@@ -139,7 +139,8 @@ namespace DotNetPluginCommon
         /// must also take a number that no member already uses, because two names with the same
         /// value cannot be told apart once the value is stored.
         /// </summary>
-        DASHBOARD_SYS = 1000
+        DASHBOARD_SYS = 1000,
+        None = 0, // no subsystem: host-wide forms (002 AdministrateForm access rights)
     }
 
     /// <summary>
