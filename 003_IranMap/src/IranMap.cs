@@ -121,16 +121,16 @@ namespace IranMap
             // Only the success of this call is used, because the range loop overwrites the limits
             // it returns. On failure RangesInfo keeps its previous value, which is null before the
             // first successful load.
-            if (!TadbirAPI.GetFinancialRatioLimites(RatioId, out MinValue, out MaxValue))
+            if (!LanlafenAPI.GetFinancialRatioLimites(RatioId, out MinValue, out MaxValue))
             {
                 // "خطایی در استخراج بازه\u200Cهای شاخص پیش آمد."
-                TadbirMessageBox.Show("خطایی در استخراج بازه\u200Cهای شاخص پیش آمد.");
+                LanlafenMessageBox.Show("خطایی در استخراج بازه\u200Cهای شاخص پیش آمد.");
                 return;
             }
             List<FRRangeInfo> itemInfoList = new List<FRRangeInfo>();
             int RangeIndex = 0;
             FRRangeColor TheColor;
-            while (TadbirAPI.GetFinancialRatioRangeInfo(RatioId, RangeIndex, out MinValue, out MaxValue, out TheColor))
+            while (LanlafenAPI.GetFinancialRatioRangeInfo(RatioId, RangeIndex, out MinValue, out MaxValue, out TheColor))
             {
                 // The index is advanced before the Empty check, so a range with no colour is
                 // stepped over instead of being asked for again. The loop stops at the first index
@@ -171,13 +171,13 @@ namespace IranMap
                     {                        
                         LoadRangeInfo();
                         StringBuilder sbProcedureName = new StringBuilder(255);                                                    
-                        if (TadbirAPI.PrepareDrillDownMethodSProc(RatioId, _DrillDownId, sbProcedureName))
+                        if (LanlafenAPI.PrepareDrillDownMethodSProc(RatioId, _DrillDownId, sbProcedureName))
                         {
                             SqlConnection connectTadbir = TadbirDBConnection.Connection;
                             // Doubling "]" keeps the whole name inside the bracketed identifier,
                             // so a bracket in the name cannot close it early.
                             string strQuery = string.Format("EXEC [dbo].[{0}]", sbProcedureName.ToString().Replace("]", "]]"));
-                            int UniqueColumnIndex = TadbirAPI.GetDrillDownSProcUniqueColumnIndex(RatioId, DrillDownId);
+                            int UniqueColumnIndex = LanlafenAPI.GetDrillDownSProcUniqueColumnIndex(RatioId, DrillDownId);
                             try
                             {
                                 using (SqlDataAdapter drillDownValuesDataAdapter = new SqlDataAdapter(strQuery, connectTadbir))
@@ -199,7 +199,7 @@ namespace IranMap
                                         // redrawn.
                                         if (row.ItemArray.Length != FRATIODRILLDOWNVALUESQUERY_FLDCOUNT) continue;
                                         bool RatioVNull;
-                                        double RatioV = TadbirAPI.GetDrillDownFRatioValue(RatioId, DrillDownId, row[UniqueColumnIndex].ToString(), out RatioVNull);
+                                        double RatioV = LanlafenAPI.GetDrillDownFRatioValue(RatioId, DrillDownId, row[UniqueColumnIndex].ToString(), out RatioVNull);
                                         if (!RatioVNull)
                                         {
                                             if (!first)
@@ -285,7 +285,7 @@ namespace IranMap
                                             {
                                                 // Each province name with no matching region in the
                                                 // map file is shown in its own message box.
-                                                TadbirMessageBox.Show(FarsiName);
+                                                LanlafenMessageBox.Show(FarsiName);
                                             }
                                         }                                      
                                         MapImage = finalImage;
@@ -299,7 +299,7 @@ namespace IranMap
                             
                             // This runs whenever the prepare call succeeded, because the catch
                             // above takes every exception from the query and the drawing.
-                            TadbirAPI.UnPrepareDrillDownMethodSProc(RatioId, _DrillDownId);
+                            LanlafenAPI.UnPrepareDrillDownMethodSProc(RatioId, _DrillDownId);
                         }                                                                        
                     }
                 }

@@ -46,12 +46,12 @@ namespace IranMap
             {
                 // 255 characters of buffer for the name the API writes.
                 StringBuilder SBRatioName = new StringBuilder(255);
-                TadbirAPI.GetFRatioNameFromId(_Owner.RatioId, SBRatioName);
+                LanlafenAPI.GetFRatioNameFromId(_Owner.RatioId, SBRatioName);
                 txtSelectedRatio.Text = SBRatioName.ToString().GetUnicodeString();
                 if (_Owner.DrillDownId != 0)
                 {
                     StringBuilder SBDrillDownMethod = new StringBuilder(255);
-                    TadbirAPI.GetDrillDownMethodNameFromId(_Owner.RatioId, _Owner.DrillDownId, SBDrillDownMethod);
+                    LanlafenAPI.GetDrillDownMethodNameFromId(_Owner.RatioId, _Owner.DrillDownId, SBDrillDownMethod);
                     txtDrillDownMethod.Text = SBDrillDownMethod.ToString().GetUnicodeString();
                 }
             }
@@ -67,16 +67,16 @@ namespace IranMap
         private void btnSelectRatio_Click(object sender, EventArgs e)
         {
             StringBuilder RatioName = new StringBuilder(255);
-            int RatioId = TadbirAPI.DoSelectFinancialRatio(RatioName);
+            int RatioId = LanlafenAPI.DoSelectFinancialRatio(RatioName);
             double MinValue, MaxValue;
             FRRangeColor TheColor;
             // Index 0 is requested first, so an indicator with no ranges is rejected before a
             // breakdown is offered, and the owner stays unchanged.
-            if (!TadbirAPI.GetFinancialRatioRangeInfo(RatioId, 0,
+            if (!LanlafenAPI.GetFinancialRatioRangeInfo(RatioId, 0,
                                                 out MinValue, out MaxValue, out TheColor))
             {
                 // برای این شاخص بازه تعریف نشده است.
-                TadbirMessageBox.Show("برای این شاخص بازه تعریف نشده است.");
+                LanlafenMessageBox.Show("برای این شاخص بازه تعریف نشده است.");
                 return;
             }
             // A non-positive id leaves the text boxes and the owner unchanged. The owner is
@@ -84,7 +84,7 @@ namespace IranMap
             if (RatioId > 0)
             {
                 StringBuilder SBDrillDownMethodName = new StringBuilder(255);
-                int DrillDownMethodId = TadbirAPI.DoSelectDrillDownMethod(RatioId, SBDrillDownMethodName);
+                int DrillDownMethodId = LanlafenAPI.DoSelectDrillDownMethod(RatioId, SBDrillDownMethodName);
                 if (DrillDownMethodId > 0)
                 {
                     this.txtSelectedRatio.Text = RatioName.ToString().GetUnicodeString();

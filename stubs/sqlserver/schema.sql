@@ -12,11 +12,76 @@ SET search_path = dbo, public;
 -- ==== end host ====
 
 -- ==== calendar (issue 7) ====
+-- Tables and functions of 001 Calendar (notes/sql.md 3.1-3.7). Text the host keeps in its legacy
+-- encoding (Name, CDesc, event titles) is stored as the client reads it: cp1256 characters in visual
+-- order. Dates come as nvarchar, either yyyy-MM-dd or the client's short date; a string that does not
+-- start with a 4-digit year is read month first, as SQL Server's default DATEFORMAT mdy does.
+CREATE TABLE IF NOT EXISTS __CalendarEventsSource__ (Id int PRIMARY KEY, Name text NOT NULL, FuncName text NOT NULL,
+    DefAggFuncCallType int NOT NULL DEFAULT 0, CDesc text NOT NULL DEFAULT '', SysId int NOT NULL DEFAULT 0,
+    FormId int NOT NULL DEFAULT -1, SecurityType int NOT NULL DEFAULT 0, UserReportId int NOT NULL DEFAULT 0);
+CREATE TABLE IF NOT EXISTS __UserGroup__ (UserId int NOT NULL, GroupId int NOT NULL, PRIMARY KEY (UserId, GroupId));
+CREATE TABLE IF NOT EXISTS __URReportAccess__ (ReportId int NOT NULL, GroupId int NOT NULL, PRIMARY KEY (ReportId, GroupId));
+CREATE TABLE IF NOT EXISTS __CalendarSourceAccess__ (EventsSourceId int NOT NULL, GroupId int NOT NULL, PRIMARY KEY (EventsSourceId, GroupId));
+-- AccessType 0: the group's access is limited to the fiscal period FPId
+CREATE TABLE IF NOT EXISTS __FPAccess__ (UgId int NOT NULL, FPId int NOT NULL, AccessType int NOT NULL DEFAULT 0, PRIMARY KEY (UgId, FPId, AccessType));
+-- the events of the default event function: UserId 0 = every user's
+CREATE TABLE IF NOT EXISTS __CalendarRemarks__ (Id serial PRIMARY KEY, RemarkDate date NOT NULL, FPId int NOT NULL,
+    UserId int NOT NULL DEFAULT 0, Amount numeric(18, 2) NOT NULL DEFAULT 0, Title text NOT NULL DEFAULT '');
+CREATE TABLE IF NOT EXISTS __CalendarHolidays__ (HolidayDate date PRIMARY KEY, Title text NOT NULL DEFAULT '');
 
+CREATE OR REPLACE FUNCTION __CalendarParseDate__(d text) RETURNS date LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN p[1] ~ '^\d{4}$' THEN make_date(p[1]::int, p[2]::int, p[3]::int)
+                ELSE make_date(p[3]::int, p[1]::int, p[2]::int) END
+    FROM (SELECT regexp_split_to_array(split_part(trim(d), ' ', 1), '[-/.]') AS p) x
+$$;
+
+-- Tabular (Kuwaiti) Islamic calendar, as SQL Server's style 131 and .NET's HijriCalendar convert: {year, month, day}.
+CREATE OR REPLACE FUNCTION __CalendarHijri__(d date) RETURNS int[] LANGUAGE plpgsql IMMUTABLE AS $$
+DECLARE l int; n int; j int; m int;
+BEGIN
+    l := to_char(d, 'J')::int - 1948439 + 10632;
+    n := (l - 1) / 10631;
+    l := l - 10631 * n + 354;
+    j := ((10985 - l) / 5316) * ((50 * l) / 17719) + (l / 5670) * ((43 * l) / 15238);
+    l := l - ((30 - j) / 15) * ((17719 * j) / 50) - (j / 16) * ((15238 * j) / 43) + 29;
+    m := (24 * l) / 709;
+    RETURN ARRAY[30 * n + j - 30, m, l - (709 * m) / 24];
+END $$;
+
+-- yyyy/MM/dd
+CREATE OR REPLACE FUNCTION __CalendarGetHijriDate__(d text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT h[1] || '/' || lpad(h[2]::text, 2, '0') || '/' || lpad(h[3]::text, 2, '0') FROM (SELECT dbo.__CalendarHijri__(dbo.__CalendarParseDate__(d)) AS h) x
+$$;
+
+-- dd
+CREATE OR REPLACE FUNCTION __CalendarGetHijriDay__(d text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT lpad((dbo.__CalendarHijri__(dbo.__CalendarParseDate__(d)))[3]::text, 2, '0')
+$$;
+
+-- one row per holiday on the date
+CREATE OR REPLACE FUNCTION __CalEveCalendarDayOffs__(EventDate text, FPId int, UserId int) RETURNS TABLE (HolidayDate date, Title text) LANGUAGE sql STABLE AS $$
+    SELECT h.HolidayDate, h.Title FROM dbo.__CalendarHolidays__ h WHERE h.HolidayDate = dbo.__CalendarParseDate__($1)
+$$;
+
+-- the default event function: the user's remarks of the date, in the fiscal period FPId ('-1' = all)
+CREATE OR REPLACE FUNCTION __CalEveCalendarRemarks__(EventDate text, FPId text, UserId int) RETURNS TABLE ("مبلغ/مقدار" numeric, "رويداد" text) LANGUAGE sql STABLE AS $$
+    SELECT r.Amount, r.Title FROM dbo.__CalendarRemarks__ r
+    WHERE r.RemarkDate = dbo.__CalendarParseDate__($1) AND ($2 = '-1' OR r.FPId = $2::int) AND r.UserId IN (0, $3)
+    ORDER BY r.Id
+$$;
 -- ==== end calendar ====
 
 -- ==== iran map (issue 8) ====
+-- 003 IranMap: the drill-down procedure by province that a ratio's drill-down method names
+-- (host_drilldowns.proc_name = '__FRDrillDownProvinces__'); EXEC [dbo].[name] calls it. Its five
+-- columns are the ones IranMap reads; ItemName is the province's name as the host keeps it (cp1256
+-- characters in visual order), ItemId the key GetDrillDownFRatioValue is asked with.
+CREATE TABLE IF NOT EXISTS __ProvinceValues__ (Id int PRIMARY KEY, ItemId varchar(32) NOT NULL UNIQUE, ItemName text NOT NULL,
+    RAmount float8 NOT NULL DEFAULT 0, Color int NOT NULL DEFAULT 0);
 
+CREATE OR REPLACE FUNCTION __FRDrillDownProvinces__() RETURNS TABLE (ItemId varchar(32), ItemName text, RAmount float8, Id int, Color int) LANGUAGE sql STABLE AS $$
+    SELECT p.ItemId, p.ItemName, p.RAmount, p.Id, p.Color FROM dbo.__ProvinceValues__ p ORDER BY p.Id
+$$;
 -- ==== end iran map ====
 
 -- ==== valnelix (issues 11, 12) ====
