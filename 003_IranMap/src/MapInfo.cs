@@ -67,14 +67,14 @@ namespace IranMap
                 if (word.Length < 2 && word[0] != "MainPicture=") throw new Exception(String.Format("Format of file '{0}' is error!", fileName));
                 // The main picture is loaded twice so that Main and the untinted original are
                 // separate bitmaps.
-                bmpMain = new Bitmap(Image.FromFile(Path.GetDirectoryName(fileName) + "\\" + word[1]));
-                bmpOriginal = new Bitmap(Image.FromFile(Path.GetDirectoryName(fileName) + "\\" + word[1]));
+                bmpMain = new Bitmap(Image.FromFile(Path.Combine(Path.GetDirectoryName(fileName), word[1])));
+                bmpOriginal = new Bitmap(Image.FromFile(Path.Combine(Path.GetDirectoryName(fileName), word[1])));
 
 
                 text = tr.ReadLine();
                 word = text.Split('"');
                 if (word.Length < 2 && word[0] != "SecondPicture=") throw new Exception(String.Format("Format of file '{0}' is error!", fileName));
-                bmpSecond = new Bitmap(Image.FromFile(Path.GetDirectoryName(fileName) + "\\" + word[1]));
+                bmpSecond = new Bitmap(Image.FromFile(Path.Combine(Path.GetDirectoryName(fileName), word[1])));
 
 
                 text = tr.ReadLine();
