@@ -6,14 +6,13 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using TELRANIX.CPConverter;
-using TadbirInterface;
 using DotNetPluginCommon;
 using System.IO;
 
 namespace GarraVo {
     public class MenuBarItemSelectionForm : Form {
         private TadbirMenuBar _Owner;
-        private List<TadbirCommandWithIcon> _MenuItems = null;
+        private List<LanlafenCommandWithIcon> _MenuItems = null;
         private Panel pnlTrees;
         private Panel pnlButtons;
         private TreeView triMenu;
@@ -50,7 +49,7 @@ namespace GarraVo {
             // بارگذاری فایل منو
             this.OpenXmlFile("TadbirMenu.xml");
             // گرفتن آیتم های انتخاب شده
-            this.SelectedCommands = new List<TadbirCommandWithIcon>(this._Owner.CommandsArray).ToArray();
+            this.SelectedCommands = new List<LanlafenCommandWithIcon>(this._Owner.CommandsArray).ToArray();
 
             // Setting the index raises cmbType_SelectedIndexChanged, which reloads
             // "TadbirMenu.xml" into the tree. It runs after SelectedCommands, so the tree ends on
@@ -138,7 +137,7 @@ namespace GarraVo {
             if (File.Exists(menuXml)) {
                 // مینو نیز را می خواند
                 if (this.LoadMenuItemsFromXml(menuXml) == false)
-                    TadbirMessageBox.Show("خطاي باز کردن فايل");
+                    LanlafenMessageBox.Show("خطاي باز کردن فايل");
                 else
                     this.FillTree();
             }
@@ -220,7 +219,7 @@ namespace GarraVo {
             if (File.Exists(menuXml)) {
                 // مینو نیز را می خواند
                 if (this.LoadMenuItemsFromXml(menuXml) == false)
-                    TadbirMessageBox.Show("خطاي باز کردن فايل");
+                    LanlafenMessageBox.Show("خطاي باز کردن فايل");
             }
 
             // The codes are 3 for "TadbirMenu.xml", and 0 and 1 for the two other types. 0 and 1
@@ -254,12 +253,12 @@ namespace GarraVo {
                 if (xProp == null)
                     return false;
 
-                _MenuItems = new List<TadbirCommandWithIcon>();
+                _MenuItems = new List<LanlafenCommandWithIcon>();
                 // Only top-level MenuItem elements are read here. Nested items are expected to
                 // appear as each command's Children.
                 XmlNodeList nl = xDoc.DocumentElement.SelectNodes("MenuItem");
                 foreach (XmlNode node in nl) {
-                    _MenuItems.Add(new TadbirCommandWithIcon(node));
+                    _MenuItems.Add(new LanlafenCommandWithIcon(node));
                 }
             }
             catch {
@@ -274,7 +273,7 @@ namespace GarraVo {
         private void FillTree() {
             this.triMenu.Nodes.Clear();
             if (this._MenuItems != null) {
-                foreach (TadbirCommandWithIcon item in _MenuItems) {
+                foreach (LanlafenCommandWithIcon item in _MenuItems) {
                     TreeNode node = this.triMenu.Nodes.Add(item.Text);
                     node.Tag = item;
                     // Each node's Tag keeps its command, which later lookups and saves read back.
@@ -287,9 +286,9 @@ namespace GarraVo {
         /// </summary>
         /// <param name="parentNode"></param>
         /// <param name="MenuItem"></param>
-        private void AddChildNodes(TreeNode parentNode, TadbirCommandWithIcon MenuItem) {
+        private void AddChildNodes(TreeNode parentNode, LanlafenCommandWithIcon MenuItem) {
             if (MenuItem.Children != null) {
-                foreach (TadbirCommandWithIcon item in MenuItem.Children) {
+                foreach (LanlafenCommandWithIcon item in MenuItem.Children) {
                     TreeNode node = parentNode.Nodes.Add(item.Text);
                     node.Tag = item;
                     this.AddChildNodes(node, item);
@@ -300,7 +299,7 @@ namespace GarraVo {
         #region for Test
         private void EnuamerateCommands() {
             StringBuilder str = new StringBuilder(256);
-            TadbirAPI.MainMenu_GetActiveMenuName(str);
+            LanlafenAPI.MainMenu_GetActiveMenuName(str);
 
             // Encoding.GetEncoding(0) is the system default ANSI code page. The bytes are passed
             // to RenvolioToUnicode for conversion.
@@ -325,17 +324,17 @@ namespace GarraVo {
 
         private void ParseMenu(int nAncestorsCount, int[] Ancestors, TreeNode node) {
             //معرفی منو
-            int nSub = TadbirAPI.MainMenu_Parse(nAncestorsCount, Ancestors, null);
+            int nSub = LanlafenAPI.MainMenu_Parse(nAncestorsCount, Ancestors, null);
 
             // This is a two-call pattern. The first call with a null buffer returns the submenu
             // count, and the second fills nID with that many ids.
             int[] nID = new int[nSub];
-            TadbirAPI.MainMenu_Parse(nAncestorsCount, Ancestors, nID);
+            LanlafenAPI.MainMenu_Parse(nAncestorsCount, Ancestors, nID);
             //حلقه خواندن زیر منوؤ
             for (int i = 0; i < nSub; i++) {
                 //اطلاع آیتم 
                 StringBuilder szInfo = new StringBuilder(256);
-                int state = TadbirAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, i, szInfo);
+                int state = LanlafenAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, i, szInfo);
                 string text = szInfo.ToString().Trim();
                 if (string.IsNullOrEmpty(text))
                     continue;
@@ -355,7 +354,7 @@ namespace GarraVo {
                     tempAns[x] = Ancestors[x];
                 tempAns[Ancestors.Length] = i;
 
-                child.Tag = new TadbirCommandIdInfo() { Id = nID[i], AncestorsCount = nAncestorsCount + 1, Ancestors = tempAns, Position = i };
+                child.Tag = new LanlafenCommandIdInfo() { Id = nID[i], AncestorsCount = nAncestorsCount + 1, Ancestors = tempAns, Position = i };
                 // A state with bit 1 or bit 2 set greys the node. Bit 16 makes the parser recurse
                 // into the item's submenu.
                 if ((state & 2) == 2 || (state & 1) == 1)
@@ -375,13 +374,13 @@ namespace GarraVo {
         }
 
         /// <summary>
-        /// Only nodes tagged with TadbirCommandIdInfo (those built by ParseMenu) run a command.
-        /// Nodes tagged with TadbirCommandWithIcon do nothing here.
+        /// Only nodes tagged with LanlafenCommandIdInfo (those built by ParseMenu) run a command.
+        /// Nodes tagged with LanlafenCommandWithIcon do nothing here.
         /// </summary>
         private void _tree_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e) {
-            TadbirCommandIdInfo info = e.Node.Tag as TadbirCommandIdInfo;
+            LanlafenCommandIdInfo info = e.Node.Tag as LanlafenCommandIdInfo;
             if (info != null)
-                TadbirAPI.MainMenu_RunCommand(info.Id);
+                LanlafenAPI.MainMenu_RunCommand(info.Id);
         }
         private void _search_TextChanged(object sender, EventArgs e) {
             // The search text goes through repStr so typed kaf variants still match node text.
@@ -409,8 +408,8 @@ namespace GarraVo {
             ListViewItem retval = AddNode(selectedNode);
 
             if (selectedNode != null)
-                if (selectedNode.Tag is TadbirCommandWithIcon) {
-                    TadbirCommandWithIcon obj = selectedNode.Tag as TadbirCommandWithIcon;
+                if (selectedNode.Tag is LanlafenCommandWithIcon) {
+                    LanlafenCommandWithIcon obj = selectedNode.Tag as LanlafenCommandWithIcon;
 
                     Image img = this.GetPicName(obj);
                     if (img != null) {
@@ -444,11 +443,11 @@ namespace GarraVo {
                 this.lstSelected.Items.Remove(item);
         }
 
-        private TreeNode FindCommandInTree(TadbirCommandWithIcon cmd, TreeNode parent) {
+        private TreeNode FindCommandInTree(LanlafenCommandWithIcon cmd, TreeNode parent) {
             TreeNodeCollection nodes = (parent == null) ? this.triMenu.Nodes : parent.Nodes;
             foreach (TreeNode nd in nodes) {
-                if (nd.Tag is TadbirCommandWithIcon) {
-                    TadbirCommandWithIcon tag = nd.Tag as TadbirCommandWithIcon;
+                if (nd.Tag is LanlafenCommandWithIcon) {
+                    LanlafenCommandWithIcon tag = nd.Tag as LanlafenCommandWithIcon;
                     // Commands whose Id is -1 have no usable id, so they are matched by Text
                     // instead. In both cases Position and AncestorsCount must also match.
                     if (cmd.Id != -1) {
@@ -468,12 +467,12 @@ namespace GarraVo {
             return null;
         }
 
-        public TadbirCommandWithIcon[] SelectedCommands {
+        public LanlafenCommandWithIcon[] SelectedCommands {
             get {
-                List<TadbirCommandWithIcon> retval = new List<TadbirCommandWithIcon>();
+                List<LanlafenCommandWithIcon> retval = new List<LanlafenCommandWithIcon>();
                 foreach (ListViewItem item in this.lstSelected.Items)
-                    if (item.Tag as TadbirCommandWithIcon != null) {
-                        TadbirCommandWithIcon cmd = item.Tag as TadbirCommandWithIcon;
+                    if (item.Tag as LanlafenCommandWithIcon != null) {
+                        LanlafenCommandWithIcon cmd = item.Tag as LanlafenCommandWithIcon;
                         retval.Add(cmd);
                     }
                 return retval.ToArray();
@@ -483,7 +482,7 @@ namespace GarraVo {
             // a tree node matches. If nothing matches, item stays null and no list row is added,
             // but the icon lookup still runs.
             private set {
-                foreach (TadbirCommandWithIcon cmd in value) {
+                foreach (LanlafenCommandWithIcon cmd in value) {
                     ListViewItem item = null;
                     //ابتدا فلت منو را گرفته
                     OpenXmlFile("TadbirMenu.xml");
@@ -539,10 +538,10 @@ namespace GarraVo {
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public Image GetPicName(TadbirCommandWithIcon item) {
+        public Image GetPicName(LanlafenCommandWithIcon item) {
             Image picImage = null;
             string Result = "";
-            TadbirCommandWithIcon Parentitem = item;
+            LanlafenCommandWithIcon Parentitem = item;
 
             Result = item.IconFileName;
 
@@ -576,10 +575,10 @@ namespace GarraVo {
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public Image GetPicName(TadbirCommandWithIcon item, string path) {
+        public Image GetPicName(LanlafenCommandWithIcon item, string path) {
             Image picImage = null;
             string Result = "";
-            TadbirCommandWithIcon Parentitem = item;
+            LanlafenCommandWithIcon Parentitem = item;
             //مسیر فایل منو
             string filename = Path.GetDirectoryName(Application.ExecutablePath);
             filename = Path.Combine(filename, "Resource");
@@ -636,7 +635,7 @@ namespace GarraVo {
             return picImage;
         }
 
-        public string GetIconName(XmlNode node, TadbirCommandWithIcon menuItem) {
+        public string GetIconName(XmlNode node, LanlafenCommandWithIcon menuItem) {
             int Id = Int32.Parse(node.Attributes["Id"].InnerText);
             int Position = Int32.Parse(node.Attributes["Position"].InnerText);
             string Text = node.Attributes["Text"].InnerText;
@@ -678,7 +677,7 @@ namespace GarraVo {
         }
         private void btnSelectImage_Click(object sender, EventArgs e) {
             // This acts only when exactly one row is selected. That row's Tag must be a
-            // TadbirCommandWithIcon, because cmd is used without a null check.
+            // LanlafenCommandWithIcon, because cmd is used without a null check.
             if (this.lstSelected.SelectedItems.Count == 1) {
                 using (OpenFileDialog o = new OpenFileDialog()) {
                     o.Filter = "Icon Files (*.ico)|*.ico";
@@ -695,10 +694,10 @@ namespace GarraVo {
                             File.Copy(o.FileName, path);
                         }
 
-                        TadbirCommandWithIcon cmd = null;
+                        LanlafenCommandWithIcon cmd = null;
                         string FindFlag = "";
                         foreach (ListViewItem item in this.lstSelected.SelectedItems) {
-                            cmd = item.Tag as TadbirCommandWithIcon;
+                            cmd = item.Tag as LanlafenCommandWithIcon;
                         }
 
                         int LoadXmlFileReturn = -1;
@@ -709,7 +708,7 @@ namespace GarraVo {
                         LoadXmlFileReturn = LoadXmlFile("TadbirMenu.xml");
                         // FindNode copies the new icon name onto the matching item inside
                         // _MenuItems. That changed list is what RepalceToXml writes out.
-                        foreach (TadbirCommandWithIcon item in _MenuItems) {
+                        foreach (LanlafenCommandWithIcon item in _MenuItems) {
                             if (cmd.Id != -1)
                                 FindFlag = FindNode(item, cmd);
                             else
@@ -730,7 +729,7 @@ namespace GarraVo {
 
                         for (int i = 0; i < Menutype.Length; i++) {
                             LoadXmlFileReturn = LoadXmlFile(Menutype[i]);
-                            foreach (TadbirCommandWithIcon item in _MenuItems) {
+                            foreach (LanlafenCommandWithIcon item in _MenuItems) {
                                 if (cmd.Id != -1)
                                     FindFlag = FindNode(item, cmd);
                                 else
@@ -786,7 +785,7 @@ namespace GarraVo {
                 prop.SetAttribute("Name", "");
                 // ResourceId is taken from the currently active menu, not from the file being
                 // rewritten.
-                prop.SetAttribute("ResourceId", TadbirAPI.MainMenu_GetActiveMenuResourceId().ToString());
+                prop.SetAttribute("ResourceId", LanlafenAPI.MainMenu_GetActiveMenuResourceId().ToString());
                 root.AppendChild(prop);
                 // treSave is rebuilt from _MenuItems, which already carries the icon change, and
                 // then serialized.
@@ -798,7 +797,7 @@ namespace GarraVo {
                 return true;
             }
             catch (Exception ex) {
-                TadbirMessageBox.Show(ex.Message);
+                LanlafenMessageBox.Show(ex.Message);
                 return false;
             }
         }
@@ -806,7 +805,7 @@ namespace GarraVo {
         private void FillTreeFake() {
             this.treSave.Nodes.Clear();
             if (this._MenuItems != null) {
-                foreach (TadbirCommandWithIcon item in _MenuItems) {
+                foreach (LanlafenCommandWithIcon item in _MenuItems) {
                     TreeNode node = this.treSave.Nodes.Add(item.Text);
                     node.Tag = item;
                     this.AddChildNodes(node, item);
@@ -817,7 +816,7 @@ namespace GarraVo {
         private void ExportToXmlFake(TreeNode triNode, XmlDocument doc, XmlNode parentNode) {
             XmlElement elem = doc.CreateElement("MenuItem");
 
-            TadbirCommandWithIcon cmdInfo = triNode.Tag as TadbirCommandWithIcon;
+            LanlafenCommandWithIcon cmdInfo = triNode.Tag as LanlafenCommandWithIcon;
             elem.SetAttribute("Id", cmdInfo.Id.ToString());
             elem.SetAttribute("Position", cmdInfo.Position.ToString());
             elem.SetAttribute("Text", triNode.Text);
@@ -839,14 +838,14 @@ namespace GarraVo {
         /// This mutates the matching item's IconFileName. The icon name also signals the match
         /// through IconFindFlag, so an empty icon name reads as not found.
         /// </summary>
-        public string FindNode(TadbirCommandWithIcon item, TadbirCommandWithIcon selectedNode) {
+        public string FindNode(LanlafenCommandWithIcon item, LanlafenCommandWithIcon selectedNode) {
             if (item.Id == selectedNode.Id && item.Position == selectedNode.Position && item.AncestorsCount == selectedNode.AncestorsCount) {
                 item.IconFileName = selectedNode.IconFileName;
                 return this.IconFindFlag = selectedNode.IconFileName;
             }
             else {
                 if (item.Children != null) {
-                    foreach (TadbirCommandWithIcon child in item.Children) {
+                    foreach (LanlafenCommandWithIcon child in item.Children) {
                         IconFindFlag = "";
                         FindNode(child, selectedNode);
                         if (IconFindFlag != "")
@@ -856,7 +855,7 @@ namespace GarraVo {
                 return IconFindFlag;
             }
         }
-        public string FindNodeReset(TadbirCommandWithIcon item, TadbirCommandWithIcon selectedNode) {
+        public string FindNodeReset(LanlafenCommandWithIcon item, LanlafenCommandWithIcon selectedNode) {
             if (item.Id == selectedNode.Id && item.Position == selectedNode.Position && item.AncestorsCount == selectedNode.AncestorsCount) {
                 // The icon is cleared on the match, but the returned value is the command's own
                 // icon name. The search therefore stops only when that name is not empty.
@@ -865,7 +864,7 @@ namespace GarraVo {
             }
             else {
                 if (item.Children != null) {
-                    foreach (TadbirCommandWithIcon child in item.Children) {
+                    foreach (LanlafenCommandWithIcon child in item.Children) {
                         IconFindFlag = "";
                         FindNodeReset(child, selectedNode);
                         if (IconFindFlag != "")
@@ -876,7 +875,7 @@ namespace GarraVo {
             }
         }
 
-        public string FindNodeByName(TadbirCommandWithIcon item, TadbirCommandWithIcon selectedNode) {
+        public string FindNodeByName(LanlafenCommandWithIcon item, LanlafenCommandWithIcon selectedNode) {
             // A name match ignores AncestorsCount. The first item with equal Text and Position
             // anywhere in the tree is changed.
             if (item.Text == selectedNode.Text && item.Position == selectedNode.Position) {
@@ -885,7 +884,7 @@ namespace GarraVo {
             }
             else {
                 if (item.Children != null) {
-                    foreach (TadbirCommandWithIcon child in item.Children) {
+                    foreach (LanlafenCommandWithIcon child in item.Children) {
                         IconFindByNameFlag = "";
                         FindNodeByName(child, selectedNode);
                         if (IconFindByNameFlag != "")
@@ -896,14 +895,14 @@ namespace GarraVo {
             }
         }
 
-        public string FindNodeByNameReset(TadbirCommandWithIcon item, TadbirCommandWithIcon selectedNode) {
+        public string FindNodeByNameReset(LanlafenCommandWithIcon item, LanlafenCommandWithIcon selectedNode) {
             if (item.Text == selectedNode.Text && item.Position == selectedNode.Position) {
                 item.IconFileName = "";
                 return this.IconFindByNameFlag = selectedNode.IconFileName;
             }
             else {
                 if (item.Children != null) {
-                    foreach (TadbirCommandWithIcon child in item.Children) {
+                    foreach (LanlafenCommandWithIcon child in item.Children) {
                         IconFindByNameFlag = "";
                         FindNodeByNameReset(child, selectedNode);
                         if (IconFindByNameFlag != "")
@@ -931,7 +930,7 @@ namespace GarraVo {
                 o.DefaultExt = ".xlsx";
                 if (o.ShowDialog(this) == DialogResult.OK) {
                     if (this.ExportToXml(o.FileName) == true) {
-                        TadbirMessageBox.Show("انجام شد.");
+                        LanlafenMessageBox.Show("انجام شد.");
                     }
                 }
             }
@@ -939,7 +938,7 @@ namespace GarraVo {
 
         private bool ExportToXml(string FilePath) {
             try {
-                // treSave is filled from the live menu through TadbirAPI, not from any file, so
+                // treSave is filled from the live menu through LanlafenAPI, not from any file, so
                 // the export reflects the running application.
                 this.EnuamerateCommands();
                 XmlDocument doc = new XmlDocument();
@@ -949,7 +948,7 @@ namespace GarraVo {
 
                 XmlElement prop = doc.CreateElement("Properties");
                 prop.SetAttribute("Name", "");
-                prop.SetAttribute("ResourceId", TadbirAPI.MainMenu_GetActiveMenuResourceId().ToString());
+                prop.SetAttribute("ResourceId", LanlafenAPI.MainMenu_GetActiveMenuResourceId().ToString());
                 root.AppendChild(prop);
 
                 foreach (TreeNode nd in this.treSave.Nodes) {
@@ -960,7 +959,7 @@ namespace GarraVo {
                 return true;
             }
             catch (Exception ex) {
-                TadbirMessageBox.Show(ex.Message);
+                LanlafenMessageBox.Show(ex.Message);
                 return false;
             }
         }
@@ -968,7 +967,7 @@ namespace GarraVo {
         private void ExportToXml(TreeNode triNode, XmlDocument doc, XmlNode parentNode) {
             XmlElement elem = doc.CreateElement("MenuItem");
 
-            TadbirCommandIdInfo cmdInfo = triNode.Tag as TadbirCommandIdInfo;
+            LanlafenCommandIdInfo cmdInfo = triNode.Tag as LanlafenCommandIdInfo;
             elem.SetAttribute("Id", cmdInfo.Id.ToString());
             elem.SetAttribute("Position", cmdInfo.Position.ToString());
             elem.SetAttribute("Text", triNode.Text);
@@ -1000,8 +999,8 @@ namespace GarraVo {
             ListViewItem retval = AddNode(selectedNode);
 
             if (selectedNode != null)
-                if (selectedNode.Tag is TadbirCommandWithIcon) {
-                    TadbirCommandWithIcon obj = selectedNode.Tag as TadbirCommandWithIcon;
+                if (selectedNode.Tag is LanlafenCommandWithIcon) {
+                    LanlafenCommandWithIcon obj = selectedNode.Tag as LanlafenCommandWithIcon;
 
                     Image img = null;
 
@@ -1108,10 +1107,10 @@ namespace GarraVo {
             if (this.lstSelected.SelectedItems.Count == 1) {
                 string filename = Path.GetDirectoryName(Application.ExecutablePath);
                 filename = Path.Combine(filename, "Resource");
-                TadbirCommandWithIcon cmd = null;
+                LanlafenCommandWithIcon cmd = null;
                 string FindFlag = "";
                 foreach (ListViewItem item in this.lstSelected.SelectedItems) {
-                    cmd = item.Tag as TadbirCommandWithIcon;
+                    cmd = item.Tag as LanlafenCommandWithIcon;
                     // ImageIndex -1 removes the picture from the row. The image stays in the image
                     // list.
                     item.ImageIndex = -1;
@@ -1122,7 +1121,7 @@ namespace GarraVo {
                 // The reset walks the same files in the same order as btnSelectImage_Click, but it
                 // clears the icon name instead of setting it.
                 LoadXmlFileReturn = LoadXmlFile("TadbirMenu.xml");
-                foreach (TadbirCommandWithIcon item in _MenuItems) {
+                foreach (LanlafenCommandWithIcon item in _MenuItems) {
                     if (cmd.Id != -1)
                         FindFlag = FindNodeReset(item, cmd);
                     else
@@ -1141,7 +1140,7 @@ namespace GarraVo {
 
                 for (int i = 0; i < Menutype.Length; i++) {
                     LoadXmlFileReturn = LoadXmlFile(Menutype[i]);
-                    foreach (TadbirCommandWithIcon item in _MenuItems) {
+                    foreach (LanlafenCommandWithIcon item in _MenuItems) {
                         if (cmd.Id != -1)
                             FindFlag = FindNodeReset(item, cmd);
                         else

@@ -19,7 +19,7 @@ namespace GarraVo
             _MainMenu = ParseMenu(0, new int[0]);
         }
 
-        TadbirCommandIdInfo[] _MainMenu = null;
+        LanlafenCommandIdInfo[] _MainMenu = null;
 
         /// <summary>
         /// This bit in the type returned by MainMenu_GetItemInfo marks an item that opens a
@@ -33,13 +33,13 @@ namespace GarraVo
         /// </summary>
         private void ShowRelatedCommands(string strSearchPhrase)
         {
-            List<TadbirCommandIdInfo> RelatedItems = new List<TadbirCommandIdInfo>();
+            List<LanlafenCommandIdInfo> RelatedItems = new List<LanlafenCommandIdInfo>();
 
             // Siblings are visited from last to first, and each match is followed by the matches
             // among its own descendants.
             for (int nItem = _MainMenu.Length - 1; nItem >= 0; nItem--)
             {
-                TadbirCommandIdInfo Cmd = _MainMenu[nItem];
+                LanlafenCommandIdInfo Cmd = _MainMenu[nItem];
                 if (Cmd.Text.Contains(strSearchPhrase)) RelatedItems.Add(Cmd);
                 RelatedItems.AddRange(ShowRelatedCommands(Cmd, strSearchPhrase));
             }
@@ -53,15 +53,15 @@ namespace GarraVo
         /// <summary>
         /// Leaves keep Children null, so they yield an empty array and the recursion stops there.
         /// </summary>
-        private TadbirCommandIdInfo[] ShowRelatedCommands(TadbirCommandIdInfo parent, string strSearchPhrase)
+        private LanlafenCommandIdInfo[] ShowRelatedCommands(LanlafenCommandIdInfo parent, string strSearchPhrase)
         {
-            List<TadbirCommandIdInfo> RelatedItems = new List<TadbirCommandIdInfo>();
+            List<LanlafenCommandIdInfo> RelatedItems = new List<LanlafenCommandIdInfo>();
 
             if (parent.Children != null)
             {
                 for (int nItem = parent.Children.Length - 1; nItem >= 0; nItem--)
                 {
-                    TadbirCommandIdInfo Cmd = parent.Children[nItem];
+                    LanlafenCommandIdInfo Cmd = parent.Children[nItem];
                     if (Cmd.Text.Contains(strSearchPhrase)) RelatedItems.Add(Cmd);
                     RelatedItems.AddRange(ShowRelatedCommands(Cmd, strSearchPhrase));
                 }
@@ -78,21 +78,21 @@ namespace GarraVo
         /// <param name="nAncestorsCount">تعداد پدران فعلی</param>
         /// <param name="Ancestors">شماره منوهای پدران</param>
         /// <returns>آیتم های فعلی به همراه فرزندان</returns>
-        private TadbirCommandIdInfo[] ParseMenu(int nAncestorsCount, int[] Ancestors)
+        private LanlafenCommandIdInfo[] ParseMenu(int nAncestorsCount, int[] Ancestors)
         {
-            List<TadbirCommandIdInfo> ChildMenu = new List<TadbirCommandIdInfo>();
+            List<LanlafenCommandIdInfo> ChildMenu = new List<LanlafenCommandIdInfo>();
             // MainMenu_Parse is called twice: first with null to get the count, then with an array
             // of exactly that size to receive the item ids.
-            int nChildrenCount = TadbirAPI.MainMenu_Parse(nAncestorsCount,
+            int nChildrenCount = LanlafenAPI.MainMenu_Parse(nAncestorsCount,
                                                           Ancestors,
                                                           null);
             int[] Children = new int[nChildrenCount];
-            TadbirAPI.MainMenu_Parse(nAncestorsCount, Ancestors, Children);
+            LanlafenAPI.MainMenu_Parse(nAncestorsCount, Ancestors, Children);
 
             for (int nCounter = 0; nCounter < nChildrenCount; nCounter++)
             {
                 StringBuilder sb = new StringBuilder(256);
-                int nItemType = TadbirAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, nCounter, sb);
+                int nItemType = LanlafenAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, nCounter, sb);
                 string strCaption = sb.ToString().Trim();
 
                 // Blank items are dropped, but nCounter still advances, so Position and Ancestors
@@ -119,7 +119,7 @@ namespace GarraVo
 
 
 
-                TadbirCommandIdInfo ti = new TadbirCommandIdInfo(){Id= Children[nCounter],
+                LanlafenCommandIdInfo ti = new LanlafenCommandIdInfo(){Id= Children[nCounter],
                     AncestorsCount = nAncestorsCount + 1,
                     Ancestors = subAncestors,
                     Position = nCounter,
@@ -175,12 +175,12 @@ namespace GarraVo
         {
             if (lstCommands.SelectedItem != null)
             {
-                if (lstCommands.SelectedItem is TadbirCommandIdInfo)
+                if (lstCommands.SelectedItem is LanlafenCommandIdInfo)
                 {
-                    int nId = (lstCommands.SelectedItem as TadbirCommandIdInfo).Id;
+                    int nId = (lstCommands.SelectedItem as LanlafenCommandIdInfo).Id;
                     if (nId == -1)
                     {
-                        TadbirMessageBox.Show("این عنوان یک منوی بازشو است و فرمان قابل اجرا نیست.");
+                        LanlafenMessageBox.Show("این عنوان یک منوی بازشو است و فرمان قابل اجرا نیست.");
                         DialogResult = DialogResult.None;
                     }
                     else

@@ -43,7 +43,7 @@ namespace GarraVo
         /// <summary>
         /// Read once, at construction. It decides whether captions go through GetUnicodeString.
         /// </summary>
-        bool _IsLatin = TadbirAPI.IsTadbirInLatinMode();
+        bool _IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 
         /// <summary>
         /// Top-level menu items become groups, and each group's direct children become its items.
@@ -61,11 +61,11 @@ namespace GarraVo
         private void ParseMenu(int nAncestorsCount, int[] Ancestors, TreeNode node, bool bIsGroup)
         {
             // The same two-call pattern: first get the count, then fill an array of that size.
-            int nChildrenCount = TadbirAPI.MainMenu_Parse(nAncestorsCount,
+            int nChildrenCount = LanlafenAPI.MainMenu_Parse(nAncestorsCount,
                                                           Ancestors,
                                                           null);
             int[] Children = new int[nChildrenCount];
-            TadbirAPI.MainMenu_Parse(nAncestorsCount, Ancestors, Children);
+            LanlafenAPI.MainMenu_Parse(nAncestorsCount, Ancestors, Children);
 
             // Reversed for loop is used because 
             // the menus are in reversed order in DOTNet.
@@ -74,7 +74,7 @@ namespace GarraVo
             for (int nCounter = nChildrenCount; nCounter > 0; nCounter--)
             {
                 StringBuilder sb = new StringBuilder(256);
-                int nItemType = TadbirAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, nCounter, sb);
+                int nItemType = LanlafenAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, nCounter, sb);
                 string strCaption = sb.ToString().Trim();
 
                 if (string.IsNullOrEmpty(strCaption)) continue;
@@ -108,15 +108,15 @@ namespace GarraVo
                     subAncestors[nAnc] = Ancestors[nAnc];
                 subAncestors[Ancestors.Length] = nCounter;
 
-                int nDesChildrenCount = TadbirAPI.MainMenu_Parse(nAncestorsCount + 1,
+                int nDesChildrenCount = LanlafenAPI.MainMenu_Parse(nAncestorsCount + 1,
                                                                  subAncestors,
                                                                  null);
                 int[] DesChildren = new int[nDesChildrenCount];
-                TadbirAPI.MainMenu_Parse(nAncestorsCount + 1, subAncestors, DesChildren);
+                LanlafenAPI.MainMenu_Parse(nAncestorsCount + 1, subAncestors, DesChildren);
 
                 for (int DesCounter = nDesChildrenCount - 1; DesCounter > 0; DesCounter--)
                 {
-                    int nItemDesType = TadbirAPI.MainMenu_GetItemInfo(
+                    int nItemDesType = LanlafenAPI.MainMenu_GetItemInfo(
                                              nAncestorsCount + 1,
                                              subAncestors,
                                              DesCounter,

@@ -21,14 +21,14 @@ namespace GarraVo
     [DefaultHeight(75)]
     public class TadbirMenuBar : Widget
     {
-        TadbirCommandWithIcon SelectedMenu;
+        LanlafenCommandWithIcon SelectedMenu;
         private string[] Menutype = new[] { "FomTadbirMenu.xml", "SanatiTadbirMenu.xml" };
         private string[] MenutypeUser = new[] { "TadbirMenu.User.xml", "FomTadbirMenu.User.xml", "SanatiTadbirMenu.User.xml" };
-        List<TadbirCommandWithIcon> _MenuItems = null;
+        List<LanlafenCommandWithIcon> _MenuItems = null;
         private ToolStrip _toolbar;
         private int _WinPofileStatus = 1;
         static string SelectedIconName = "";
-        TadbirCommandWithIcon[] _CommandsArray = new TadbirCommandWithIcon[0];
+        LanlafenCommandWithIcon[] _CommandsArray = new LanlafenCommandWithIcon[0];
         RenvolioConverter _sc = new RenvolioConverter();
         [SerializeByDefaultProperty(true)]
         public int WinPofileStatus
@@ -37,7 +37,7 @@ namespace GarraVo
             set { _WinPofileStatus = value; }
         }
 
-        public TadbirCommandWithIcon[] CommandsArray
+        public LanlafenCommandWithIcon[] CommandsArray
         {
             get { return _CommandsArray; }
             set { _CommandsArray = value; }
@@ -65,7 +65,7 @@ namespace GarraVo
         }
         /// <summary>
         /// The base settings XML is extended with a Commands element. Each CommandInfo stores Text
-        /// and a TadbirCommandIdInfo with Id, AncestorsCount, Position and one Ancestor per
+        /// and a LanlafenCommandIdInfo with Id, AncestorsCount, Position and one Ancestor per
         /// ancestor value, and Deserialize reads back this same shape.
         /// </summary>
         public override byte[] Serialize()
@@ -80,7 +80,7 @@ namespace GarraVo
             XmlNode topElem = baseConfigDoc.DocumentElement;
             XmlElement commandsListElem = baseConfigDoc.CreateElement("Commands");
             topElem.AppendChild(commandsListElem);
-            foreach (TadbirCommandWithIcon command in _CommandsArray)
+            foreach (LanlafenCommandWithIcon command in _CommandsArray)
             {
                 XmlElement commandElem = baseConfigDoc.CreateElement("CommandInfo");
                 commandsListElem.AppendChild(commandElem);
@@ -126,10 +126,10 @@ namespace GarraVo
                 // decides the result.
                 foreach (XmlNode node in TopElem.SelectNodes("Commands"))
                 {
-                    List<TadbirCommandWithIcon> result = new List<TadbirCommandWithIcon>();
+                    List<LanlafenCommandWithIcon> result = new List<LanlafenCommandWithIcon>();
                     foreach (XmlNode node2 in node.SelectNodes("CommandInfo"))
                     {
-                        TadbirCommandWithIcon command = new TadbirCommandWithIcon();
+                        LanlafenCommandWithIcon command = new LanlafenCommandWithIcon();
                         // A missing attribute or a non-integer value throws here and is not
                         // caught.
                         command.Text = node2.Attributes["Text"].Value;
@@ -143,7 +143,7 @@ namespace GarraVo
                             {
                                 ancestors.Add(int.Parse(node4.Attributes["Value"].Value));
                             }
-                            // If a CommandInfo has several TadbirCommandIdInfo children, the
+                            // If a CommandInfo has several LanlafenCommandIdInfo children, the
                             // values from the last one are kept.
                             command.Ancestors = ancestors.ToArray();
                         }
@@ -163,13 +163,13 @@ namespace GarraVo
             // The toolbar is rebuilt from scratch each time, so calling this again does not
             // duplicate buttons.
             _toolbar.Items.Clear();
-            foreach (TadbirCommandWithIcon item in _CommandsArray)
+            foreach (LanlafenCommandWithIcon item in _CommandsArray)
             {
                 // An Id of -1 marks an entry that opens a submenu. Every other Id is a command and
                 // gets a plain button that runs it on click.
                 if (item.Id == -1)
                 {
-                    TadbirCommandWithIcon selectedItem = null;
+                    LanlafenCommandWithIcon selectedItem = null;
                     ToolStripDropDownButton dropDownButton = new ToolStripDropDownButton();
                     // This loads the main menu, or its user copy, into _MenuItems. A null
                     // _MenuItems below means no readable file was found, and then no drop-down is
@@ -228,7 +228,7 @@ namespace GarraVo
                             }
                             if (selectedItem != null && selectedItem.Children != null)
                             {
-                                foreach (TadbirCommandWithIcon subitem in selectedItem.Children)
+                                foreach (LanlafenCommandWithIcon subitem in selectedItem.Children)
                                 {
                                     AddSubMenu(subitem, dropDownButton);
                                     // The field is reset after each child so the next lookup is
@@ -272,7 +272,7 @@ namespace GarraVo
                             selectedItem = item;
                             if (selectedItem.Children != null)
                             {
-                                foreach (TadbirCommandWithIcon subitem in selectedItem.Children)
+                                foreach (LanlafenCommandWithIcon subitem in selectedItem.Children)
                                 {
                                     AddSubMenu(subitem, dropDownButton);
                                     SelectedMenu = null;
@@ -315,11 +315,11 @@ namespace GarraVo
             }
         }
 
-        public Image GetPicName(TadbirCommandWithIcon item, string path)
+        public Image GetPicName(LanlafenCommandWithIcon item, string path)
         {
             Image pic = null;
             string IconFileName = "";
-            TadbirCommandWithIcon menuItem = item;
+            LanlafenCommandWithIcon menuItem = item;
             string filePath = Path.GetDirectoryName(Application.ExecutablePath);
             filePath = Path.Combine(filePath, "Resource");
             string itemFile = Path.Combine(filePath, path);
@@ -380,7 +380,7 @@ namespace GarraVo
         /// This overload takes the icon name from the command itself and skips the menu file
         /// search.
         /// </summary>
-        public Image GetPicName(TadbirCommandWithIcon item)
+        public Image GetPicName(LanlafenCommandWithIcon item)
         {
 
             Image pic = null;
@@ -409,7 +409,7 @@ namespace GarraVo
             return pic;
 
         }
-        public string GetIconName(XmlNode node, TadbirCommandWithIcon menuItem)
+        public string GetIconName(XmlNode node, LanlafenCommandWithIcon menuItem)
         {
             int id = int.Parse(node.Attributes["Id"].InnerText);
             int position = int.Parse(node.Attributes["Position"].InnerText);
@@ -459,7 +459,7 @@ namespace GarraVo
             return SelectedIconName;
 
         }
-        public void AddSubMenu(TadbirCommandWithIcon GetItem, ToolStripItem parent)
+        public void AddSubMenu(LanlafenCommandWithIcon GetItem, ToolStripItem parent)
         {
             ToolStripMenuItem item = new ToolStripMenuItem();
             item.Text = GetItem.Text;
@@ -493,16 +493,16 @@ namespace GarraVo
                 (parent as ToolStripMenuItem).DropDownItems.Add(item);
             if (GetItem.Children != null)
             {
-                foreach (TadbirCommandWithIcon subitem in GetItem.Children)
+                foreach (LanlafenCommandWithIcon subitem in GetItem.Children)
                 {
                     AddSubMenu(subitem, item);
                 }
             }
         }
-        public TadbirCommandWithIcon SelectedItem(TadbirCommandWithIcon item)
+        public LanlafenCommandWithIcon SelectedItem(LanlafenCommandWithIcon item)
         {
 
-            foreach (TadbirCommandWithIcon _MenuItem in _MenuItems)
+            foreach (LanlafenCommandWithIcon _MenuItem in _MenuItems)
             {
                 // SelectedMenu is an instance field, not a local. Once it is set, later top-level
                 // items are skipped. LoadCommands sets it back to null after each submenu, so the
@@ -514,7 +514,7 @@ namespace GarraVo
             return SelectedMenu;
         }
 
-        public TadbirCommandWithIcon SelectedMenuItem(TadbirCommandWithIcon _MenuItems, TadbirCommandWithIcon item)
+        public LanlafenCommandWithIcon SelectedMenuItem(LanlafenCommandWithIcon _MenuItems, LanlafenCommandWithIcon item)
         {
             // The first node that matches Id, Position and AncestorsCount wins. Text and Ancestors
             // are not compared here.
@@ -524,7 +524,7 @@ namespace GarraVo
             }
             if (_MenuItems.Children != null)
             {
-                foreach (TadbirCommandWithIcon _MenuItem in _MenuItems.Children)
+                foreach (LanlafenCommandWithIcon _MenuItem in _MenuItems.Children)
                 {
                     // This guard stops the walk at the first match. Without it, a later sibling
                     // that also matched would overwrite the result.
@@ -650,11 +650,11 @@ namespace GarraVo
                     return false;
                 // The list is replaced only once the file has parsed. If a node fails to build
                 // after this point, the list can be left partly filled.
-                _MenuItems = new List<TadbirCommandWithIcon>();
+                _MenuItems = new List<LanlafenCommandWithIcon>();
                 XmlNodeList MenuItems = doc.DocumentElement.SelectNodes("MenuItem");
                 foreach (XmlNode node in MenuItems)
                 {
-                    _MenuItems.Add(new TadbirCommandWithIcon(node));
+                    _MenuItems.Add(new LanlafenCommandWithIcon(node));
                 }
             }
             catch
@@ -677,14 +677,14 @@ namespace GarraVo
         {
             // This follows the usual two-call pattern. The first call with null returns the count,
             // and the second call fills an array of exactly that size.
-            int n = TadbirAPI.MainMenu_Parse(nAncestorsCount, Ancestors, null);
+            int n = LanlafenAPI.MainMenu_Parse(nAncestorsCount, Ancestors, null);
             int[] ids = new int[n];
-            TadbirAPI.MainMenu_Parse(nAncestorsCount, Ancestors, ids);
+            LanlafenAPI.MainMenu_Parse(nAncestorsCount, Ancestors, ids);
 
             for (int i = 0; i < n; i++)
             {
                 StringBuilder sb = new StringBuilder(256);
-                int SrvrCmdStatField = TadbirAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, i, sb);
+                int SrvrCmdStatField = LanlafenAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, i, sb);
 
                 string label = sb.ToString().Trim();
                 if (string.IsNullOrEmpty(label))
@@ -694,13 +694,13 @@ namespace GarraVo
                     label = label.Substring(0, label.IndexOf('\t'));
                 // In Latin mode the label comes back in the Renvolio code page. It is converted
                 // through the system default ANSI encoding (code page 0) into Unicode.
-                if (TadbirAPI.IsTadbirInLatinMode())
+                if (LanlafenAPI.IsLanlafenInLatinMode())
                     label = _sc.RenvolioToUnicode(Encoding.GetEncoding(0).GetBytes(label));
                 label = repStr(label);
 
                 ToolStripMenuItem item = new ToolStripMenuItem();
                 item.Text = label;
-                item.Tag = new TadbirCommandIdInfo()
+                item.Tag = new LanlafenCommandIdInfo()
                 {
                     Id = ids[i],
                     AncestorsCount = nAncestorsCount,
@@ -748,14 +748,33 @@ namespace GarraVo
                 if ((sender as ToolStripItem).Tag is int)
                 {
                     int Id = (int)(sender as ToolStripItem).Tag;
-                    TadbirAPI.MainMenu_RunCommand(Id);
+                    LanlafenAPI.MainMenu_RunCommand(Id);
                 }
-                else if ((sender as ToolStripItem).Tag is TadbirCommandWithIcon)
+                else if ((sender as ToolStripItem).Tag is LanlafenCommandWithIcon)
                 {
-                    int Id = ((TadbirCommandWithIcon)(sender as ToolStripItem).Tag).Id;
-                    TadbirAPI.MainMenu_RunCommand(Id);
+                    int Id = ((LanlafenCommandWithIcon)(sender as ToolStripItem).Tag).Id;
+                    LanlafenAPI.MainMenu_RunCommand(Id);
                 }
             }
+        }
+
+        public override bool GetButtonInfo(int index, out Image img, out string strname, out EventHandler click, out ContextMenuStrip menu)
+        {
+            img = null;
+            strname = null;
+            click = null;
+            menu = null;
+
+            // Only index 0 gives a button: the command search.
+            if (index == 0)
+            {
+                img = global::GarraVo.Properties.Resources.find48;
+                strname = "جستجوی فرمان";
+                click += new EventHandler(btnSearch_Click);
+                return true;
+            }
+            else
+                return false;
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
@@ -764,7 +783,7 @@ namespace GarraVo
             {
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
-                    TadbirAPI.MainMenu_RunCommand(form.SelectedCommandId);
+                    LanlafenAPI.MainMenu_RunCommand(form.SelectedCommandId);
                 }
             }
         }
