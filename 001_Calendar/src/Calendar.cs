@@ -335,9 +335,9 @@ namespace Calendar
         /// </summary>
         public override bool DoConfigDialog()
         {
-            CalendarConfig config = new CalendarConfig(this);
             int typeDisplay = TypeDisplay;
             string eventName = EventName;
+            string functionName = FunctionName;
             string header = Hedear;
             bool onlyCurrentFPIdEvents = OnlyCurrentFPIdEvents;
             bool showHeader = ShowHeader;
@@ -350,11 +350,13 @@ namespace Calendar
             Color daysOfWeekColor = DaysOfWeekColor;
             Color eventColor = EventColor;
             Color selectDayColor = SelectDayColor;
+            CalendarConfig config = new CalendarConfig(this);
 
             if (config.ShowDialog() != DialogResult.OK)
             {
                 TypeDisplay = typeDisplay;
                 EventName = eventName;
+                FunctionName = functionName;
                 Hedear = header;
                 OnlyCurrentFPIdEvents = onlyCurrentFPIdEvents;
                 ShowHeader = showHeader;
@@ -990,8 +992,9 @@ namespace Calendar
 
             // Index 27 is the 28th entry. Cells are added in day order after a Clear, and this
             // relies on the dictionary enumerating in that order, so the entry is day 28. Every
-            // month fills at least 28 entries, so the index exists.
-            if (int.Parse(_dictionary.ElementAt(27).Value.shamsiDay) == 28 && daysInMonth == 29)
+            // month fills at least 28 entries, so the index exists. Day 29 is missing only when
+            // the fill stopped at 28 entries (day 1 on a Saturday).
+            if (int.Parse(_dictionary.ElementAt(27).Value.shamsiDay) == 28 && daysInMonth == 29 && _dictionary.Count == 28)
             {
                 correctingValue = 29;
                 CellInfo info = new CellInfo();
