@@ -165,9 +165,8 @@ namespace Calendar
         public bool OnlyCurrentFPIdEvents
         {
             get { return _OnlyCurrentFPIdEvents; }
-            // InitializeCalendar recomputes strFPId from this flag, so the value stored here holds
-            // only until the next DataLoadFinished.
-            set { _OnlyCurrentFPIdEvents = value; strFPId = DotNetPluginCommon.LanlafenAPI.GetCurrentFPId().ToString(); }
+            // strFPId follows the flag as InitializeCalendar sets it.
+            set { _OnlyCurrentFPIdEvents = value; strFPId = value ? DotNetPluginCommon.LanlafenAPI.GetCurrentFPId().ToString() : "-1"; }
         }
 
         private bool _showHeader = true;
