@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DotNetPluginCommon;
+using TELRANIX;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The dashboard (002) as the example host drives it: a window holding TELRANIX.Dashboard with
+    /// ParentHandle set and InitializePages called; dialogs are answered through Dialogs.
+    /// </summary>
+    public class DashboardTests : IDisposable
+    {
+        Form _Host;
+
+        public DashboardTests()
+        {
+            TestDb.Exec("DELETE FROM __DashboardPageWidget__; DELETE FROM __DashboardPage__; DELETE FROM host_options; DELETE FROM host_numbered_options; DELETE FROM host_calls; DELETE FROM host_picks");
+        }
+
+        public void Dispose()
+        {
+            if (_Host != null)
+                _Host.Dispose();
+        }
+
+        Dashboard Start()
+        {
+            if (_Host != null)
+                _Host.Dispose();
+            _Host = new Form();
+            _Host.Size = new System.Drawing.Size(1000, 700);
+            Dashboard d = new Dashboard();
+            d.Dock = DockStyle.Fill;
+            _Host.Controls.Add(d);
+            _Host.Show();
+            d.ParentHandle = (uint)_Host.Handle.ToInt64();
+            Assert.True(d.InitializePages());
+            Dialogs.Pump(300);
+            return d;
+        }
+
+        static void AddPage(int id, string title, int order, int user = 1)
+        {
+            TestDb.Exec("INSERT INTO __DashboardPage__ (Id, UserId, PageOrder, PageTitle) VALUES (@p0, @p1, @p2, @p3)",
+                id, user, order, LanlafenAPIExtender.EncodeStringToHex(title));
+        }
+
+        static string PageTitle(int id)
+        {
+            return LanlafenAPIExtender.DecodeStringFromHex((string)TestDb.Scalar("SELECT PageTitle FROM __DashboardPage__ WHERE Id = @p0", id));
+        }
+
+        static ToolStrip Bar(Dashboard d, DockStyle dock)
+        {
+            return d.Controls.OfType<ToolStrip>().FirstOrDefault(t => t.Dock == dock && !t.IsDisposed);
+        }
+
+        /// <summary>A toolbar item of a form or control, found by its text or tooltip.</summary>
+        static ToolStripItem Item(Control c, string text)
+        {
+            foreach (ToolStrip bar in All(c).OfType<ToolStrip>())
+                foreach (ToolStripItem item in bar.Items)
+                    if (item.Text == text || item.ToolTipText == text)
+                        return item;
+            throw new Exception("no item " + text);
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control sub in All(child))
+                    yield return sub;
+            }
+        }
+
+        static Action<Form> Answer(DialogResult result)
+        {
+            return f => f.DialogResult = result;
+        }
+
+        static Action<Form> Type(string text)
+        {
+            return f => { All(f).OfType<TextBox>().First().Text = text; f.DialogResult = DialogResult.OK; };
+        }
+
+        [Fact]
+        public void BringUpShowsTheUsersPagesAndSelectsTheDefaultPage()
+        {
+            AddPage(11, "فروش", 1);
+            AddPage(12, "خرید", 2);
+            AddPage(13, "other user", 3, 2);
+            TestDb.Exec("INSERT INTO host_options VALUES ('DefaultPage', 1, '1')");
+
+            Dashboard d = Start();
+
+            Assert.Equal(new[] { "فروش", "خرید" }, d.TabTitles);
+            Assert.Equal(1, d.SelectedIndex);
+            Assert.Equal(new[] { "فروش", "خرید" }, Bar(d, DockStyle.Top).Items.Cast<ToolStripItem>().Select(i => i.Text));
+            Assert.NotNull(Bar(d, DockStyle.Right));
+        }
+
+        [Fact]
+        public void ToolbarAndPagebarAreHiddenAndShownAgain()
+        {
+            AddPage(11, "فروش", 1);
+            Dashboard d = Start();
+
+            // the bars' own context menu hides them, after confirmation
+            using (new Dialogs(Answer(DialogResult.Yes), Answer(DialogResult.Yes)))
+            {
+                Bar(d, DockStyle.Right).ContextMenuStrip.Items[0].PerformClick();
+                Bar(d, DockStyle.Top).ContextMenuStrip.Items[0].PerformClick();
+            }
+            Assert.Null(Bar(d, DockStyle.Right));
+            Assert.Null(Bar(d, DockStyle.Top));
+
+            // the page configuration form shows them again
+            using (new Dialogs(f => { Item(f, "نمایش نوار ابزار روی برگه‌ها").PerformClick(); Item(f, "نمایش نوار برگه‌ها").PerformClick(); f.Close(); }))
+                d.ManagePages();
+            Assert.NotNull(Bar(d, DockStyle.Right));
+            Assert.NotNull(Bar(d, DockStyle.Top));
+        }
+
+        [Fact]
+        public void PagesAreSelectedFromThePagebarAndSwitchedWithControlTab()
+        {
+            AddPage(11, "یک", 1);
+            AddPage(12, "دو", 2);
+            AddPage(13, "سه", 3);
+            Dashboard d = Start();
+            Assert.Equal(0, d.SelectedIndex);
+
+            Bar(d, DockStyle.Top).Items[2].PerformClick();
+            Assert.Equal(2, d.SelectedIndex);
+            Assert.True(d.TabPages[2].Visible);
+
+            // Ctrl+Tab while the switcher is open goes on to the next page (the last wraps to the first)
+            using (new Dialogs(f => { d.SendControlTab(); d.SendControlTab(); f.DialogResult = DialogResult.OK; }))
+                d.SwitchPage();
+            Assert.Equal(1, d.SelectedIndex);
+
+            using (new Dialogs(f => { All(f).OfType<ComboBox>().First().SelectedIndex = 2; f.DialogResult = DialogResult.OK; }))
+                d.SelectCurrentPage();
+            Assert.Equal(2, d.SelectedIndex);
+            Assert.True(((ToolStripButton)Bar(d, DockStyle.Top).Items[2]).Checked);
+        }
+
+        [Fact]
+        public void PagesAreAddedRenamedReorderedAndDeleted()
+        {
+            AddPage(11, "یک", 1);
+            Dashboard d = Start();
+
+            using (new Dialogs(Type("دو")))
+                Assert.True(d.AddPage());
+            int newId = (int)d.SelectedTab.Tag;
+            Assert.Equal("دو", PageTitle(newId));
+            Assert.Equal(new[] { "یک", "دو" }, d.TabTitles);
+
+            using (new Dialogs(f => { Item(f, "اصلاح عنوان برگه").PerformClick(); f.Close(); }, Type("دوم")))
+                d.ManagePages();
+            Assert.Equal("دوم", PageTitle(newId));
+            Assert.Equal("دوم", Bar(d, DockStyle.Top).Items[1].Text);
+
+            // the switcher moves the current page ahead of the one before it
+            using (new Dialogs(f => { All(f).OfType<Button>().First(b => b.Name == "btnPreviousShift").PerformClick(); f.DialogResult = DialogResult.OK; }))
+                d.SwitchPage();
+            Assert.Equal(new[] { "دوم", "یک" }, d.TabTitles);
+            Assert.Equal(0, d.SelectedIndex);
+            Assert.Equal(2, d.Controls.OfType<ToolStrip>().Count());
+
+            using (new Dialogs(Answer(DialogResult.Yes)))
+                Assert.True(d.DelCurrentPage());
+            Assert.Equal(new[] { "یک" }, d.TabTitles);
+            Assert.Null(TestDb.Scalar("SELECT Id FROM __DashboardPage__ WHERE Id = @p0", newId));
+        }
+    }
+}
