@@ -180,5 +180,43 @@ namespace Tests
             Assert.Equal(new[] { "یک" }, d.TabTitles);
             Assert.Null(TestDb.Scalar("SELECT Id FROM __DashboardPage__ WHERE Id = @p0", newId));
         }
+
+        [Fact]
+        public void ComRegistrationAddsTheControlKeyAndCodeBaseAndUnregistrationRemovesThem()
+        {
+            // regasm creates the class key and InprocServer32, then calls the hooks with the full key name
+            const string clsid = @"CLSID\{E0178D8E-5543-4E6D-A41C-347241117F57}";
+            Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(clsid + @"\InprocServer32").Close();
+
+            Dashboard.RegisterClass(@"HKEY_CLASSES_ROOT\" + clsid);
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(clsid))
+            {
+                Assert.NotNull(key.OpenSubKey("Control"));
+                Assert.Equal(typeof(Dashboard).Assembly.CodeBase, key.OpenSubKey("InprocServer32").GetValue("CodeBase"));
+            }
+
+            Dashboard.UnregisterClass(@"HKEY_CLASSES_ROOT\" + clsid);
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(clsid))
+            {
+                Assert.Null(key.OpenSubKey("Control"));
+                Assert.Null(key.OpenSubKey("InprocServer32").GetValue("CodeBase"));
+            }
+            Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(clsid);
+        }
+
+        [Fact]
+        public void RightClickOnAPageIsSentToTheHostWindow()
+        {
+            AddPage(11, "یک", 1);
+            Dashboard d = Start();
+            System.Reflection.MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            onMouseDown.Invoke(d.SelectedTab, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+            onMouseDown.Invoke(d.SelectedTab, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0) });
+
+            string args = (string)TestDb.Scalar("SELECT string_agg(args, '|') FROM host_calls WHERE func = 'SendMessage'");
+            Assert.StartsWith(string.Format("0x{0:x},516,0,", _Host.Handle.ToInt64()), args);
+            Assert.DoesNotContain("|", args);
+        }
     }
 }

@@ -42,18 +42,15 @@ namespace TELRANIX
         public static void UnregisterClass(string key)
         {
             StringBuilder sb = new StringBuilder(key);
-            // Unlike RegisterClass, the trailing backslash stays, so the relative path here begins
-            // with one.
-            sb.Replace(@"HKEY_CLASSES_ROOT", "");
+            sb.Replace(@"HKEY_CLASSES_ROOT\", "");
             //open subkey path
             Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(sb.ToString(), true);
             //remove the subkey created by the control registering
             regKey.DeleteSubKey("Control", false);
             //get an instance for subkey
             Microsoft.Win32.RegistryKey regInProcServer = regKey.OpenSubKey("InprocServer32", true);
-            // This deletes a subkey named CodeBase from the class key, not the CodeBase value set
-            // under InprocServer32. The false argument stops a missing key from throwing.
-            regKey.DeleteSubKey("CodeBase", false);
+            regInProcServer.DeleteValue("CodeBase", false);
+            regInProcServer.Close();
             regKey.Close();
         }
         #endregion
