@@ -46,6 +46,13 @@ _lanlafen_start() {
         -f "$root/stubs/sqlserver/schema.sql" || { echo "start.sh: schema.sql failed" >&2; return 1; }
 
     # ---- host stand-in (stubs/host): build of the .so files and LD_LIBRARY_PATH go here ----
+    mkdir -p "$root/stubs/host/lib"
+    for i in LanlafenAPI user32; do
+        gcc -shared -fPIC -O2 -I"$(pg_config --includedir)" -o "$root/stubs/host/lib/lib$i.so" \
+            "$root/stubs/host/$i.c" -lpq -lpthread \
+            || { echo "start.sh: building the host stand-in failed" >&2; return 1; }
+    done
+    case ":$LD_LIBRARY_PATH:" in *":$root/stubs/host/lib:"*) ;; *) export LD_LIBRARY_PATH="$root/stubs/host/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" ;; esac
 
     # ---- end host stand-in ----
 
