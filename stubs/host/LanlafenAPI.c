@@ -13,11 +13,12 @@
  *
  * Text: the host's own texts (names of ratios, drill-downs, merchandise, reports, report fields,
  * diagrams and their accounts, menu captions, widget and right names) are stored as the host keeps
- * them: legacy ("Renvolio") bytes in visual order, in bytea columns. They are handed out the way
- * Windows' ANSI marshalling hands host bytes to .NET: decoded with the mode's ANSI code page (cp1256
- * in Persian mode, cp1252 in Latin mode), so the callers' own conversion (GetUnicodeString,
- * RenvolioToUnicode) gets what it expects; text coming in the other way is encoded back to those
- * bytes. Everything else (file and class names, codes, procedure and parameter names, types,
+ * them: legacy ("Renvolio") bytes (cp1256 layout, the Persian digits at bytes of their own) in the
+ * order the host gives them (visual order where callers decode them with GetUnicodeString in Persian
+ * mode), in bytea columns. They are handed out the way Windows' ANSI marshalling hands host bytes
+ * to .NET: decoded with the mode's ANSI code page (cp1256 in Persian mode, cp1252 in Latin mode), so
+ * the callers' own conversion (GetUnicodeString, RenvolioToUnicode) gets what it expects; text coming
+ * in the other way is encoded back to those bytes. Everything else (file and class names, codes, procedure and parameter names, types,
  * option values, hex page titles, user names, the connection string) is plain text, kept as given.
  *
  * Dialogs have no UI: a DoSelect... call (and Do_RunUserReport) takes the oldest row of its kind

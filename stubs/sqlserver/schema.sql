@@ -47,8 +47,10 @@ CREATE INDEX IF NOT EXISTS __DashboardPageWidget__PageId ON __DashboardPageWidge
 
 -- ==== host stand-in tables (issue 4) ====
 -- Tables of stubs/host (libLanlafenAPI.so), the host's own data. Text columns of type bytea hold the
--- host's legacy ("Renvolio") bytes in visual order; the library hands them out as the mode's ANSI
--- code page decodes them (cp1256, or cp1252 in Latin mode). Plain text columns are given as they are.
+-- host's legacy ("Renvolio") bytes (cp1256 layout, Persian digits at bytes of their own), in the order
+-- the host gives them (visual order for text that callers run through GetUnicodeString in Persian
+-- mode); the library hands them out as the mode's ANSI code page decodes them (cp1256, or cp1252 in
+-- Latin mode). Plain text columns are given as they are.
 CREATE TABLE IF NOT EXISTS host_users (id int PRIMARY KEY, name text NOT NULL, is_admin boolean NOT NULL DEFAULT false);
 -- rights: one 0/1 character per right position (SEC_GetRight); kind/item pairs for user reports and ratio values
 CREATE TABLE IF NOT EXISTS host_rights (user_id int, sys_id int, form_id int, rights text NOT NULL, PRIMARY KEY (user_id, sys_id, form_id));
