@@ -1212,6 +1212,10 @@ public enum LanlafenForm
     /// type: the largest value overall is SPF_TEMPORARY_CREDIT_REPORT = 163.
     /// </summary>
     FOM_REPEXPIRINGBILLOFLADINGS = 71, // گزارش حوالههای در بنادر مونده منقضی شده
+    AccDiagramsMng = AF_DIAGRAM, // accounting diagrams management (008 chart config forms)
+    UserReportsMng = AF_URUSERREPORTS, // user reports management (008 chart config form)
+    UserReportsRun = AF_URRUNUSERREPORTS, // run user reports (008 chart config form)
+    Nothing = BI_FRATIODEFINITIONS, // ratio definitions, opened by 008 XRatioConfig
     // Fom end}
 }
 }

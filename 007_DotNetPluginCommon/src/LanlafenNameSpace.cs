@@ -139,7 +139,10 @@ namespace DotNetPluginCommon
         /// must also take a number that no member already uses, because two names with the same
         /// value cannot be told apart once the value is stored.
         /// </summary>
-        DASHBOARD_SYS = 1000
+        DASHBOARD_SYS = 1000,
+        GeneralAccounting = 0, // general accounting: the AF_ forms (008 chart config forms)
+        Performance = BI_SYS, // KPI (ratio) definitions, opened by 008 XRatioConfig
+        Mdse = SALESPURCHASE_SYS, // merchandise sales figures behind 008's merchandise charts
     }
 
     /// <summary>

@@ -15,10 +15,10 @@ namespace QualaDor
 		private string[] CodedFieldNames;
 		private string[] FieldTypes;
 
-		private LanlafenBaseChartControl _Owner;
+		private TadbirBaseChartControl _Owner;
 
 
-		public URChartConfig(LanlafenBaseChartControl owner)
+		public URChartConfig(TadbirBaseChartControl owner)
 		{
 			InitializeComponent();
 			_Owner = owner;

@@ -37,7 +37,7 @@ namespace ValneLix
             this.lblDataDisplay = new System.Windows.Forms.Label();
             this.numPeriod = new System.Windows.Forms.NumericUpDown();
             this.lblPeriod = new System.Windows.Forms.Label();
-            this.lanlafenXChartControl = new LanlafenXChartControl();
+            this.lanlafenXChartControl = new TadbirXChartControl();
             ((System.ComponentModel.ISupportInitialize)(this.numPeriod)).BeginInit();
             this.SuspendLayout();
             // 
@@ -52,7 +52,7 @@ namespace ValneLix
             this.lanlafenXChartControl.FRatioMounthly = 0;
             this.lanlafenXChartControl.FRatioName = null;
             this.lanlafenXChartControl.FRatioPeriod = 0;
-            this.lanlafenXChartControl.FRatioType = LanlafenXChartControl.FRatioTypes.Daily;
+            this.lanlafenXChartControl.FRatioType = TadbirXChartControl.FRatioTypes.Daily;
             this.lanlafenXChartControl.Location = new System.Drawing.Point(0, 0);
             this.lanlafenXChartControl.Name = "lanlafenXChartControl";
             this.lanlafenXChartControl.PageWidgetId = 0;
@@ -207,7 +207,7 @@ namespace ValneLix
 
         #endregion
 
-        private LanlafenXChartControl lanlafenXChartControl;
+        private TadbirXChartControl lanlafenXChartControl;
         private System.Windows.Forms.ComboBox cmbChartType;
         private System.Windows.Forms.Label lblChartType;
         private System.Windows.Forms.CheckBox chkDaily;

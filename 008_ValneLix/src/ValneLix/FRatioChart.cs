@@ -58,15 +58,15 @@ namespace ValneLix
             {
             case XFRatioGauge.FRatioTypes.Daily:
                 rdDaily.Checked = true;
-                lanlafenXChartControl.FRatioType = LanlafenXChartControl.FRatioTypes.Daily;
+                lanlafenXChartControl.FRatioType = TadbirXChartControl.FRatioTypes.Daily;
                 break;
             case XFRatioGauge.FRatioTypes.Monthly:
                 rdMounth.Checked = true;
-                lanlafenXChartControl.FRatioType = LanlafenXChartControl.FRatioTypes.Monthly;
+                lanlafenXChartControl.FRatioType = TadbirXChartControl.FRatioTypes.Monthly;
                 break;
             case XFRatioGauge.FRatioTypes.Seasonal:
                 rdSeason.Checked = true;
-                lanlafenXChartControl.FRatioType = LanlafenXChartControl.FRatioTypes.Seasonal;
+                lanlafenXChartControl.FRatioType = TadbirXChartControl.FRatioTypes.Seasonal;
                 break;
             }
 
@@ -87,21 +87,21 @@ namespace ValneLix
         /// </summary>
         private void rdDaily_CheckedChanged(object sender, EventArgs e)
         {
-            lanlafenXChartControl.FRatioType = LanlafenXChartControl.FRatioTypes.Daily;
+            lanlafenXChartControl.FRatioType = TadbirXChartControl.FRatioTypes.Daily;
             _Owner.FRatioType = XFRatioGauge.FRatioTypes.Daily;
             lanlafenXChartControl.DataLoadFinished();
         }
 
         private void rdMounth_CheckedChanged(object sender, EventArgs e)
         {
-            lanlafenXChartControl.FRatioType = LanlafenXChartControl.FRatioTypes.Monthly;
+            lanlafenXChartControl.FRatioType = TadbirXChartControl.FRatioTypes.Monthly;
             _Owner.FRatioType = XFRatioGauge.FRatioTypes.Monthly;
             lanlafenXChartControl.DataLoadFinished();
         }
 
         private void rdSeason_CheckedChanged(object sender, EventArgs e)
         {
-            lanlafenXChartControl.FRatioType = LanlafenXChartControl.FRatioTypes.Seasonal;
+            lanlafenXChartControl.FRatioType = TadbirXChartControl.FRatioTypes.Seasonal;
             _Owner.FRatioType = XFRatioGauge.FRatioTypes.Seasonal;
             lanlafenXChartControl.DataLoadFinished();
         }

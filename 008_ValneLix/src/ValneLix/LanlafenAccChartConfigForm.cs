@@ -27,7 +27,7 @@ namespace ValneLix
         /// <summary>
         /// کنترل چارت مادر
         /// </summary>
-        private LanlafenBaseChartControl _Owner;
+        private TadbirBaseChartControl _Owner;
         /// <summary>
         /// نام کالاهای انتخاب شده
         /// </summary>
@@ -39,7 +39,7 @@ namespace ValneLix
         #endregion
 
         #region Constructors
-        public LanlafenAccChartConfigForm(LanlafenBaseChartControl owner)
+        public LanlafenAccChartConfigForm(TadbirBaseChartControl owner)
         {
             InitializeComponent();
 
@@ -72,8 +72,8 @@ namespace ValneLix
 
             // Selecting the item fires cmbChartType_SelectedIndexChanged, which writes the type
             // back and reloads.
-            if (_Owner is LanlafenXChartControl)
-                cmbChartType.SelectedItem = LanlafenChartChartType.FromDevExpressViewType((_Owner as LanlafenXChartControl).ChartType);
+            if (_Owner is TadbirXChartControl)
+                cmbChartType.SelectedItem = LanlafenChartChartType.FromDevExpressViewType((_Owner as TadbirXChartControl).ChartType);
 
             //Merchandise
             StringBuilder sbMerchName;
@@ -101,8 +101,8 @@ namespace ValneLix
             ShowSelectedMerchList();
 
             //Decimal Point tab
-            if (_Owner is LanlafenXChartControl)
-                numDecimalPointAcc.Value = ((_Owner as LanlafenXChartControl).DecimalPointAcc);
+            if (_Owner is TadbirXChartControl)
+                numDecimalPointAcc.Value = ((_Owner as TadbirXChartControl).DecimalPointAcc);
 
             
         }
@@ -144,21 +144,21 @@ namespace ValneLix
 
         private void cmbChartType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (_Owner is LanlafenXChartControl)
+            if (_Owner is TadbirXChartControl)
             {
                 // The old view type is kept so it can be restored if the chart rejects the new
                 // one.
-                DevExpress.XtraCharts.ViewType oViewType = (_Owner as LanlafenXChartControl).ChartType;
+                DevExpress.XtraCharts.ViewType oViewType = (_Owner as TadbirXChartControl).ChartType;
                 
                 try
                 {
-                    (_Owner as LanlafenXChartControl).ChartType = ((LanlafenChartChartType)cmbChartType.SelectedItem).
+                    (_Owner as TadbirXChartControl).ChartType = ((LanlafenChartChartType)cmbChartType.SelectedItem).
                         DevExpressViewType;
                 }
                 catch
                 {
                     LanlafenMessageBox.Show("نوع انتخاب شده قابل قبول نیست.");
-                    (_Owner as LanlafenXChartControl).ChartType = oViewType;
+                    (_Owner as TadbirXChartControl).ChartType = oViewType;
                 }
             }
 
@@ -545,8 +545,8 @@ namespace ValneLix
         private void btnOK_Click(object sender, EventArgs e)
         {
             _Owner.URDiagramName = txtTitle.Text;
-            if ((_Owner as LanlafenXChartControl).CheckUpdateChart == 1)
-                (_Owner as LanlafenXChartControl).PeriodValChart = (int)numericUpdate.Value;
+            if ((_Owner as TadbirXChartControl).CheckUpdateChart == 1)
+                (_Owner as TadbirXChartControl).PeriodValChart = (int)numericUpdate.Value;
         }
 
         private void numPeriod_ValueChanged(object sender, EventArgs e)
@@ -557,9 +557,9 @@ namespace ValneLix
 
         private void numDecimalPointAcc_ValueChanged(object sender, EventArgs e)
         {
-            if (_Owner is LanlafenXChartControl)
+            if (_Owner is TadbirXChartControl)
             {
-                (_Owner as LanlafenXChartControl).DecimalPointAcc = (int)numDecimalPointAcc.Value;
+                (_Owner as TadbirXChartControl).DecimalPointAcc = (int)numDecimalPointAcc.Value;
                
             }
         }
@@ -571,7 +571,7 @@ namespace ValneLix
                 lblUpdate.Visible = true;
                 numericUpdate.Visible = true;
                 lblMinute.Visible = true;
-                (_Owner as LanlafenXChartControl).CheckUpdateChart = (int)1;
+                (_Owner as TadbirXChartControl).CheckUpdateChart = (int)1;
                 
             }
             else
@@ -579,22 +579,22 @@ namespace ValneLix
                 lblUpdate.Visible = false;
                 numericUpdate.Visible = false;
                 lblMinute.Visible = false;
-                (_Owner as LanlafenXChartControl).CheckUpdateChart = (int)0;
+                (_Owner as TadbirXChartControl).CheckUpdateChart = (int)0;
             }
         }
 
         private void LanlafenAccChartConfigForm_Load(object sender, EventArgs e)
         {
-            // The load code assumes the owner is a LanlafenXChartControl. With any other owner the
+            // The load code assumes the owner is a TadbirXChartControl. With any other owner the
             // cast yields null and this line throws.
-            if ((_Owner as LanlafenXChartControl).CheckUpdateChart == 1)
+            if ((_Owner as TadbirXChartControl).CheckUpdateChart == 1)
             {
                 lblUpdate.Visible =true;
                 numericUpdate.Visible = true;
                 lblMinute.Visible = true;
                 // numericUpdate accepts 1 to 360 minutes; a stored period outside that range
                 // throws here.
-                numericUpdate.Value = (_Owner as LanlafenXChartControl).PeriodValChart;
+                numericUpdate.Value = (_Owner as TadbirXChartControl).PeriodValChart;
                 chkUpdate.Checked = true;
             }
             else
@@ -605,7 +605,7 @@ namespace ValneLix
                 chkUpdate.Checked = false;
             }
 
-            if ((_Owner as LanlafenXChartControl).UpdateTime == 1)
+            if ((_Owner as TadbirXChartControl).UpdateTime == 1)
             {
                 chkUpdateTime.Checked = true;
             }
@@ -614,14 +614,14 @@ namespace ValneLix
                 chkUpdateTime.Checked = false;
             }
 
-            switch ((_Owner as LanlafenXChartControl).FRatioType)
+            switch ((_Owner as TadbirXChartControl).FRatioType)
             {
-                case LanlafenXChartControl.FRatioTypes.Daily: rdDaily.Checked = true; break;
-                case LanlafenXChartControl.FRatioTypes.Monthly: rdMounth.Checked = true; break;
-                case LanlafenXChartControl.FRatioTypes.Seasonal: rdSeason.Checked = true; break;
+                case TadbirXChartControl.FRatioTypes.Daily: rdDaily.Checked = true; break;
+                case TadbirXChartControl.FRatioTypes.Monthly: rdMounth.Checked = true; break;
+                case TadbirXChartControl.FRatioTypes.Seasonal: rdSeason.Checked = true; break;
                 // Checking this button runs its handler, which opens the drill-down file dialog
                 // while the form is loading.
-                case LanlafenXChartControl.FRatioTypes.DrillDown: rdDrillDown.Checked = true; break;
+                case TadbirXChartControl.FRatioTypes.DrillDown: rdDrillDown.Checked = true; break;
             }
         }
 
@@ -629,11 +629,11 @@ namespace ValneLix
         {
             if (chkUpdateTime.Checked)
             {
-                (_Owner as LanlafenXChartControl).UpdateTime = (int)1;
+                (_Owner as TadbirXChartControl).UpdateTime = (int)1;
             }
             else
             {
-                (_Owner as LanlafenXChartControl).UpdateTime = (int)0;
+                (_Owner as TadbirXChartControl).UpdateTime = (int)0;
             }
         }
 
@@ -645,7 +645,7 @@ namespace ValneLix
         {
             if (rdMounth.Checked)
             {
-                (_Owner as LanlafenXChartControl).FRatioType = LanlafenXChartControl.FRatioTypes.Monthly;
+                (_Owner as TadbirXChartControl).FRatioType = TadbirXChartControl.FRatioTypes.Monthly;
             }
 
             _Owner.DataLoadFinished();
@@ -661,7 +661,7 @@ namespace ValneLix
         {
             if (rdDaily.Checked)
             {
-                (_Owner as LanlafenXChartControl).FRatioType = LanlafenXChartControl.FRatioTypes.Daily;
+                (_Owner as TadbirXChartControl).FRatioType = TadbirXChartControl.FRatioTypes.Daily;
             }
 
             _Owner.DataLoadFinished();
@@ -675,7 +675,7 @@ namespace ValneLix
         {
             if (rdSeason.Checked)
             {
-                (_Owner as LanlafenXChartControl).FRatioType = LanlafenXChartControl.FRatioTypes.Seasonal;
+                (_Owner as TadbirXChartControl).FRatioType = TadbirXChartControl.FRatioTypes.Seasonal;
                 _Owner.DataLoadFinished();
             }
         }
@@ -712,12 +712,12 @@ namespace ValneLix
                                     StringBuilder sbRatioName = new StringBuilder(255);
                                     LanlafenAPI.GetRatioIdNameFromDrillDownXml(xml.OuterXml, sbRatioId, sbRatioName);
 
-                                    (_Owner as LanlafenXChartControl).FRatioType=LanlafenXChartControl.FRatioTypes.DrillDown;
-                                    (_Owner as LanlafenXChartControl).FRatioId = Convert.ToInt32(sbRatioId.ToString());
+                                    (_Owner as TadbirXChartControl).FRatioType=TadbirXChartControl.FRatioTypes.DrillDown;
+                                    (_Owner as TadbirXChartControl).FRatioId = Convert.ToInt32(sbRatioId.ToString());
 
                                     string sRatioName = _IsLatin ? sbRatioName.ToString().GetUnicodeString() :
                                         sbRatioName.ToString();
-                                    (_Owner as LanlafenXChartControl).FRatioName = sRatioName;
+                                    (_Owner as TadbirXChartControl).FRatioName = sRatioName;
                                     this.txtSelectedRatio.Text = sRatioName;
 
                                     _Owner.DataLoadFinished();

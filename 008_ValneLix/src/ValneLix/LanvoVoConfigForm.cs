@@ -30,7 +30,7 @@ namespace ValneLix
 		public LanvoVoConfigForm(TadbirBaseMChartControl owner)
 		{
 			InitializeComponent();
-			cmbChartType.Items.AddRange(LanvoVoType.ChartTypes);
+			cmbChartType.Items.AddRange(LanlafenChartChartType.ChartTypes);
 
 			_Owner = owner;
 			switch (_Owner.ChartContent)
@@ -52,18 +52,18 @@ namespace ValneLix
 			// value is used directly as the page index. Reordering either one breaks this mapping.
 			tab.SelectedIndex = (int)_Owner.ChartContent;
 
-			cmbChartType.SelectedItem = LanvoVoType.FromDevExpressViewType(ViewType.Pie);
+			cmbChartType.SelectedItem = LanlafenChartChartType.FromDevExpressViewType(ViewType.Pie);
 
 			if (_Owner.MerchId > 0)
 			{
 				StringBuilder NameStr = new StringBuilder(256);
-				_IsLatin = TadbirAPI.IsTadbirInLatinMode();
-				TadbirAPI.GetMerchandiseNameFromId(_Owner.MerchId, NameStr);
+				_IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
+				LanlafenAPI.GetMerchandiseNameFromId(_Owner.MerchId, NameStr);
 				// In Latin mode the API name is converted with GetUnicodeString. Otherwise it is
 				// shown as returned.
 				txtMerchName.Text = _IsLatin ? RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(NameStr.ToString()) : NameStr.ToString();
 
-				TadbirAPI.GetMerchandiseCodeFromId(_Owner.MerchId, NameStr);
+				LanlafenAPI.GetMerchandiseCodeFromId(_Owner.MerchId, NameStr);
 				txtMerchCode.Text = NameStr.ToString();
 			}
 
@@ -84,7 +84,7 @@ namespace ValneLix
 			{
 				StringBuilder nameStr = new StringBuilder(256);
 
-				if (TadbirAPI.GetAccDiagramNameFromId(_Owner.DiagramId, nameStr))
+				if (LanlafenAPI.GetAccDiagramNameFromId(_Owner.DiagramId, nameStr))
 				{
 					txtSelectedChart.Text = RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(nameStr.ToString());
 				}
@@ -94,7 +94,7 @@ namespace ValneLix
 		private void btnSelectChart_Click(object sender, EventArgs e)
 		{
 			StringBuilder accDiagramName = new StringBuilder(1024);
-			int id = TadbirAPI.DoSelectAccDiagram(accDiagramName);
+			int id = LanlafenAPI.DoSelectAccDiagram(accDiagramName);
 			// Only a positive id is applied. Otherwise the owner is left unchanged.
 			if (id > 0)
 			{
@@ -111,7 +111,7 @@ namespace ValneLix
 
 		private void btnAccDiagramsMng_Click(object sender, EventArgs e)
 		{
-			TadbirAPI.DoShowForm(TadbirSubsystem.Main, TadbirForm.AccDiagramsForm, 0, 0, null);
+			LanlafenAPI.DoShowForm(LanlafenSubsystem.GeneralAccounting, LanlafenForm.AccDiagramsMng, 0, 0, null);
 		}
 
 		private void btnSelectMerch_Click(object sender, EventArgs e)
@@ -119,8 +119,8 @@ namespace ValneLix
 			StringBuilder Name = new StringBuilder(256);
 			StringBuilder Code = new StringBuilder(256);
 			// The Latin mode is read again on each use rather than cached from the constructor.
-			_IsLatin = TadbirAPI.IsTadbirInLatinMode();
-            int MerchId = TadbirAPI.DoSelectMerchandise(Name, Code, false, false);
+			_IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
+            int MerchId = LanlafenAPI.DoSelectMerchandise(Name, Code, false, false);
 			if (MerchId > 0)
 			{
 				_Owner.MerchId = MerchId;
@@ -153,7 +153,7 @@ namespace ValneLix
 		/// </summary>
 		private void ShowSelectedMerchList()
 		{
-			_IsLatin = TadbirAPI.IsTadbirInLatinMode();
+			_IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 
 			if (_Owner.SelectedMerchIdSet != null)
 			{
@@ -163,13 +163,13 @@ namespace ValneLix
 				for (int i = 0; i < _Owner.SelectedMerchIdSet.Length; i++)
 				{
 					StringBuilder Name = new StringBuilder(256);
-					TadbirAPI.GetMerchandiseNameFromId(_Owner.SelectedMerchIdSet[i], Name);
+					LanlafenAPI.GetMerchandiseNameFromId(_Owner.SelectedMerchIdSet[i], Name);
 					string tmp = _IsLatin ?
 						RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(Name.ToString()) : Name.ToString();
 
 					arrstrSelMerchName[i] = tmp;
 
-					TadbirAPI.GetMerchandiseCodeFromId(_Owner.SelectedMerchIdSet[i], Name);
+					LanlafenAPI.GetMerchandiseCodeFromId(_Owner.SelectedMerchIdSet[i], Name);
 					arrstrSelMerchCode[i] = Name.ToString();
 				}
 			}
@@ -196,8 +196,8 @@ namespace ValneLix
 		{
 			StringBuilder Name = new StringBuilder(256);
 			StringBuilder Code = new StringBuilder(256);
-			_IsLatin = TadbirAPI.IsTadbirInLatinMode();
-            int MerchId = TadbirAPI.DoSelectMerchandise(Name, Code, false, false);
+			_IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
+            int MerchId = LanlafenAPI.DoSelectMerchandise(Name, Code, false, false);
 
 			if (MerchId > 0)
 			{
@@ -207,7 +207,7 @@ namespace ValneLix
 				// Duplicates are refused. This keeps each id at most once in the owner's set.
 				if (LstMerchIds.Contains(MerchId))
 				{
-					TadbirMessageBox.Show("این کالا قبلاً اضافه شده است.");
+					LanlafenMessageBox.Show("این کالا قبلاً اضافه شده است.");
 				}
 
 				else

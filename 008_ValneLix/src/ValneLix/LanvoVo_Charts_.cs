@@ -117,7 +117,7 @@ namespace ValneLix
 				StringBuilder LegendPattern = new StringBuilder(256), DiagramTitle = new StringBuilder(256);
 				// Called first with a null buffer only to learn how many series the diagram has,
 				// so the value buffer can be sized before the real call.
-				int NumSeriesPoints = TadbirAPI.PrepareAccDiagramData(DiagramId, DiagramTitle, LegendPattern, null);
+				int NumSeriesPoints = LanlafenAPI.PrepareAccDiagramData(DiagramId, DiagramTitle, LegendPattern, null);
 				List<double> lstdblValueArray = new List<double>();
 				// The buffer is series-major: series j, month i sits at j * 12 + i. With 3 series
 				// it holds 36 zeros, and series 2, month 4 is index 28.
@@ -131,7 +131,7 @@ namespace ValneLix
 				ThisTable.Columns.Add("نام", System.Type.GetType("System.String"));
 				// The second call fills dblValueArray. A zero return leaves the table without
 				// rows, but the dashboard is still rebuilt below.
-				if (TadbirAPI.PrepareAccDiagramData(DiagramId, DiagramTitle, LegendPattern, dblValueArray) != 0) {
+				if (LanlafenAPI.PrepareAccDiagramData(DiagramId, DiagramTitle, LegendPattern, dblValueArray) != 0) {
 					string Title = RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(LegendPattern.ToString());
 					string[] Names = Title.Split(',');
 					int numHome = Names.Length;
@@ -160,7 +160,7 @@ namespace ValneLix
 				// A new dashboard is created on every refresh. The data source is added before the
 				// layout loads, and ThisTable must be complete before ReloadData, because the
 				// DataLoading handler returns it.
-				dashboardViewer1.Dashboard = new Dashboard();
+				dashboardViewer1.Dashboard = new DevExpress.DashboardCommon.Dashboard();
 				DataSource ds = new DataSource(ThisTable);
 				dashboardViewer1.Dashboard.DataSources.Add(ds);
 				dashboardViewer1.Dashboard.LoadFromXml(File_name);
@@ -170,7 +170,7 @@ namespace ValneLix
 				} else {
 					lblUpdateTime.Text = "نمودارهای حسابداری";
 				}
-			} else TadbirMessageBox.Show("فایل  xml  موجود نیست");
+			} else LanlafenMessageBox.Show("فایل  xml  موجود نیست");
 		}
 
 		protected override void ShowMerchPerformanceChart() {
@@ -178,11 +178,11 @@ namespace ValneLix
 			// A MerchId of zero or less means no item is chosen, so the current chart is left as
 			// it is.
 			if (MerchId <= 0) return;
-			if (!TadbirAPI.IsSubsystemAvailable(TadbirSubsystem.SubsId_Merchandise)) return;
+			if (!LanlafenAPI.IsSubsystemAvailable(LanlafenSubsystem.Mdse)) return;
 			double[] Sales = new double[12], Cost = new double[12], Portion = new double[12], Amount = new double[12];
 			// Amount and Portion are filled but never charted. Months where sales or cost is zero
 			// get no row.
-			if (TadbirAPI.GetMerchandiseSalesAndCostsPerMonth(MerchId, Sales, Cost, Amount, Portion)) {
+			if (LanlafenAPI.GetMerchandiseSalesAndCostsPerMonth(MerchId, Sales, Cost, Amount, Portion)) {
 				string[] Months = new string[12] { "01. فروردین", "02. اردیبهشت", "03. خرداد", "04. تیر", "05. مرداد", "06. شهریور", "07. مهر", "08. آبان", "09. آذر", "10. دی", "11. بهمن", "12. اسفند" };
                 string[] Legend = new string[2] { "فروش ناخالص", "قیمت تمام شده"};
 				AppPath = Path.GetDirectoryName(Application.ExecutablePath);
@@ -199,14 +199,14 @@ namespace ValneLix
 					for (int i = 0; i < Cost.Length; i++)
 						if (Cost[i] != 0)
 							ThisTable.Rows.Add(Cost[i], Months[i], Legend[1]);
-					_IsLatin = TadbirAPI.IsTadbirInLatinMode();
-					dashboardViewer1.Dashboard = new Dashboard();
+					_IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
+					dashboardViewer1.Dashboard = new DevExpress.DashboardCommon.Dashboard();
 					DataSource ds = new DataSource(ThisTable);
 					dashboardViewer1.Dashboard.DataSources.Add(ds);
 					dashboardViewer1.Dashboard.LoadFromXml(File_name);
 					dashboardViewer1.ReloadData();
 					StringBuilder MerchName = new StringBuilder(1024);
-					TadbirAPI.GetMerchandiseNameFromId(MerchId, MerchName);
+					LanlafenAPI.GetMerchandiseNameFromId(MerchId, MerchName);
 					// The name is converted only in Latin mode.
 					string _MerchName = _IsLatin ? (RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(MerchName.ToString())) : (MerchName.ToString());
 					if (UpdateTime == 1) {
@@ -214,21 +214,21 @@ namespace ValneLix
 					} else {
                         lblUpdateTime.Text = "نمودار عملکرد ماهانه کالا - " + _MerchName;
 					}
-				} else TadbirMessageBox.Show("فایل  xml  موجود نیست");
+				} else LanlafenMessageBox.Show("فایل  xml  موجود نیست");
 			}
 		}
 
 		protected override void ShowMerchSaleComparisonChart() {
 			dtNow = DateTime.Now;
-			_IsLatin = TadbirAPI.IsTadbirInLatinMode();
+			_IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 			if (SelectedMerchIdSet == null) return;
-			if (!TadbirAPI.IsSubsystemAvailable(TadbirSubsystem.SubsId_Merchandise)) return;
+			if (!LanlafenAPI.IsSubsystemAvailable(LanlafenSubsystem.Mdse)) return;
 			// This array runs parallel to SelectedMerchIdSet, and its names label the rows added
 			// below.
 			arrstrSelMerchName = new string[SelectedMerchIdSet.Length];
 			for (int merchIndice = 0; merchIndice < SelectedMerchIdSet.Length; merchIndice++) {
 				StringBuilder merchName = new StringBuilder(256);
-				TadbirAPI.GetMerchandiseNameFromId(SelectedMerchIdSet[merchIndice], merchName);
+				LanlafenAPI.GetMerchandiseNameFromId(SelectedMerchIdSet[merchIndice], merchName);
 				string merchNameStr = _IsLatin ? (RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(merchName.ToString())) : (merchName.ToString());
 				arrstrSelMerchName[merchIndice] = merchNameStr;
 			}
@@ -253,7 +253,7 @@ namespace ValneLix
 						if (arrdblMerchMonthsSaleStats[i] != 0)
 							ThisTable.Rows.Add(arrdblMerchMonthsSaleStats[i], Months[i], arrstrSelMerchName[index]);
 				}
-				dashboardViewer1.Dashboard = new Dashboard();
+				dashboardViewer1.Dashboard = new DevExpress.DashboardCommon.Dashboard();
 				DataSource ds = new DataSource(ThisTable);
 				dashboardViewer1.Dashboard.DataSources.Add(ds);
 				dashboardViewer1.Dashboard.LoadFromXml(File_name);
@@ -261,7 +261,7 @@ namespace ValneLix
 				if (UpdateTime == 1) {
 					lblUpdateTime.Text = "نمودار مقایسه‌ای فروش ماهیانه" + "\r\n" + dtNow.ToShortTimeString();
 				} else	lblUpdateTime.Text = "نمودار مقایسه‌ای فروش ماهیانه";
-			} else TadbirMessageBox.Show("فایل  xml  موجود نیست");
+			} else LanlafenMessageBox.Show("فایل  xml  موجود نیست");
 		}
 
 		public override bool DoConfigDialog() {

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using Dashboard;
 using TELRANIX;
 using DevExpress.XtraDashboard;
 using System.Collections.Generic;
@@ -26,7 +25,7 @@ namespace ValneLix
     /// with ApplyChartType.
     /// </summary>
     [WidgetIsFinal(true), WidgetName("نمودارهای تدبیر"), WidgetImage(typeof(TadbirXChartControl), "ValneLix.Properties.Resources", "xchart"), SerializeByDefaultWidget(false),
-    Attributes.DefaultWidth(552), Attributes.DefaultHeight(355),
+    TELRANIX.Attributes.DefaultWidth(552), TELRANIX.Attributes.DefaultHeight(355),
     Description("نمایش نمودارهای حسابداری، کالا، روند هوش تجاری و گزارشات سفارشی کاربر: در صورتی که تمایل دارید نمودارهای قابل ایجاد از طریق ارسال به اکسل گزارشات را همیشه در معرض دید داشته باشید از روی گزارش مورد نظر یک گزارش سفارشی بسازید و نمودار آن را از طریق این ابزارک به برگه اضافه کنید.")]
 
     public class TadbirXChartControl : TadbirBaseChartControl 
@@ -957,7 +956,7 @@ namespace ValneLix
             // The first call passes a null array and returns the number of rows. The buffer is
             // then sized at 12 values per row, one per month, and the second call fills it. With 3
             // rows, the buffer holds 36 doubles.
-            int nDiagramRowCount = TadbirAPI.PrepareAccDiagramData(this.DiagramId, sbxDiagramMonths, sbxDiagramColNames, null);
+            int nDiagramRowCount = LanlafenAPI.PrepareAccDiagramData(this.DiagramId, sbxDiagramMonths, sbxDiagramColNames, null);
             List<Double> lstDefaultArr = new List<double>();
             for (int i = 0; i < nDiagramRowCount; i++)
             {
@@ -968,7 +967,7 @@ namespace ValneLix
             }
             double[] defaultArr = lstDefaultArr.ToArray();
             // A zero result from the filling call leaves the chart as it was.
-            if (TadbirAPI.PrepareAccDiagramData(this.DiagramId, sbxDiagramMonths, sbxDiagramColNames, defaultArr) != 0)
+            if (LanlafenAPI.PrepareAccDiagramData(this.DiagramId, sbxDiagramMonths, sbxDiagramColNames, defaultArr) != 0)
             {
                 string strTempColNames = RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sbxDiagramColNames.ToString());
                 string[] arrstrTempColNames = strTempColNames.Split(',');
@@ -1136,7 +1135,7 @@ namespace ValneLix
                 return;
 
             StringBuilder sbSpName = new StringBuilder(255);
-            if (!TadbirAPI.PrepareMultiDrillDownMethodSProc(this.DrillDownXml.OuterXml, sbSpName))
+            if (!LanlafenAPI.PrepareMultiDrillDownMethodSProc(this.DrillDownXml.OuterXml, sbSpName))
                 return;
 
 
@@ -1159,7 +1158,7 @@ namespace ValneLix
                     if (!IsPie())
                     {//نمودار مالی مورب
 
-                        bool IsLatin = TadbirAPI.IsTadbirInLatinMode();
+                        bool IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 
                         // Column 1 (nValueColumnOrder) supplies the point label. Column 3
                         // (nLabelColumnOrder) supplies the key passed to
@@ -1179,14 +1178,14 @@ namespace ValneLix
                             if (this.FRatioDaily)
                             {
                                 bool bFlag;
-                                double dValue = TadbirAPI.GetMultiDrillDownFRatioValue(this.DrillDownXml.OuterXml, strValueColumn, out bFlag);
+                                double dValue = LanlafenAPI.GetMultiDrillDownFRatioValue(this.DrillDownXml.OuterXml, strValueColumn, out bFlag);
                                 lstSeriesPoints.Add(new SeriesPoint(strLabelColumn, new object[] { dValue }));
                             }
                             else
                             {
 
                                 bool bFlag;
-                                double dValue = TadbirAPI.GetMultiDrillDownFRatioValue(this.DrillDownXml.OuterXml, strValueColumn, out bFlag);
+                                double dValue = LanlafenAPI.GetMultiDrillDownFRatioValue(this.DrillDownXml.OuterXml, strValueColumn, out bFlag);
                                 if (!bFlag)
                                 {
                                     lstSeriesPoints.Add(new SeriesPoint(strLabelColumn, new object[] { dValue }));
@@ -1229,7 +1228,7 @@ namespace ValneLix
                     // A failure while filling or plotting is shown in a message box with the full
                     // exception text, and the method stops there.
                     tableUserRpSys = null;
-                    TadbirMessageBox.Show(ex.ToString());
+                    LanlafenMessageBox.Show(ex.ToString());
                     return;
                 }
             }
@@ -1262,7 +1261,7 @@ namespace ValneLix
                 for (int i = 0; i < tableResult.Rows.Count; i++)
                 {
 
-                    bool bIsLatin = TadbirAPI.IsTadbirInLatinMode();
+                    bool bIsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 
                     string strLabel = tableResult.Rows[i].ItemArray[0].ToString();
 
@@ -1280,14 +1279,14 @@ namespace ValneLix
                         double dFrom = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         double dTo = ((DateTime)tableResult.Rows[i].ItemArray[3]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
                         lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult })); 
                     }
                     else
                     {
                         double dAt = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
                         if (!bFlag)
                         {
                             lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
@@ -1329,7 +1328,7 @@ namespace ValneLix
                 for (int i = 0; i < tableResult.Rows.Count; i++)
                 {
 
-                    bool bIsLatin = TadbirAPI.IsTadbirInLatinMode();
+                    bool bIsLatin = LanlafenAPI.IsLanlafenInLatinMode();
                     string strLabel = tableResult.Rows[i].ItemArray[0].ToString();
 
                     if (bIsLatin)
@@ -1342,14 +1341,14 @@ namespace ValneLix
                         double dFrom = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         double dTo = ((DateTime)tableResult.Rows[i].ItemArray[3]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
                         lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
                     }
                     else
                     {
                         double dAt = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
                         if (!bFlag)
                         {
                             lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
@@ -1425,7 +1424,7 @@ namespace ValneLix
                 for (int i = 0; i < tableResult.Rows.Count; i++)
                 {
 
-                    bool bIsLatin = TadbirAPI.IsTadbirInLatinMode();
+                    bool bIsLatin = LanlafenAPI.IsLanlafenInLatinMode();
                     string strLabel = tableResult.Rows[i].ItemArray[0].ToString();
 
                     if (bIsLatin)
@@ -1438,14 +1437,14 @@ namespace ValneLix
                         double dFrom = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         double dTo = ((DateTime)tableResult.Rows[i].ItemArray[3]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
                         lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
                     }
                     else
                     {
                         double dAt = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
                         if (!bFlag)
                         {
                             lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
@@ -1487,7 +1486,7 @@ namespace ValneLix
                 for (int i = 0; i < tableResult.Rows.Count; i++)
                 {
 
-                    bool bIsLatin = TadbirAPI.IsTadbirInLatinMode();
+                    bool bIsLatin = LanlafenAPI.IsLanlafenInLatinMode();
                     string strLabel = tableResult.Rows[i].ItemArray[0].ToString();
 
                     if (bIsLatin)
@@ -1500,14 +1499,14 @@ namespace ValneLix
                         double dFrom = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         double dTo = ((DateTime)tableResult.Rows[i].ItemArray[3]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDateFromDate(FRatioId, dFrom, dTo, out bFlag);
                         lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
                     }
                     else
                     {
                         double dAt = ((DateTime)tableResult.Rows[i].ItemArray[4]).ToOADate();
                         bool bFlag;
-                        double dResult = TadbirAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
+                        double dResult = LanlafenAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
                         if (!bFlag)
                         {
                             lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
@@ -1585,7 +1584,7 @@ namespace ValneLix
                     double dAt = ((DateTime)tableResult.Rows[i].ItemArray[1]).ToOADate();
 
                     bool bFlag;
-                    double dResult = TadbirAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
+                    double dResult = LanlafenAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
 
                     // Dates whose bFlag comes back true get no point at all, so they leave a gap
                     // rather than a zero.
@@ -1632,7 +1631,7 @@ namespace ValneLix
                 {
                     double dAt = ((DateTime)tableResult.Rows[i].ItemArray[1]).ToOADate();
                     bool bFlag;
-                    double dResult = TadbirAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
+                    double dResult = LanlafenAPI.GetFinancialRatioValueAtDate(FRatioId, FRatioDaily, dAt, out bFlag);
                     if (!bFlag)
                     {
                         string strLabel = tableResult.Rows[i].ItemArray[1].ToString();
@@ -1693,11 +1692,11 @@ namespace ValneLix
         protected override void ShowMerchPerformanceChart()
         {
             dtNow = DateTime.Now;
-            _IsLatin = TadbirAPI.IsTadbirInLatinMode();
+            _IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 
             if (this.MerchId <= 0)
                 return;
-            if (!TadbirAPI.IsSubsystemAvailable(TadbirSubsystem.Mdse))
+            if (!LanlafenAPI.IsSubsystemAvailable(LanlafenSubsystem.Mdse))
                 return;
 
             double[] arrdSalesAmntPerMonth;
@@ -1712,7 +1711,7 @@ namespace ValneLix
             arrdMrgnIncmPerMonth = new double[12];
             arrdGrssMrgnPerMonth = new double[12];
 
-            if (TadbirAPI.GetMerchandiseSalesAndCostsPerMonth(this.MerchId, arrdSalesAmntPerMonth, arrdCostAmntPerMonth, arrdMrgnIncmPerMonth, arrdGrssMrgnPerMonth))
+            if (LanlafenAPI.GetMerchandiseSalesAndCostsPerMonth(this.MerchId, arrdSalesAmntPerMonth, arrdCostAmntPerMonth, arrdMrgnIncmPerMonth, arrdGrssMrgnPerMonth))
             {
                 string[] arrstrMonth = new string[12] { "فروردین", 
                                                     "اردیبهشت",
@@ -1780,7 +1779,7 @@ namespace ValneLix
 
                     ChartTitle chartTitle = new DevExpress.XtraCharts.ChartTitle();
                     StringBuilder sbxMerchName = new StringBuilder(256);
-                    TadbirAPI.GetMerchandiseNameFromId(this.MerchId, sbxMerchName);
+                    LanlafenAPI.GetMerchandiseNameFromId(this.MerchId, sbxMerchName);
                     // In Latin mode the name is converted with GetUnicodeString; otherwise the
                     // buffer text is used as is.
                     string strSTATEMENT_MERCH_NAME = (_IsLatin ? RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sbxMerchName.ToString()) : sbxMerchName.ToString());
@@ -1875,7 +1874,7 @@ namespace ValneLix
 
                     ChartTitle chartTitle = new DevExpress.XtraCharts.ChartTitle();
                     StringBuilder sbxMerchName = new StringBuilder(256);
-                    TadbirAPI.GetMerchandiseNameFromId(this.MerchId, sbxMerchName);
+                    LanlafenAPI.GetMerchandiseNameFromId(this.MerchId, sbxMerchName);
                     string strSTATEMENT_MERCH_NAME = (_IsLatin ? RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sbxMerchName.ToString()) : sbxMerchName.ToString());
                     chartTitle.Text = "نمودار عملکرد ماهیانه - " + strSTATEMENT_MERCH_NAME;
                     if (UpdateTime == 1)
@@ -1897,12 +1896,12 @@ namespace ValneLix
         protected override void ShowMerchSaleComparisonChart()
         {
             dtNow = DateTime.Now;
-            _IsLatin = TadbirAPI.IsTadbirInLatinMode();
+            _IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
 
             if (this.SelectedMerchIdSet == null)
                 return;
 
-            if (!TadbirAPI.IsSubsystemAvailable(TadbirSubsystem.Mdse))
+            if (!LanlafenAPI.IsSubsystemAvailable(LanlafenSubsystem.Mdse))
                 return;
 
             string[] arrstrMonth = new string[12] { "فروردین", 
@@ -1921,7 +1920,7 @@ namespace ValneLix
           
             // True only for MerchsMonthSaleAmntComparison. It is passed to GetMerchSaleStats to
             // choose which monthly figure each series shows.
-            bool bSaleAmnt = ChartContent == TadbirChartType.MerchsMonthSaleAmntComparison;
+            bool bSaleAmnt = ChartContent == LanlafenChartType.MerchsMonthSaleAmntComparison;
 
            
 
@@ -1932,7 +1931,7 @@ namespace ValneLix
             for (int i = 0; i < SelectedMerchIdSet.Length; i++)
             {
                 StringBuilder sbxMerchName = new StringBuilder(256);
-                TadbirAPI.GetMerchandiseNameFromId(this.SelectedMerchIdSet[i], sbxMerchName);
+                LanlafenAPI.GetMerchandiseNameFromId(this.SelectedMerchIdSet[i], sbxMerchName);
                 string strSTATEMENT_MERCH_NAME = (_IsLatin ? RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sbxMerchName.ToString()) : sbxMerchName.ToString());
                 arrstrSelMerchName[i] = strSTATEMENT_MERCH_NAME;
 
@@ -2069,12 +2068,12 @@ namespace ValneLix
             dtNow = DateTime.Now;
             if (this.UserReportId == 0) return;
 
-            if (!TadbirAPI.CanAccessUserReport(this.UserReportId))
+            if (!LanlafenAPI.CanAccessUserReport(this.UserReportId))
             {
                 StringBuilder sbxReportName = new StringBuilder(256);
-                if (TadbirAPI.GetUserReportNameFromId(this.UserReportId, sbxReportName))
+                if (LanlafenAPI.GetUserReportNameFromId(this.UserReportId, sbxReportName))
                 {
-                    TadbirMessageBox.Show(string.Format("کاربر جاری دسترسی مشاهدۀ {0} را ندارد.", RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sbxReportName.ToString())));
+                    LanlafenMessageBox.Show(string.Format("کاربر جاری دسترسی مشاهدۀ {0} را ندارد.", RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sbxReportName.ToString())));
                 }
             }
             else
@@ -2085,7 +2084,7 @@ namespace ValneLix
 
                 StringBuilder sbxColumnOrders = new StringBuilder(1024);
                 StringBuilder sbxfieldTypes = new StringBuilder(1024);
-                if (TadbirAPI.GetURFieldsInfo(this.UserReportId, sbxColumnOrders, sbxfieldTypes))
+                if (LanlafenAPI.GetURFieldsInfo(this.UserReportId, sbxColumnOrders, sbxfieldTypes))
                 {
                     // Field names and types come back as comma-separated lists, indexed below by
                     // column position. arrstrColName[n] therefore names result column n.

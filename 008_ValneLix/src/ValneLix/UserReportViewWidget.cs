@@ -391,23 +391,23 @@ namespace ValneLix
             {
                 // Without access, a message is shown only when the report name can be read. The
                 // method then returns without calling the base method or starting timer1.
-                if (!TadbirAPI.CanAccessUserReport(UserReportId))
+                if (!LanlafenAPI.CanAccessUserReport(UserReportId))
                 {
                     StringBuilder sb = new StringBuilder(256);
-                    if (TadbirAPI.GetUserReportNameFromId(UserReportId, sb))
+                    if (LanlafenAPI.GetUserReportNameFromId(UserReportId, sb))
                     {
-                        TadbirMessageBox.Show(string.Format("کاربر جاری دسترسی مشاهدۀ {0} را ندارد.", RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sb.ToString())));
+                        LanlafenMessageBox.Show(string.Format("کاربر جاری دسترسی مشاهدۀ {0} را ندارد.", RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sb.ToString())));
                     }
                     return;
                 }
 
                 StringBuilder sbProcName = new StringBuilder(256);
-                if (TadbirAPI.GetUserReportProcName(UserReportId, sbProcName))
+                if (LanlafenAPI.GetUserReportProcName(UserReportId, sbProcName))
                 {
                     string strProcName = sbProcName.ToString();
                     StringBuilder sbParsNames = new StringBuilder(1024);
                     StringBuilder sbParsDefVals = new StringBuilder(1024);
-                    if (TadbirAPI.GetURParameterInfo(UserReportId, sbParsNames, sbParsDefVals))
+                    if (LanlafenAPI.GetURParameterInfo(UserReportId, sbParsNames, sbParsDefVals))
                     {
                         SqlConnection Connect = TadbirDBConnection.Connection;
 
@@ -538,7 +538,7 @@ namespace ValneLix
                             {
                                 // Any error from running the procedure or building the table is
                                 // shown to the user. The refresh timer is not stopped.
-                                TadbirMessageBox.Show(ex.ToString());
+                                LanlafenMessageBox.Show(ex.ToString());
                             }
                         }
                     }
@@ -646,7 +646,7 @@ namespace ValneLix
                 if (UserReportId != 0)
                 {
                     StringBuilder sbProcTitle = new StringBuilder(512);
-                    if (TadbirAPI.GetUserReportNameFromId(UserReportId, sbProcTitle))
+                    if (LanlafenAPI.GetUserReportNameFromId(UserReportId, sbProcTitle))
                     {
                         val = RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sbProcTitle.ToString());
                         // Falls back to the base title when the name cannot be read or converts to
@@ -671,7 +671,7 @@ namespace ValneLix
         /// <summary>
         /// Read once when the widget is created. It controls both value and column-name conversion.
         /// </summary>
-        private bool _IsLatin = TadbirAPI.IsTadbirInLatinMode();
+        private bool _IsLatin = LanlafenAPI.IsLanlafenInLatinMode();
         
         private DataTable _Data = null;
 

@@ -6,13 +6,8 @@ using System.Text;
 using TELRANIX;
 using TELRANIX.Attributes;
 using System.Windows.Forms;
-using TELRANIX.CommonUtils.Attributes;
-using TELRANIX.CommonUtils.Enums;
-using TELRANIX.CommonUtils.Extensions;
-using TadbirXWidget.Properties;
 using System.Data.SqlClient;
 using DevExpress.XtraCharts;
-using TadbirIntf;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraGauges.Core.Model;
@@ -113,7 +108,7 @@ namespace ValneLix
                 // The buffer is sized before the call because the API writes the name into it.
                 StringBuilder sb = new StringBuilder(1024);
                 String ret;
-                bool retInt = TadbirAPI.GetFRatioNameFromId(RatioId, sb);
+                bool retInt = LanlafenAPI.GetFRatioNameFromId(RatioId, sb);
                 if (retInt == true)
                 {
                     ret = RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sb.ToString());
@@ -213,10 +208,10 @@ namespace ValneLix
         void LoadRangeInfo()
         {
             double MinVal, MaxVal;
-            bool res = TadbirAPI.GetFinancialRatioLimites(RatioId, out MinVal, out MaxVal);
+            bool res = LanlafenAPI.GetFinancialRatioLimites(RatioId, out MinVal, out MaxVal);
             if (res == false)
             {
-                TadbirMessageBox.Show("خطایی در استخراج بازه‌های شاخص پیش آمد.");
+                LanlafenMessageBox.Show("خطایی در استخراج بازه‌های شاخص پیش آمد.");
                 return;
             }
 
@@ -229,12 +224,12 @@ namespace ValneLix
             int i = 0;
             while (true)
             {
-                if (TadbirAPI.GetFinancialRatioRangeInfo(RatioId, i, out MinVal, out MaxVal, out FRRangeColor rc) == false)
+                if (LanlafenAPI.GetFinancialRatioRangeInfo(RatioId, i, out MinVal, out MaxVal, out FRRangeColor rc) == false)
                     break;
                 // The index advances before the color check, so entries with no color are skipped
                 // without ending the loop. If no entries come back, the result is an empty array.
                 i++;
-                if (rc != FRRangeColor.EnumAsNone)
+                if (rc != FRRangeColor.Empty)
                 {
                     FRRangeInfo fri = new FRRangeInfo();
                     fri.MinValue = (float)MinVal;
@@ -472,7 +467,7 @@ namespace ValneLix
             
             StringBuilder sb = new StringBuilder(1024);
             string RatioTitle = "";
-            bool retInt = TadbirAPI.GetFRatioNameFromId(RatioId, sb);
+            bool retInt = LanlafenAPI.GetFRatioNameFromId(RatioId, sb);
             if (retInt == true)
             {
                 RatioTitle = RenvolioStringUtility.RenvolioStringUtility.GetUnicodeString(sb.ToString());
@@ -523,13 +518,13 @@ namespace ValneLix
 
                 // Without access, a message box is shown on every load, including timer refreshes,
                 // and the needle keeps its previous value.
-                bool bInt2 = TadbirAPI.GetCanAccessFormulaValue(RatioId);
+                bool bInt2 = LanlafenAPI.GetCanAccessFormulaValue(RatioId);
                 if (bInt2 == false)
-                    TadbirMessageBox.Show(String.Format("کاربر جاری دسترسی مشاهدۀ مقدار {0} را ندارد.", RatioTitle));
+                    LanlafenMessageBox.Show(String.Format("کاربر جاری دسترسی مشاهدۀ مقدار {0} را ندارد.", RatioTitle));
                 else
                 {
                     bool IsCalc;
-                    mainArcScaleComponent.Value = (float)TadbirAPI.GetFinancialRatioValue(RatioId, out IsCalc);
+                    mainArcScaleComponent.Value = (float)LanlafenAPI.GetFinancialRatioValue(RatioId, out IsCalc);
                     float val = mainArcScaleComponent.Value;
                     if (ShowCurrentVal == 1)
                     {
