@@ -141,6 +141,9 @@ namespace DotNetPluginCommon
         /// </summary>
         DASHBOARD_SYS = 1000,
         None = 0, // no subsystem: host-wide forms (002 AdministrateForm access rights)
+        GeneralAccounting = 0, // general accounting: the AF_ forms (008 chart config forms)
+        Performance = BI_SYS, // KPI (ratio) definitions, opened by 008 XRatioConfig
+        Mdse = SALESPURCHASE_SYS, // merchandise sales figures behind 008's merchandise charts
     }
 
     /// <summary>
