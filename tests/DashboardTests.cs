@@ -49,6 +49,21 @@ namespace Tests
                 id, user, order, LanlafenAPIExtender.EncodeStringToHex(title));
         }
 
+        /// <summary>Calendar.dll and its widget in the host's registry (left as they are when there).</summary>
+        static void RegisterCalendar()
+        {
+            TestDb.Exec("INSERT INTO host_libraries SELECT (SELECT COALESCE(MAX(id), 0) + 1 FROM host_libraries), 'Calendar.dll' " +
+                "WHERE NOT EXISTS (SELECT 1 FROM host_libraries WHERE lower(file_name) = 'calendar.dll')");
+            TestDb.Exec("INSERT INTO host_widgets (id, library_id, class_name, def_rights) SELECT (SELECT COALESCE(MAX(id), 0) + 1 FROM host_widgets), id, " +
+                "'Calendar.Calendar', '110000000000000000000000' FROM host_libraries WHERE lower(file_name) = 'calendar.dll' " +
+                "AND NOT EXISTS (SELECT 1 FROM host_widgets WHERE class_name = 'Calendar.Calendar')");
+        }
+
+        static int CalendarId()
+        {
+            return (int)TestDb.Scalar("SELECT id FROM host_widgets WHERE class_name = 'Calendar.Calendar'");
+        }
+
         static string PageTitle(int id)
         {
             return LanlafenAPIExtender.DecodeStringFromHex((string)TestDb.Scalar("SELECT PageTitle FROM __DashboardPage__ WHERE Id = @p0", id));
@@ -217,6 +232,66 @@ namespace Tests
             string args = (string)TestDb.Scalar("SELECT string_agg(args, '|') FROM host_calls WHERE func = 'SendMessage'");
             Assert.StartsWith(string.Format("0x{0:x},516,0,", _Host.Handle.ToInt64()), args);
             Assert.DoesNotContain("|", args);
+        }
+
+        [Fact]
+        public void AnAdminInstallsAndUninstallsLibrariesAndWidgets()
+        {
+            RegisterCalendar();
+            Dashboard d = Start();
+            DataGridView grid = null;
+            Func<object> calendarRows = () => TestDb.Scalar("SELECT count(*) FROM host_widgets WHERE class_name = 'Calendar.Calendar'");
+            Action<Form> check = f => { CheckedListBox l = All(f).OfType<CheckedListBox>().First(); l.SetItemChecked(l.Items.IndexOf(l.Items.Cast<string>().First(n => n.ToLower() == "calendar.dll")), true); f.DialogResult = DialogResult.OK; };
+
+            using (new Dialogs(f =>
+                {
+                    grid = All(f).OfType<DataGridView>().First();
+                    Assert.Contains("تقویم رویدادها", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "تقویم رویدادها").Selected = true;
+                    Item(f, "حذف ابزارک").PerformClick();
+                    Assert.Equal(0L, Convert.ToInt64(calendarRows()));
+                    Item(f, "نصب ابزارک").PerformClick();
+                    Assert.Equal(1L, Convert.ToInt64(calendarRows()));
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "تقویم رویدادها").Selected = true;
+                    Item(f, "نصب مجدد ابزارکهای انتخاب شده").PerformClick();
+                    Item(f, "حذف کتابخانه").PerformClick();
+                    Assert.Null(TestDb.Scalar("SELECT id FROM host_libraries WHERE lower(file_name) = 'calendar.dll'"));
+                    Item(f, "نصب کتابخانه").PerformClick();
+                    Assert.Contains("تقویم رویدادها", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                    Item(f, "مدیریت دسترسیها").PerformClick();
+                    f.Close();
+                },
+                Answer(DialogResult.Yes), Answer(DialogResult.OK),          // uninstall widget: confirm, notice
+                Answer(DialogResult.OK),                                     // install widget: the installable widgets, all checked
+                Answer(DialogResult.Yes), Answer(DialogResult.OK),          // reinstall: confirm, done
+                check, Answer(DialogResult.Yes), Answer(DialogResult.OK),   // uninstall library: pick, confirm, notice
+                check, Answer(DialogResult.OK)))                             // install library: pick, its widgets
+                d.AdministrateWidgets();
+
+            Assert.Equal("110000000000000000000000", TestDb.Scalar("SELECT def_rights FROM host_widgets WHERE class_name = 'Calendar.Calendar'"));
+            Assert.Equal("1", TestDb.Scalar("SELECT string_agg(pos::text, ',') FROM host_widget_rights WHERE widget_id = @p0", CalendarId()));
+            Assert.Equal("0,20,0,0", TestDb.Scalar("SELECT args FROM host_calls WHERE func = 'DoShowForm'"));
+        }
+
+        [Fact]
+        public void AUserWhoIsNotAnAdminIsRefusedTheWidgetAdministration()
+        {
+            TestDb.Exec("INSERT INTO host_users SELECT 2, 'user', false WHERE NOT EXISTS (SELECT 1 FROM host_users WHERE id = 2)");
+            Environment.SetEnvironmentVariable("LANLAFEN_USER", "2");
+            try
+            {
+                Dashboard d = Start();
+                using (Dialogs dialogs = new Dialogs(Answer(DialogResult.OK)))
+                {
+                    d.AdministrateWidgets();
+                    Dialogs.Pump(500);
+                    Assert.Contains("نیاز به دسترسی مدیر سیستمی", dialogs.Texts.Single());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LANLAFEN_USER", "1");
+            }
         }
     }
 }

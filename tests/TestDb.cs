@@ -54,6 +54,7 @@ namespace Tests
         readonly Timer _Timer = new Timer();
         public readonly List<string> Texts = new List<string>();
         int _Unexpected;
+        Exception _Error;
 
         public Dialogs(params Action<Form>[] actions)
         {
@@ -76,7 +77,11 @@ namespace Tests
                     }
                     // run outside Tick, so that the timer goes on answering the dialogs this one opens
                     Action<Form> action = _Actions.Dequeue();
-                    f.BeginInvoke((MethodInvoker)delegate { action(f); });
+                    f.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { action(f); }
+                        catch (Exception ex) { _Error = _Error ?? ex; f.DialogResult = DialogResult.Cancel; }
+                    });
                 }
             };
             _Timer.Start();
@@ -99,6 +104,8 @@ namespace Tests
         public void Dispose()
         {
             _Timer.Dispose();
+            if (_Error != null)
+                throw new Exception("a dialog action failed", _Error);
             if (_Actions.Count != 0 || _Unexpected != 0)
                 throw new Exception(_Actions.Count + " dialog(s) did not open, " + _Unexpected + " unexpected; seen: " + string.Join(" | ", Texts));
         }
