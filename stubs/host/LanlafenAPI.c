@@ -497,6 +497,18 @@ API int GetLoggedOnUserName(char *name)
 API int IsAdmin(int uid) { return num(q("SELECT is_admin::int FROM host_users WHERE id = $1", "i", uid), 0); }
 API int GetCurrentFPId(void) { return num(q("SELECT id FROM host_fiscal_periods WHERE is_current ORDER BY id LIMIT 1", ""), 0); }
 
+/* First and last day of a fiscal period, as OLE Automation dates. */
+API int GetFPStartEnd(int id, double *start, double *end)
+{
+    PGresult *r = q("SELECT start_date - date '1899-12-30', end_date - date '1899-12-30' FROM host_fiscal_periods WHERE id = $1", "i", id);
+    int ok = r && PQntuples(r) > 0;
+
+    *start = ok ? strtod(PQgetvalue(r, 0, 0), NULL) : 0;
+    *end = ok ? strtod(PQgetvalue(r, 0, 1), NULL) : 0;
+    PQclear(r);
+    return ok;
+}
+
 API void GetWorkspaceConnectionStr(char *cs)
 {
     const char *s = getenv("LANLAFEN_WORKSPACE");
@@ -715,6 +727,19 @@ API int GetMerchandiseSalesAndCostsPerMonth(int id, double *sales, double *costs
         rets[i] = strtod(PQgetvalue(r, i, 3), NULL);
         discounts[i] = strtod(PQgetvalue(r, i, 4), NULL);
     }
+    PQclear(r);
+    return n == 12;
+}
+
+/* 12 sold quantities, index 0 = Farvardin; months without a row are 0. */
+API int GetMerchandiseVSalesAndCostsPerMonth(int id, double *sales)
+{
+    PGresult *r = q("SELECT COALESCE(s.sales_qty, 0) FROM host_merchandise m CROSS JOIN generate_series(1, 12) g(month) "
+                    "LEFT JOIN host_merchandise_months s ON s.merch_id = m.id AND s.month = g.month WHERE m.id = $1 ORDER BY g.month", "i", id);
+    int i, n = r ? PQntuples(r) : 0;
+
+    for (i = 0; i < n; i++)
+        sales[i] = strtod(PQgetvalue(r, i, 0), NULL);
     PQclear(r);
     return n == 12;
 }

@@ -166,7 +166,28 @@ $$;
 -- ==== end iran map ====
 
 -- ==== valnelix (issues 11, 12) ====
+-- 008 ValneLix. Sold quantities of a merchandise per month, for the host's
+-- GetMerchandiseVSalesAndCostsPerMonth (the charts' quantity comparison).
+ALTER TABLE host_merchandise_months ADD COLUMN IF NOT EXISTS sales_qty float8 NOT NULL DEFAULT 0;
 
+-- The chart's multi drill-down procedure (host_drilldowns.proc_name = '__FRDrillDownBranches__'): one row per
+-- branch; column 1 is the label (the branch's name as the host keeps it), column 3 the key that
+-- GetMultiDrillDownFRatioValue is asked with.
+CREATE TABLE IF NOT EXISTS __BranchValues__ (Id varchar(32) PRIMARY KEY, Name text NOT NULL);
+
+CREATE OR REPLACE FUNCTION __FRDrillDownBranches__() RETURNS TABLE (Ord int, ItemName text, RAmount float8, ItemId varchar(32)) LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY b.Id))::int, b.Name, 0::float8, b.Id FROM dbo.__BranchValues__ b ORDER BY b.Id
+$$;
+
+-- A user report's procedure (host_user_reports.proc_name = '__URSalesByDay__', parameters '@FromDate,@ToDate'):
+-- the sales between the two dates, one row per sale.
+CREATE TABLE IF NOT EXISTS __URSales__ (Id serial PRIMARY KEY, SaleDate timestamp NOT NULL, Branch text NOT NULL,
+    Amount float8 NOT NULL DEFAULT 0, Cost float8 NOT NULL DEFAULT 0);
+
+CREATE OR REPLACE FUNCTION __URSalesByDay__(FromDate text, ToDate text) RETURNS TABLE ("تاریخ" timestamp, "شعبه" text, "فروش" float8, "بهای تمام شده" float8) LANGUAGE sql STABLE AS $$
+    SELECT s.SaleDate, s.Branch, s.Amount, s.Cost FROM dbo.__URSales__ s
+    WHERE s.SaleDate >= FromDate::timestamp AND s.SaleDate < ToDate::timestamp + interval '1 day' ORDER BY s.SaleDate, s.Id
+$$;
 -- ==== end valnelix ====
 
 -- ==== widgets: garravo menu bar (issue 10) ====

@@ -1591,7 +1591,7 @@ namespace ValneLix
                     if (!bFlag)
                     {
                         string strLabel = tableResult.Rows[i].ItemArray[1].ToString();
-                        strLabel = TELRANIXDateConvertor.ToShamsi(strLabel);
+                        strLabel = TELRANIXDateConvertor.ToShamsi(strLabel, false);
                         lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
                     }
                 }
@@ -1635,7 +1635,7 @@ namespace ValneLix
                     if (!bFlag)
                     {
                         string strLabel = tableResult.Rows[i].ItemArray[1].ToString();
-                        strLabel = TELRANIXDateConvertor.ToShamsi(strLabel);
+                        strLabel = TELRANIXDateConvertor.ToShamsi(strLabel, false);
                         lstSeriesPoints.Add(new SeriesPoint(strLabel, new object[] { dResult }));
                     }
                 }
@@ -2114,7 +2114,7 @@ namespace ValneLix
                             object obj = tableUserRpSys.Rows[i].ItemArray[this.URHorzColumnOrder];
                             // DateTime values on the horizontal axis are shown as Shamsi dates
                             // through ToShamsi; other values use ToString.
-                            string strOut = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString()) : obj.ToString();
+                            string strOut = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString(), false) : obj.ToString();
                             sbxAllColumns.Append(strOut);
                         }
                         List<Series> lstSeries = new List<Series>();
@@ -2124,7 +2124,7 @@ namespace ValneLix
                             for (int k = 0; k < tableUserRpSys.Rows.Count; k++)
                             {
                                 object obj = tableUserRpSys.Rows[k].ItemArray[this.URHorzColumnOrder];
-                                string strOutX = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString()) : obj.ToString();
+                                string strOutX = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString(), false) : obj.ToString();
 
                                 // A cell that cannot become a point is skipped silently, so that
                                 // argument is missing from this series only.
@@ -2176,7 +2176,7 @@ namespace ValneLix
                             if (i > 0)
                                 sbxAllColumns.Append(",");
                             object obj = tableUserRpSys.Rows[i].ItemArray[this.URHorzColumnOrder];
-                            string strOut = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString()) : obj.ToString();
+                            string strOut = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString(), false) : obj.ToString();
                             sbxAllColumns.Append(strOut);
                         }
                         List<Series> lstSeries = new List<Series>();
@@ -2186,7 +2186,7 @@ namespace ValneLix
                             for (int k = 0; k < tableUserRpSys.Rows.Count; k++)
                             {
                                 object obj = tableUserRpSys.Rows[k].ItemArray[this.URHorzColumnOrder];
-                                string strOutX = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString()) : obj.ToString();
+                                string strOutX = obj is DateTime ? TELRANIXDateConvertor.ToShamsi(obj.ToString(), false) : obj.ToString();
 
                                 try
                                 {
