@@ -230,5 +230,19 @@ namespace Tests
             Assert.Equal(new object[] { ViewType.Line, 2, 1, 10, 1 }, new object[] { w.ChartType, w.DecimalPointAcc, w.CheckUpdateChart, w.PeriodValChart, w.UpdateTime });
             w.CheckUpdateChart = 0;
         }
+
+        [Fact]
+        public void ConfigDialogOfCountComparisonOpensOnItsPageAndKeepsIt()
+        {
+            TadbirXChartControl w = new TadbirXChartControl { ChartContent = LanlafenChartType.MerchsMonthSaleAmntComparison };
+            using (new Dialogs(f =>
+            {
+                Assert.Equal(4, Find<TabControl>(f, "tab").SelectedIndex);
+                Assert.True(Find<CheckBox>(f, "chkAmount").Checked);
+                Find<Button>(f, "btnCancel").PerformClick();
+            }))
+                w.DoConfigDialog();
+            Assert.Equal(LanlafenChartType.MerchsMonthSaleAmntComparison, w.ChartContent);
+        }
     }
 }

@@ -54,6 +54,7 @@ namespace ValneLix
             {
                 case LanlafenChartType.Accounting:
                 case LanlafenChartType.UserReportChart:
+                case LanlafenChartType.FinancialRatioChart:
                 case LanlafenChartType.MerchMonthPerformance:
                 case LanlafenChartType.MerchsMonthSaleComparison:
                     tab.SelectedIndex = (int)_Owner.ChartContent;
@@ -68,7 +69,6 @@ namespace ValneLix
                     chkAmount.Checked = true; ;
                     break;
             }
-            tab.SelectedIndex = (int) _Owner.ChartContent;
 
             // Selecting the item fires cmbChartType_SelectedIndexChanged, which writes the type
             // back and reloads.
