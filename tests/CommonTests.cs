@@ -1,5 +1,0 @@
-using Xunit;
-
-namespace Tests
-{
-}
