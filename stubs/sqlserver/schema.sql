@@ -47,8 +47,10 @@ CREATE INDEX IF NOT EXISTS __DashboardPageWidget__PageId ON __DashboardPageWidge
 
 -- ==== host stand-in tables (issue 4) ====
 -- Tables of stubs/host (libLanlafenAPI.so), the host's own data. Text columns of type bytea hold the
--- host's legacy ("Renvolio") bytes in visual order; the library hands them out as the mode's ANSI
--- code page decodes them (cp1256, or cp1252 in Latin mode). Plain text columns are given as they are.
+-- host's legacy ("Renvolio") bytes (cp1256 layout, Persian digits at bytes of their own), in the order
+-- the host gives them (visual order for text that callers run through GetUnicodeString in Persian
+-- mode); the library hands them out as the mode's ANSI code page decodes them (cp1256, or cp1252 in
+-- Latin mode). Plain text columns are given as they are.
 CREATE TABLE IF NOT EXISTS host_users (id int PRIMARY KEY, name text NOT NULL, is_admin boolean NOT NULL DEFAULT false);
 -- rights: one 0/1 character per right position (SEC_GetRight); kind/item pairs for user reports and ratio values
 CREATE TABLE IF NOT EXISTS host_rights (user_id int, sys_id int, form_id int, rights text NOT NULL, PRIMARY KEY (user_id, sys_id, form_id));
@@ -166,7 +168,28 @@ $$;
 -- ==== end iran map ====
 
 -- ==== valnelix (issues 11, 12) ====
+-- 008 ValneLix. Sold quantities of a merchandise per month, for the host's
+-- GetMerchandiseVSalesAndCostsPerMonth (the charts' quantity comparison).
+ALTER TABLE host_merchandise_months ADD COLUMN IF NOT EXISTS sales_qty float8 NOT NULL DEFAULT 0;
 
+-- The chart's multi drill-down procedure (host_drilldowns.proc_name = '__FRDrillDownBranches__'): one row per
+-- branch; column 1 is the label (the branch's name as the host keeps it), column 3 the key that
+-- GetMultiDrillDownFRatioValue is asked with.
+CREATE TABLE IF NOT EXISTS __BranchValues__ (Id varchar(32) PRIMARY KEY, Name text NOT NULL);
+
+CREATE OR REPLACE FUNCTION __FRDrillDownBranches__() RETURNS TABLE (Ord int, ItemName text, RAmount float8, ItemId varchar(32)) LANGUAGE sql STABLE AS $$
+    SELECT (row_number() OVER (ORDER BY b.Id))::int, b.Name, 0::float8, b.Id FROM dbo.__BranchValues__ b ORDER BY b.Id
+$$;
+
+-- A user report's procedure (host_user_reports.proc_name = '__URSalesByDay__', parameters '@FromDate,@ToDate'):
+-- the sales between the two dates, one row per sale.
+CREATE TABLE IF NOT EXISTS __URSales__ (Id serial PRIMARY KEY, SaleDate timestamp NOT NULL, Branch text NOT NULL,
+    Amount float8 NOT NULL DEFAULT 0, Cost float8 NOT NULL DEFAULT 0);
+
+CREATE OR REPLACE FUNCTION __URSalesByDay__(FromDate text, ToDate text) RETURNS TABLE ("تاریخ" timestamp, "شعبه" text, "فروش" float8, "بهای تمام شده" float8) LANGUAGE sql STABLE AS $$
+    SELECT s.SaleDate, s.Branch, s.Amount, s.Cost FROM dbo.__URSales__ s
+    WHERE s.SaleDate >= FromDate::timestamp AND s.SaleDate < ToDate::timestamp + interval '1 day' ORDER BY s.SaleDate, s.Id
+$$;
 -- ==== end valnelix ====
 
 -- ==== widgets: garravo menu bar (issue 10) ====
