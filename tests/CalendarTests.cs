@@ -332,6 +332,8 @@ namespace Tests
             Remark(Day(7), 1, 0, 2500, "");
             _Dashboard.RefreshAllWidgets();
             Assert.Equal(Persian(2500f.ToString("n0")), Cell(c, 7).eventDay);
+            // today stays the selected day
+            Assert.Equal(Persian(string.Format("{0}/{1:00}/{2:00}", Year, Month, pc.GetDayOfMonth(DateTime.Now))), Label(c, "lblShamsi").Text);
         }
     }
 }

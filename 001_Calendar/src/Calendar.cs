@@ -1031,8 +1031,8 @@ namespace Calendar
             lblHijri.Text = MiladiToHijri(lblMiladi.Text.ToString());
         }
         /// <summary>
-        /// Moves the grid to today's Persian month and selects today's cell. The name "c" + column
-        /// matches the grid columns c0–c6.
+        /// Moves the grid to today's Persian month and makes today's cell the selected, current one.
+        /// The name "c" + column matches the grid columns c0–c6.
         /// </summary>
         private void FindCurrentDate()
         {
@@ -1060,6 +1060,7 @@ namespace Calendar
                 {
                     dgvCalandar.ClearSelection();
                     dgvCalandar.Rows[rowindex].Cells["c" + colIndex].Selected = true;
+                    dgvCalandar.CurrentCell = dgvCalandar.Rows[rowindex].Cells["c" + colIndex];
                 }
             }
         }
