@@ -245,9 +245,10 @@ namespace Tests
 
             List<string> sources = null;
             bool fpChoice = true;
-            string description = null;
+            string description = null, header = null;
             using (new Dialogs(f =>
             {
+                header = Label(f, "txtHeader").Text;
                 ComboBox source = (ComboBox)Label(f, "cmbSource");
                 sources = source.Items.Cast<string>().ToList();
                 fpChoice = Label(f, "chkCurFPId").Enabled;
@@ -261,6 +262,7 @@ namespace Tests
             Assert.Equal(new[] { "یادداشت ها", "گزارش فروش", "اسناد", "چک ها" }, sources);
             Assert.False(fpChoice);
             Assert.Equal("شرح گزارش فروش", description);
+            Assert.Equal("قرارهای من", header);
             Assert.Equal("قرارهای من", c.Hedear);
             Assert.Equal("__CalEveCalendarRemarks__", c.FunctionName);
             Assert.Equal(0, c.TypeDisplay);

@@ -33,8 +33,11 @@ namespace Calendar
                 _Owner.eventSource.Clear();
             _Owner.LoadData();
             // FillcbmDisplayType must run before LoadGeneralSetting. Setting a DropDownList's Text
-            // only selects an item that is already in the list.
+            // only selects an item that is already in the list. Selecting the saved source writes
+            // its name into the header, so the saved header is put back for LoadGeneralSetting.
+            string header = _Owner.Hedear;
             FillcbmSourceName();
+            _Owner.Hedear = header;
             FillcbmDisplayType();
             LoadGeneralSetting();
             LoadThemeSetting();
@@ -65,7 +68,7 @@ namespace Calendar
             if (_Owner.eventSource.TryGetValue(key, out obj))
             {
                 // Setting Text raises cmb_source_SelectedIndexChanged, which overwrites the header
-                // text with the source name.
+                // text with the source name; the constructor puts the saved header back.
                 cmbSource.Text = obj.Name;
             }
         }
