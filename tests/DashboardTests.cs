@@ -27,7 +27,7 @@ namespace Tests
                 _Host.Dispose();
         }
 
-        Dashboard Start()
+        Dashboard Start(bool pump = true)
         {
             if (_Host != null)
                 _Host.Dispose();
@@ -39,7 +39,8 @@ namespace Tests
             _Host.Show();
             d.ParentHandle = (uint)_Host.Handle.ToInt64();
             Assert.True(d.InitializePages());
-            Dialogs.Pump(300);
+            if (pump)
+                Dialogs.Pump(300);
             return d;
         }
 
@@ -62,6 +63,38 @@ namespace Tests
         static int CalendarId()
         {
             return (int)TestDb.Scalar("SELECT id FROM host_widgets WHERE class_name = 'Calendar.Calendar'");
+        }
+
+        static void AddWidget(int id, int page, int x, int y, int w, int h)
+        {
+            TestDb.Exec("INSERT INTO __DashboardPageWidget__ (Id, PageId, WidgetOrder, WidgetClassName, Docking, ShowTitlebar, X, Y, W, H) " +
+                "VALUES (@p0, @p1, @p0, 'Calendar.Calendar', 0, '1', @p2, @p3, @p4, @p5)", id, page, x, y, w, h);
+        }
+
+        static WidgetContainer Container(Panel page, int pageWidgetId)
+        {
+            return Containers(page).SingleOrDefault(c => c.DWidgetId == pageWidgetId);
+        }
+
+        /// <summary>Selects the grid rows of the given page widgets.</summary>
+        static void Select(DataGridView grid, params int[] pageWidgetIds)
+        {
+            grid.ClearSelection();
+            foreach (DataGridViewRow r in grid.Rows)
+                r.Selected = pageWidgetIds.Contains((int)r.Cells[0].Value);
+        }
+
+        static List<WidgetContainer> Containers(Panel page)
+        {
+            return page.Controls.OfType<WidgetContainer>().ToList();
+        }
+
+        /// <summary>Waits for the widgets of the page to load (LoadInThread queues them).</summary>
+        static List<Widget> Loaded(Panel page, int count)
+        {
+            // a widget is loaded once its loading label is gone
+            Dialogs.Pump(10000, () => Containers(page).Count(c => c.Widget != null && c.MainPanel.Controls.Count == 1) >= count);
+            return Containers(page).Select(c => c.Widget).Where(w => w != null).ToList();
         }
 
         static string PageTitle(int id)
@@ -292,6 +325,193 @@ namespace Tests
             {
                 Environment.SetEnvironmentVariable("LANLAFEN_USER", "1");
             }
+        }
+
+        [Fact]
+        public void WidgetsAreAddedToThePageFromTheToolbar()
+        {
+            RegisterCalendar();
+            AddPage(11, "یک", 1);
+            Dashboard d = Start();
+
+            using (new Dialogs(f =>
+                {
+                    DataGridView grid = All(f).OfType<DataGridView>().First();
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "تقویم رویدادها").Selected = true;
+                    f.DialogResult = DialogResult.OK;
+                }))
+                Item(d, "ابزارک جدید").PerformClick();
+
+            Widget w = Loaded(d.SelectedTab, 1).Single();
+            Assert.Equal("Calendar.Calendar", w.GetType().FullName);
+            Assert.Equal(w.Title, ((WidgetContainer)w.Parent.Parent).TitleLabel.Text);
+            Assert.Equal(new object[] { 11, "Calendar.Calendar", 270, 320 },
+                TestDb.Scalar("SELECT PageId || ',' || WidgetClassName || ',' || W || ',' || H FROM __DashboardPageWidget__ WHERE Id = @p0", w.PageWidgetId).ToString().Split(',').Select((v, i) => i == 1 ? (object)v : int.Parse(v)));
+        }
+
+        [Fact]
+        public void PageConfigurationConfiguresResetsHidesTheTitlebarOfAndRemovesWidgets()
+        {
+            RegisterCalendar();
+            AddPage(11, "یک", 1);
+            AddWidget(1, 11, 300, 100, 200, 200);
+            AddWidget(2, 11, 0, 25, 270, 320);
+            Dashboard d = Start();
+            Loaded(d.SelectedTab, 2);
+
+            using (new Dialogs(f =>
+                {
+                    DataGridView grid = All(f).OfType<DataGridView>().First();
+                    Select(grid, 1);
+                    Item(f, "پیکربندی ابزارک").PerformClick();
+                    Item(f, "نمایش یا عدم نمایش نوار عنوان").PerformClick();
+                    Item(f, "ریست کردن موقعیت").PerformClick();
+                    Select(grid, 2);
+                    Item(f, "حذف ابزارک").PerformClick();
+                    f.Close();
+                },
+                f => { All(f).Single(c => c.Name == "txtHeader").Text = "سربرگ تازه"; f.DialogResult = DialogResult.OK; },
+                Answer(DialogResult.Yes),       // hide the title bar
+                Answer(DialogResult.Yes)))      // remove the widget
+                d.ManagePages();
+
+            WidgetContainer cnt = Container(d.SelectedTab, 1);
+            Assert.False(cnt.ShowTitlebar);
+            Assert.Equal(new System.Drawing.Rectangle(0, 25, 270, 320), cnt.Bounds);
+            Assert.Contains("سربرگ تازه", System.Text.Encoding.UTF8.GetString((byte[])TestDb.Scalar("SELECT PropertyValues FROM __DashboardPageWidget__ WHERE Id = 1")));
+            Assert.Null(Container(d.SelectedTab, 2));
+            Assert.Null(TestDb.Scalar("SELECT Id FROM __DashboardPageWidget__ WHERE Id = 2"));
+        }
+
+        [Fact]
+        public void PageConfigurationAlignsWidgetsAndCopiesThemToAnotherPage()
+        {
+            RegisterCalendar();
+            AddPage(11, "یک", 1);
+            AddPage(12, "دو", 2);
+            AddWidget(1, 11, 10, 40, 270, 320);
+            AddWidget(2, 11, 400, 100, 200, 200);
+            AddWidget(3, 11, 700, 300, 200, 200);
+            Dashboard d = Start();
+            Loaded(d.SelectedTab, 3);
+
+            using (new Dialogs(f =>
+                {
+                    DataGridView grid = All(f).OfType<DataGridView>().First();
+                    Select(grid, 1);
+                    Item(f, "تراز کردن").PerformClick();
+                    Select(grid, 1, 2, 3);
+                    Item(f, "کپی ابزارک ها").PerformClick();
+                    f.Close();
+                },
+                f => { CheckedListBox l = All(f).OfType<CheckedListBox>().First(); l.SetItemChecked(0, true); l.SetItemChecked(1, true); f.DialogResult = DialogResult.OK; },
+                f => { All(f).OfType<RadioButton>().Single(r => r.Text == "بالاچین").Checked = true; f.DialogResult = DialogResult.OK; },
+                f => { Assert.Equal("دو", All(f).OfType<ComboBox>().Single().Text); f.DialogResult = DialogResult.OK; }))
+                d.ManagePages();
+
+            Assert.Equal(new[] { 40, 40, 40 }, new[] { 1, 2, 3 }.Select(id => Container(d.TabPages[0], id).Top));
+            Assert.Equal(3, Loaded(d.TabPages[1], 3).Count);
+            Assert.Equal(3, Convert.ToInt32(TestDb.Scalar("SELECT count(*) FROM __DashboardPageWidget__ WHERE PageId = 12")));
+        }
+
+        [Fact]
+        public void WidgetsLoadRightAwayOrInTheBackgroundAsLoadInThreadSaysAndArePrefetched()
+        {
+            RegisterCalendar();
+            AddPage(11, "یک", 1);
+            for (int id = 1; id <= 4; id++)
+                AddWidget(id, 11, 100 * id, 40, 270, 320);
+            TestDb.Exec("INSERT INTO host_options VALUES ('LoadInThread', 1, 'False')");
+
+            Dashboard d = Start(false);
+            Assert.All(Containers(d.SelectedTab), c => Assert.Equal(1, c.MainPanel.Controls.Count));
+            Assert.All(Containers(d.SelectedTab), c => Assert.NotNull(c.Widget));
+
+            using (new Dialogs(f => { Item(f, "بارگذاری در ریسمان جداگانه").PerformClick(); Item(f, "پیش بارگذاری ابزارکهای نصب شده در هنگام شروع برنامه").PerformClick(); f.Close(); },
+                Answer(DialogResult.Yes)))
+                d.ManagePages();
+            Assert.Equal("True", TestDb.Scalar("SELECT value FROM host_options WHERE name = 'LoadInThread' AND user_id = 1"));
+            Assert.Equal("0", TestDb.Scalar("SELECT value FROM host_numbered_options WHERE option_id = 651 AND user_id = 1"));
+
+            d = Start(false);
+            Assert.All(Containers(d.SelectedTab), c => Assert.Null(c.Widget));
+            Assert.Equal(4, Loaded(d.SelectedTab, 4).Count);
+
+            d.PreFetchInstallWidgets();
+            System.Collections.IDictionary widgets = (System.Collections.IDictionary)typeof(Dashboard).Assembly.GetType("TELRANIX.WidgetManager").GetProperty("Widgets").GetValue(null);
+            Assert.Equal("Calendar.Calendar", ((Type)widgets[CalendarId()]).FullName);
+        }
+
+        [Fact]
+        public void APageIsSharedAndImportedUnderANewTitleWhenItsTitleIsTaken()
+        {
+            RegisterCalendar();
+            AddPage(11, "فروش", 1);
+            AddPage(12, "خرید", 2);
+            AddWidget(1, 11, 10, 40, 270, 320);
+            Dashboard d = Start();
+            Loaded(d.SelectedTab, 1);
+            Action<Form> pickShared = f => { All(f).OfType<ListView>().Single().Items[0].Selected = true; f.DialogResult = DialogResult.OK; };
+
+            using (new Dialogs(f =>
+                {
+                    Item(f, "به اشتراک گذاری").PerformClick();
+                    Item(f, "افزودن برگه از اشتراک ها").PerformClick();
+                    Item(f, "افزودن برگه از اشتراک ها").PerformClick();
+                    f.Close();
+                },
+                Answer(DialogResult.OK),                                        // share: confirm
+                f => { Assert.Equal("فروش (admin)", All(f).OfType<TextBox>().Single().Text); f.DialogResult = DialogResult.OK; },
+                pickShared,                                                     // import: title is free
+                pickShared, Type("فروش ۲")))                                    // import again: title taken
+                d.ManagePages();
+
+            Assert.Equal("فروش (admin)", PageTitle((int)TestDb.Scalar("SELECT Id FROM __DashboardPage__ WHERE UserId = 0")));
+            Assert.Equal("admin", TestDb.Scalar("SELECT ShareUserName FROM __DashboardPage__ WHERE UserId = 0"));
+            Assert.NotNull(TestDb.Scalar("SELECT Thumbnail FROM __DashboardPage__ WHERE UserId = 0"));
+            Assert.Equal(new[] { "فروش", "خرید", "فروش (admin)", "فروش ۲" }, d.TabTitles);
+            Assert.Single(Loaded(d.TabPages[2], 1));
+            Assert.Single(Loaded(d.TabPages[3], 1));
+            Assert.Equal(4, Convert.ToInt32(TestDb.Scalar("SELECT count(*) FROM __DashboardPageWidget__")));
+        }
+
+        [Fact]
+        public void TheLayoutIsStoredAndComesBackAtTheNextStart()
+        {
+            RegisterCalendar();
+            AddPage(11, "یک", 1);
+            AddPage(12, "دو", 2);
+            AddWidget(1, 12, 10, 40, 270, 320);
+            Dashboard d = Start();
+            d.SelectedIndex = 1;
+            WidgetContainer cnt = Container(d.SelectedTab, 1);
+            Loaded(d.SelectedTab, 1);
+            cnt.Bounds = new System.Drawing.Rectangle(150, 60, 300, 250);
+            cnt.ShowTitlebar = false;
+
+            d.StoreLayout();
+            d.DoDispose();
+
+            d = Start();
+            Assert.Equal(1, d.SelectedIndex);
+            cnt = Container(d.SelectedTab, 1);
+            Assert.Equal(new System.Drawing.Rectangle(150, 60, 300, 250), cnt.Bounds);
+            Assert.False(cnt.ShowTitlebar);
+        }
+
+        [Fact]
+        public void RefreshingReloadsEveryWidget()
+        {
+            RegisterCalendar();
+            AddPage(11, "یک", 1);
+            AddWidget(1, 11, 10, 40, 270, 320);
+            Dashboard d = Start();
+            Widget w = Loaded(d.SelectedTab, 1).Single();
+            w.GetType().GetProperty("Hedear").SetValue(w, "سربرگ تازه");
+
+            d.RefreshAllWidgets();
+
+            Assert.Equal("سربرگ تازه", All(w).Single(c => c.Name == "lblHeader").Text);
         }
     }
 }

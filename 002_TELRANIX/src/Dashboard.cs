@@ -523,12 +523,12 @@ namespace TELRANIX
 
 
         /// <summary>
-        /// The check on _RunningLoadWidgetsQueue never passes because the flag is never set to true
-        /// here; every call starts another worker on the same queue.
+        /// One worker at a time empties the queue; a call while it runs leaves the new items to it.
         /// </summary>
         private void RunLoadWidgetsQueue()
         {
             if (_RunningLoadWidgetsQueue) return;
+            _RunningLoadWidgetsQueue = true;
 
             // DoEvents lets pending paints run, so the loading labels appear before the worker
             // starts taking the UI thread through Invoke.
@@ -1474,7 +1474,7 @@ namespace TELRANIX
                         }
                         else
                         {
-                            pageTitle = pagetitle;
+                            pageTitle = DotNetPluginCommon.LanlafenAPIExtender.EncodeStringToHex(pagetitle);
                         }
 
                         byte[] img = null;
