@@ -513,5 +513,17 @@ namespace Tests
 
             Assert.Equal("سربرگ تازه", All(w).Single(c => c.Name == "lblHeader").Text);
         }
+
+        [Fact]
+        public void WidgetsStoredAtTheDefaultPlaceAreSetSideBySideAtBringUp()
+        {
+            RegisterCalendar();
+            AddPage(11, "یک", 1);
+            AddWidget(1, 11, 0, 25, 270, 320);
+            AddWidget(2, 11, 0, 25, 270, 320);
+            Dashboard d = Start();
+
+            Assert.False(Container(d.SelectedTab, 1).Bounds.IntersectsWith(Container(d.SelectedTab, 2).Bounds));
+        }
     }
 }

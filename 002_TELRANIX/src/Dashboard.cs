@@ -359,7 +359,7 @@ namespace TELRANIX
                 
                 cnt = new WidgetContainer(DWidgetId);
 
-                FindLocation(ref xx, ref yy, ref NewX, ref LastNewX, ref LastNewY, ref NewRc, find, ref flagx);
+                FindLocation(newPage, ref xx, ref yy, ref NewX, ref LastNewX, ref LastNewY, ref NewRc, find, ref flagx);
 
                 cnt.Size = rc.Size;
                 cnt.Location = NewRc.Location;
@@ -431,27 +431,27 @@ namespace TELRANIX
         }
 
         /// <summary>
-        /// Only acts when NewRc sits at the default (0,25). It walks the containers on the selected
-        /// tab, moves right past each one that covers the probe point (NewX+100, LastY+100), wraps
+        /// Only acts when NewRc sits at the default (0,25). It walks the containers on the page being
+        /// filled, moves right past each one that covers the probe point (NewX+100, LastY+100), wraps
         /// to a new row once within 200 pixels of the right edge, and goes back to (0,25) once
         /// within 200 pixels of the bottom.
         /// </summary>
-        private void FindLocation(ref int x, ref int y, ref int NewX, ref int LastX, ref int LastY,
+        private void FindLocation(Panel page, ref int x, ref int y, ref int NewX, ref int LastX, ref int LastY,
             ref Rectangle NewRc, bool Find, ref int flagx)
         {
             List<int> Ids = new List<int>(); //ذخیره کردن آیدی های نتیجه جستجو
             if ((NewRc.Location.X == 0)&&(NewRc.Location.Y == 25))
-            if (SelectedTab != null)
-                if (SelectedTab.Controls != null)
+            if (page != null)
+                if (page.Controls != null)
                 {
-                    x = SelectedTab.Left;
-                    y = SelectedTab.Top;
+                    x = page.Left;
+                    y = page.Top;
 
                     NewX = x;
 
                     while (Find)
                     {
-                        foreach (Control cnts in SelectedTab.Controls)
+                        foreach (Control cnts in page.Controls)
                         {
                             if (cnts is WidgetContainer)
                             {
@@ -461,7 +461,7 @@ namespace TELRANIX
                                 // twice, which is what lets the while loop end.
                                 if (!Ids.Contains(t.DWidgetId))
                                     if (ComparePoint(cnts, new Point(NewX + 100, LastY + 100)) &&
-                                        (x < SelectedTab.Width - 200))
+                                        (x < page.Width - 200))
                                     {
                                         Ids.Add(t.DWidgetId);
                                         flagx += 1;
@@ -471,13 +471,13 @@ namespace TELRANIX
 
                                         break;
                                     }
-                                if (NewX > SelectedTab.Width - 200)
+                                if (NewX > page.Width - 200)
                                 {
                                     NewX = 0;
                                     LastX = NewX;
                                     LastY = LastY + cnts.Height;
                                 }
-                                if (LastY > SelectedTab.Height - 200)
+                                if (LastY > page.Height - 200)
                                 {
                                     LastX = 0;
                                     flagx = 0;
