@@ -310,6 +310,7 @@ namespace Tests
         public void AUserWhoIsNotAnAdminIsRefusedTheWidgetAdministration()
         {
             TestDb.Exec("INSERT INTO host_users SELECT 2, 'user', false WHERE NOT EXISTS (SELECT 1 FROM host_users WHERE id = 2)");
+            string user = Environment.GetEnvironmentVariable("LANLAFEN_USER");
             Environment.SetEnvironmentVariable("LANLAFEN_USER", "2");
             try
             {
@@ -323,7 +324,7 @@ namespace Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("LANLAFEN_USER", "1");
+                Environment.SetEnvironmentVariable("LANLAFEN_USER", user);
             }
         }
 
