@@ -339,7 +339,8 @@ namespace GarraVo {
                 if (string.IsNullOrEmpty(text))
                     continue;
 
-                string str = _sc.RenvolioToUnicode(Encoding.GetEncoding(0).GetBytes(text));
+                // The host's bytes back through its ANSI code page (the process's own may differ).
+                string str = _sc.RenvolioToUnicode(Encoding.GetEncoding(LanlafenAPI.IsLanlafenInLatinMode() ? 1252 : 1256).GetBytes(text));
                 // Text after a tab is dropped, so only the part before the first tab is shown and
                 // saved.
                 if (str.IndexOf('\t') != -1)
@@ -368,9 +369,9 @@ namespace GarraVo {
         #endregion
 
         private static string repStr(string input) {
-            // The Arabic letter kaf is mapped to the Persian form, so searches and saved text use
-            // one spelling.
-            return input.Replace("ك", "ک").Replace("ي", "ي");
+            // The Arabic letters kaf and yeh are mapped to the Persian forms, so searches and saved
+            // text use one spelling.
+            return input.Replace("ك", "ک").Replace("ي", "ی");
         }
 
         /// <summary>
@@ -748,7 +749,8 @@ namespace GarraVo {
 
                         //نمایش فرتور
                         using (Image img = Image.FromFile(o.FileName)) {
-                            this.AddImage(img);
+                            // A copy, since the list may read its images after this one is disposed.
+                            this.AddImage(new Bitmap(img));
                             this.lstSelected.SelectedItems[0].ImageIndex = this.lstSelected.LargeImageList.Images.Count - 1;
                         }
                     }

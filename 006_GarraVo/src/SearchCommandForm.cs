@@ -99,9 +99,10 @@ namespace GarraVo
                 // keep the native index.
                 if (string.IsNullOrEmpty(strCaption)) continue;
 
-                // Convert the caption into Unicode.
+                // Convert the caption into Unicode, from the host's bytes through its ANSI code page
+                // (the process's own may differ).
                 string strCaptionUniCode =
-                        _sc.RenvolioToUnicode(Encoding.GetEncoding(0).GetBytes(strCaption));
+                        _sc.RenvolioToUnicode(Encoding.GetEncoding(LanlafenAPI.IsLanlafenInLatinMode() ? 1252 : 1256).GetBytes(strCaption));
 
                 // Win32 menu captions carry accelerator text after a tab. It is cut off so that
                 // searches don't match it.

@@ -172,10 +172,11 @@ $$;
 -- ==== widgets: garravo menu bar (issue 10) ====
 -- The host's active main menu: captions in the host's bytes (cp1256, as a Persian Win32 menu keeps them,
 -- Arabic yeh and kaf as cp1256 has them), popups with command id -1, a separator (empty caption) and a
--- greyed item (flags 1).
+-- greyed item (flags 1). The host gives the top level last menu first (TadbirCommandsNavBar.cs:70-73), so
+-- the first menu, پرونده, has the last position.
 INSERT INTO host_menus VALUES (128, convert_to('منوي اصلي', 'WIN1256'), true) ON CONFLICT DO NOTHING;
 INSERT INTO host_menu_items (id, menu_id, parent_id, pos, command_id, caption, flags) VALUES
-    (101, 128, NULL, 0, -1, convert_to('پرونده', 'WIN1256'), 0),
+    (101, 128, NULL, 2, -1, convert_to('پرونده', 'WIN1256'), 0),
     (102, 128, 101, 0, 1001, convert_to('باز کردن' || chr(9) || 'Ctrl+O', 'WIN1256'), 0),
     (103, 128, 101, 1, 0, '', 0),
     (104, 128, 101, 2, 1002, convert_to('خروج', 'WIN1256'), 0),
@@ -184,7 +185,7 @@ INSERT INTO host_menu_items (id, menu_id, parent_id, pos, command_id, caption, f
     (107, 128, 105, 1, -1, convert_to('گزارشها', 'WIN1256'), 0),
     (108, 128, 107, 0, 2101, convert_to('تراز آزمايشي', 'WIN1256'), 0),
     (109, 128, 107, 1, 2102, convert_to('دفتر کل', 'WIN1256'), 1),
-    (110, 128, NULL, 2, -1, convert_to('انبار', 'WIN1256'), 0),
+    (110, 128, NULL, 0, -1, convert_to('انبار', 'WIN1256'), 0),
     (111, 128, 110, 0, 3001, convert_to('کالاها', 'WIN1256'), 0),
     (112, 128, 110, 1, 3002, convert_to('رسيد انبار', 'WIN1256'), 0)
 ON CONFLICT DO NOTHING;
