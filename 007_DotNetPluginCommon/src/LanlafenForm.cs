@@ -1213,6 +1213,10 @@ public enum LanlafenForm
     /// </summary>
     FOM_REPEXPIRINGBILLOFLADINGS = 71, // گزارش حوالههای در بنادر مونده منقضی شده
     AccessLevel = AF_GROUPMGR, // host's access-rights (group rights) form, opened by 002 AdministrateForm
+    AccDiagramsMng = AF_DIAGRAM, // accounting diagrams management (008 chart config forms)
+    UserReportsMng = AF_URUSERREPORTS, // user reports management (008 chart config form)
+    UserReportsRun = AF_URRUNUSERREPORTS, // run user reports (008 chart config form)
+    Nothing = BI_FRATIODEFINITIONS, // ratio definitions, opened by 008 XRatioConfig
     // Fom end}
 }
 }
