@@ -16,6 +16,7 @@ namespace Tests
     /// <summary>
     /// 008 chart widget (TadbirXChartControl) jobs, on data put in the host stand-in's tables.
     /// </summary>
+    [Collection("ValneLix")]
     public class ValneLixChartTests
     {
         // A host text as the host keeps it: legacy text in visual order (with the Arabic yeh), and its bytes.
@@ -34,7 +35,7 @@ namespace Tests
             return (T)c.Controls.Find(name, true)[0];
         }
 
-        static Series[] Series(Control w)
+        internal static Series[] Series(Control w)
         {
             return w.Controls.OfType<ChartControl>().Single().SeriesSerializable;
         }
@@ -54,14 +55,18 @@ namespace Tests
             return DateTime.FromOADate(start);
         }
 
-        [Fact]
-        public void AccountingDiagramShowsTwelveMonthsPerAccount()
+        internal static void PutDiagram()
         {
             TestDb.Exec("DELETE FROM host_diagram_rows WHERE diagram_id = 8101; DELETE FROM host_diagrams WHERE id = 8101");
             TestDb.Exec("INSERT INTO host_diagrams (id, name, header) VALUES (8101, @p0, @p1)", Host("نمودار هزینه"), Host("هزینه های ماهانه"));
             TestDb.Exec("INSERT INTO host_diagram_rows VALUES (8101, 0, @p0, CAST(@p1 AS float8 ARRAY)), (8101, 1, @p2, CAST(@p3 AS float8 ARRAY))",
                 Host("حقوق"), "{1,2,3,4,5,6,7,8,9,10,11,12}", Host("اجاره"), "{50,50,50,50,50,50,50,50,50,50,50,60}");
+        }
 
+        [Fact]
+        public void AccountingDiagramShowsTwelveMonthsPerAccount()
+        {
+            PutDiagram();
             TadbirXChartControl w = new TadbirXChartControl { ChartContent = LanlafenChartType.Accounting, DiagramId = 8101 };
             w.DataLoadFinished();
 
@@ -73,14 +78,20 @@ namespace Tests
             Assert.Equal("<b>هزینه های ماهانه</b>", w.Controls.OfType<ChartControl>().Single().Titles[0].Text);
         }
 
-        [Fact]
-        public void RatioTrendDailyMonthlyAndSeasonal()
+        internal static void PutRatio()
         {
             DateTime start = FPStart(), today = DateTime.Today;
             TestDb.Exec("DELETE FROM host_ratio_values WHERE ratio_id = 8102; DELETE FROM host_ratios WHERE id = 8102");
             TestDb.Exec("INSERT INTO host_ratios VALUES (8102, @p0, 0, 10)", Host("نسبت جاری"));
             TestDb.Exec("INSERT INTO host_ratio_values VALUES (8102, @p0, 5), (8102, @p1, 7), (8102, @p2, 9), (8102, @p3, 3), (8102, @p4, 4)",
                 start.AddDays(10), start.AddDays(40), start.AddDays(100), today.AddDays(-1), today);
+        }
+
+        [Fact]
+        public void RatioTrendDailyMonthlyAndSeasonal()
+        {
+            PutRatio();
+            DateTime start = FPStart(), today = DateTime.Today;
 
             TadbirXChartControl w = new TadbirXChartControl { ChartContent = LanlafenChartType.FinancialRatioChart, FRatioId = 8102, FRatioName = "نسبت جاری" };
             // Daily over the last 3 days, values of that day only: the day with no value is left out.
@@ -135,7 +146,7 @@ namespace Tests
             Assert.Equal(new[] { "شعبه تهران=12.5", "شعبه شیراز=30" }, Points(Series(restored)[0]));
         }
 
-        static void PutMerchandise()
+        internal static void PutMerchandise()
         {
             TestDb.Exec("INSERT INTO host_subsystems VALUES (5) ON CONFLICT DO NOTHING");
             TestDb.Exec("DELETE FROM host_merchandise_months WHERE merch_id IN (8103, 8104); DELETE FROM host_merchandise WHERE id IN (8103, 8104)");

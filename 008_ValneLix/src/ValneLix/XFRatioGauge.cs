@@ -164,6 +164,9 @@ namespace ValneLix
             TickmarkShapeType _MinorTickmarkShapeType = MinorTickmarkShapeType;
             BackgroundLayerShapeType _BkDesign = BkDesign;
             Color _gaugeColor = GaugeTextColor;
+            Font _oldTitleFont = TitleFont;
+            Font _oldTickFont = TickFont;
+            Font _oldCurValFont = CurValFont;
 
             XRatioConfig c = new XRatioConfig(this);
             if (c.ShowDialog() != DialogResult.OK)
@@ -176,6 +179,9 @@ namespace ValneLix
                 MinorTickmarkShapeType = _MinorTickmarkShapeType;
                 BkDesign = _BkDesign;
                 GaugeTextColor = _gaugeColor;
+                TitleFont = _oldTitleFont;
+                TickFont = _oldTickFont;
+                CurValFont = _oldCurValFont;
                 DecimalPoint = _decimalpoint;
                 // CheckUpdate is restored before PeriodVal, so the PeriodVal setter runs last and
                 // the timer ends up with the restored period.
@@ -455,7 +461,10 @@ namespace ValneLix
             dtNow = DateTime.Now;
             base.DataLoadFinished();
 
-            LoadRangeInfo();
+            // A gauge with no ratio yet (new, or while its settings are restored) has no ranges to
+            // read.
+            if (RatioId != 0)
+                LoadRangeInfo();
             mainArcScaleComponent.MinValue = MinValue;
             mainArcScaleComponent.MaxValue = MaxValue;
 
