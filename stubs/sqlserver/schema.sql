@@ -10,8 +10,8 @@ SET search_path = dbo, public;
 DO $$ BEGIN EXECUTE format('ALTER DATABASE %I SET search_path = dbo, public', current_database()); END $$;
 
 -- ==== dashboard pages and widgets (issue 3) ====
--- Ids are given by the code (MAX + 1), not generated. PageTitle holds hex text from the host, or plain text
--- when a page is shared. Thumbnail holds PNG bytes, PropertyValues the widget's XML settings.
+-- Ids are given by the code (MAX + 1), not generated. PageTitle holds hex text, shared pages' too.
+-- Thumbnail holds PNG bytes, PropertyValues the widget's XML settings.
 CREATE TABLE IF NOT EXISTS __DashboardPage__ (
     Id int NOT NULL PRIMARY KEY,
     UserId int NOT NULL DEFAULT 0,
