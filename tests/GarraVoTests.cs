@@ -184,6 +184,8 @@ namespace Tests
             bar.PageWidgetId = 9601;
             bar.CommandsArray = new[] { new LanlafenCommandWithIcon(doc.SelectSingleNode("//MenuItem[@Id='2001']")),
                 new LanlafenCommandWithIcon(doc.SelectSingleNode("//MenuItem[@Text='انبار']")) };
+            // Saved while the page is disabled behind a dialog: that state must not come back.
+            bar.Enabled = false;
             Assert.True(WidgetSerializer.SerializeWidget(bar));
 
             TadbirMenuBar restored = new TadbirMenuBar();
@@ -195,6 +197,7 @@ namespace Tests
             Assert.Equal(new[] { "سند حسابداری", "انبار" }, Texts(strip.Items));
             Assert.Equal(new[] { "کالاها", "رسید انبار" }, Texts(((ToolStripDropDownButton)strip.Items[1]).DropDownItems));
             Assert.Equal(0, restored.WinPofileStatus);
+            Assert.True(restored.Enabled);
         }
     }
 }

@@ -19,6 +19,7 @@ namespace GarraVo
     [WidgetImage(typeof(TadbirMenuBar), "GarraVo.Properties.Resources", "menubar")]
     [DescriptionAttribute("زیرمجموعه ای از فرمانهای منوی اصلی می تواند از طریق این ابزارک جهت دسترسی سریع در دسترس قرار گیرد.")]
     [DefaultHeight(75)]
+    [SerializeByDefaultWidget(false)]
     public class TadbirMenuBar : Widget
     {
         LanlafenCommandWithIcon SelectedMenu;
