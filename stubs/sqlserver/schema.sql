@@ -197,7 +197,8 @@ $$;
 -- Arabic yeh and kaf as cp1256 has them), popups with command id -1, a separator (empty caption) and a
 -- greyed item (flags 1). The host gives the top level last menu first (TadbirCommandsNavBar.cs:70-73), so
 -- the first menu, پرونده, has the last position.
-INSERT INTO host_menus VALUES (128, convert_to('منوي اصلي', 'WIN1256'), true) ON CONFLICT DO NOTHING;
+INSERT INTO host_menus VALUES (128, convert_to('منوي اصلي', 'WIN1256'), true)
+    ON CONFLICT (resource_id) DO UPDATE SET name = EXCLUDED.name, active = EXCLUDED.active;
 INSERT INTO host_menu_items (id, menu_id, parent_id, pos, command_id, caption, flags) VALUES
     (101, 128, NULL, 2, -1, convert_to('پرونده', 'WIN1256'), 0),
     (102, 128, 101, 0, 1001, convert_to('باز کردن' || chr(9) || 'Ctrl+O', 'WIN1256'), 0),
@@ -211,5 +212,6 @@ INSERT INTO host_menu_items (id, menu_id, parent_id, pos, command_id, caption, f
     (110, 128, NULL, 0, -1, convert_to('انبار', 'WIN1256'), 0),
     (111, 128, 110, 0, 3001, convert_to('کالاها', 'WIN1256'), 0),
     (112, 128, 110, 1, 3002, convert_to('رسيد انبار', 'WIN1256'), 0)
-ON CONFLICT DO NOTHING;
+ON CONFLICT (id) DO UPDATE SET menu_id = EXCLUDED.menu_id, parent_id = EXCLUDED.parent_id, pos = EXCLUDED.pos,
+    command_id = EXCLUDED.command_id, caption = EXCLUDED.caption, flags = EXCLUDED.flags;
 -- ==== end garravo ====
