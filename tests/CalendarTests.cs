@@ -27,10 +27,20 @@ namespace Tests
         {
             TestDb.Exec("DELETE FROM __DashboardPageWidget__; DELETE FROM __DashboardPage__; DELETE FROM host_options; DELETE FROM __CalendarRemarks__; DELETE FROM __CalendarHolidays__; " +
                 "DELETE FROM __CalendarEventsSource__; DELETE FROM __UserGroup__; DELETE FROM __URReportAccess__; DELETE FROM __CalendarSourceAccess__; DELETE FROM __FPAccess__; " +
-                "DELETE FROM host_widgets WHERE id = 101 OR class_name = 'Calendar.Calendar'; DELETE FROM host_libraries WHERE id = 101 OR lower(file_name) = 'calendar.dll'; " +
-                "INSERT INTO host_libraries VALUES (101, 'Calendar.dll'); INSERT INTO host_widgets (id, library_id, class_name, def_rights) VALUES (101, 101, 'Calendar.Calendar', '11'); " +
                 "INSERT INTO __DashboardPage__ (Id, UserId, PageOrder, PageTitle) VALUES (1, 1, 1, '0054'), (2, 2, 1, '0054'); " +
                 "INSERT INTO __DashboardPageWidget__ (Id, PageId, WidgetClassName, X, Y, W, H) VALUES (1, 1, 'Calendar.Calendar', 0, 0, 760, 480), (2, 2, 'Calendar.Calendar', 0, 0, 760, 480)");
+            Register("Calendar.dll", "Calendar.Calendar");
+        }
+
+        /// <summary>
+        /// Registers the widget unless it is: the dashboard keeps a widget type under the id it
+        /// first loaded it by, for the whole process.
+        /// </summary>
+        internal static void Register(string library, string className)
+        {
+            TestDb.Exec("INSERT INTO host_libraries SELECT (SELECT COALESCE(MAX(id), 0) + 1 FROM host_libraries), @p0 WHERE NOT EXISTS (SELECT 1 FROM host_libraries WHERE lower(file_name) = lower(@p0)); " +
+                "INSERT INTO host_widgets (id, library_id, class_name, def_rights) SELECT (SELECT COALESCE(MAX(id), 0) + 1 FROM host_widgets), id, @p1, '11' " +
+                "FROM host_libraries WHERE lower(file_name) = lower(@p0) AND NOT EXISTS (SELECT 1 FROM host_widgets WHERE class_name = @p1)", library, className);
         }
 
         public void Dispose()
@@ -232,7 +242,8 @@ namespace Tests
         {
             // user 2 (group 5) may see: 1 (no check), 2 (report 7 of the group), 3 (form right), 4 (source of the group)
             TestDb.Exec("INSERT INTO host_users VALUES (2, 'user2', false) ON CONFLICT DO NOTHING; DELETE FROM host_rights WHERE user_id = 2; " +
-                "INSERT INTO host_rights VALUES (2, 4, 12, '1'), (2, 4, 13, '0'); INSERT INTO __UserGroup__ VALUES (2, 5); " +
+                "INSERT INTO host_rights VALUES (2, 4, 12, '1'), (2, 4, 13, '0'); INSERT INTO host_rights SELECT 2, 1000, id, '1' FROM host_widgets WHERE class_name = 'Calendar.Calendar'; " +
+                "INSERT INTO __UserGroup__ VALUES (2, 5); " +
                 "INSERT INTO __URReportAccess__ VALUES (7, 5); INSERT INTO __CalendarSourceAccess__ VALUES (4, 5); INSERT INTO __FPAccess__ VALUES (5, 1, 0)");
             string[] names = { "یادداشت ها", "گزارش فروش", "اسناد", "چک ها", "چک های دیگران", "اسناد بسته", "گزارش خرید" };
             int[,] rules = { { 0, -1, 0, 0 }, { 0, 0, 0, 7 }, { 4, 12, 0, 0 }, { 0, -1, 1, 0 }, { 0, -1, 1, 0 }, { 4, 13, 0, 0 }, { 0, 0, 0, 8 } };

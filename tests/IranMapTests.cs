@@ -25,12 +25,11 @@ namespace Tests
         public IranMapTests()
         {
             TestDb.Exec("DELETE FROM __DashboardPageWidget__; DELETE FROM __DashboardPage__; DELETE FROM host_options; DELETE FROM host_picks; DELETE FROM __ProvinceValues__; " +
-                "DELETE FROM host_widgets WHERE id = 103 OR class_name = 'IranMap.IranMap'; DELETE FROM host_libraries WHERE id = 103 OR lower(file_name) = 'iranmap.dll'; " +
                 "DELETE FROM host_drilldown_values WHERE ratio_id = 5; DELETE FROM host_drilldowns WHERE ratio_id = 5; DELETE FROM host_ratio_ranges WHERE ratio_id IN (5, 6); DELETE FROM host_ratios WHERE id IN (5, 6); " +
-                "INSERT INTO host_libraries VALUES (103, 'IranMap.dll'); INSERT INTO host_widgets (id, library_id, class_name, def_rights) VALUES (103, 103, 'IranMap.IranMap', '11'); " +
                 "INSERT INTO __DashboardPage__ (Id, UserId, PageOrder, PageTitle) VALUES (1, 1, 1, '0054'); " +
                 "INSERT INTO __DashboardPageWidget__ (Id, PageId, WidgetClassName, X, Y, W, H) VALUES (1, 1, 'IranMap.IranMap', 0, 0, 700, 660); " +
                 "INSERT INTO host_ratio_ranges VALUES (5, 0, 0, 10, 1), (5, 1, 10, 20, 3), (5, 2, 20, 30, 4)");
+            CalendarTests.Register("IranMap.dll", "IranMap.IranMap");
             TestDb.Exec("INSERT INTO host_ratios VALUES (5, @p0, 0, 30), (6, @p1, 0, 30); INSERT INTO host_drilldowns VALUES (5, 1, @p2, '__FRDrillDownProvinces__', 0), (5, 2, @p2, '__FRDrillDownProvinces__', 0)",
                 Host("نسبت جاری"), Host("نسبت بدهی"), Host("استان"));
             string[] provinces = { "تهران", "فارس", "اصفهان", "گیلان", "کرمان" };
