@@ -8,8 +8,8 @@ namespace TELRANIX.Forms
     /// </summary>
     public class SharePageEditTitleForm : Form
     {
-        private Label lblPage;
-        private Label lblTitle;
+        protected Label lblPage;
+        protected Label lblTitle;
         private TextBox txtTitle;
         private Button btnOK;
         private Button btnCancel;
