@@ -338,7 +338,7 @@ namespace Tests
             using (new Dialogs(f =>
                 {
                     DataGridView grid = All(f).OfType<DataGridView>().First();
-                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "تقویم رویدادها").Selected = true;
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "تقویم رویدادها").Selected = true;
                     f.DialogResult = DialogResult.OK;
                 }))
                 Item(d, "ابزارک جدید").PerformClick();
