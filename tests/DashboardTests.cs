@@ -280,11 +280,13 @@ namespace Tests
                 {
                     grid = All(f).OfType<DataGridView>().First();
                     Assert.Contains("تقویم رویدادها", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                    grid.ClearSelection();      // the grid selects its first row by itself
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "تقویم رویدادها").Selected = true;
                     Item(f, "حذف ابزارک").PerformClick();
                     Assert.Equal(0L, Convert.ToInt64(calendarRows()));
                     Item(f, "نصب ابزارک").PerformClick();
                     Assert.Equal(1L, Convert.ToInt64(calendarRows()));
+                    grid.ClearSelection();
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "تقویم رویدادها").Selected = true;
                     Item(f, "نصب مجدد ابزارکهای انتخاب شده").PerformClick();
                     Item(f, "حذف کتابخانه").PerformClick();
@@ -338,7 +340,8 @@ namespace Tests
             using (new Dialogs(f =>
                 {
                     DataGridView grid = All(f).OfType<DataGridView>().First();
-                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "تقویم رویدادها").Selected = true;
+                    grid.ClearSelection();      // the grid selects its first row by itself
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "تقویم رویدادها").Selected = true;
                     f.DialogResult = DialogResult.OK;
                 }))
                 Item(d, "ابزارک جدید").PerformClick();
