@@ -53,11 +53,7 @@ namespace Tests
         /// <summary>Calendar.dll and its widget in the host's registry (left as they are when there).</summary>
         static void RegisterCalendar()
         {
-            TestDb.Exec("INSERT INTO host_libraries SELECT (SELECT COALESCE(MAX(id), 0) + 1 FROM host_libraries), 'Calendar.dll' " +
-                "WHERE NOT EXISTS (SELECT 1 FROM host_libraries WHERE lower(file_name) = 'calendar.dll')");
-            TestDb.Exec("INSERT INTO host_widgets (id, library_id, class_name, def_rights) SELECT (SELECT COALESCE(MAX(id), 0) + 1 FROM host_widgets), id, " +
-                "'Calendar.Calendar', '110000000000000000000000' FROM host_libraries WHERE lower(file_name) = 'calendar.dll' " +
-                "AND NOT EXISTS (SELECT 1 FROM host_widgets WHERE class_name = 'Calendar.Calendar')");
+            CalendarTests.Register("Calendar.dll", "Calendar.Calendar");
         }
 
         static int CalendarId()
