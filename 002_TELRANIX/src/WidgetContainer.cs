@@ -24,6 +24,7 @@ namespace TELRANIX
         private Point _DragStart;
         private bool _Moving = false;
         private bool _Sizing = false;
+        private bool _ShowTitlebar = true;
 
         public WidgetContainer(int pageWidgetId)
         {
@@ -54,8 +55,8 @@ namespace TELRANIX
 
         public bool ShowTitlebar
         {
-            get { return pnlTitle.Visible; }
-            set { pnlTitle.Visible = value; }
+            get { return _ShowTitlebar; }
+            set { _ShowTitlebar = value; pnlTitle.Visible = value; }
         }
 
         /// <summary>
