@@ -1298,16 +1298,12 @@ namespace TELRANIX
             {
                 System.Int32 wparam;
 
-                // The shift is 8 bits, not 16, so a large X overlaps the bits that hold Y; X above
-                // 255 changes the packed Y part.
-                wparam = System.Windows.Forms.Control.MousePosition.Y << 8;
-                wparam += System.Windows.Forms.Control.MousePosition.X;
+                // Packs the screen cursor position as the message's lParam is read: X in the low
+                // 16 bits, Y in the high 16 bits.
+                wparam = System.Windows.Forms.Control.MousePosition.Y << 16;
+                wparam |= System.Windows.Forms.Control.MousePosition.X & 0xFFFF;
 
-                // Packs the screen cursor position into one value, Y shifted left 8 bits plus X,
-                // then truncates it to 16 bits. Example: X=300, Y=200 gives 200<<8 = 51200, plus
-                // 300 = 51500, which fits a ushort; at Y=256 the result is 65536 plus X and the
-                // high part is lost.
-                WindowsAPI.SendMessage(_ParentHandle, WM_RBUTTONDOWN, 0, (ushort)wparam);
+                WindowsAPI.SendMessage(_ParentHandle, WM_RBUTTONDOWN, 0, wparam);
             }
             else
                 base.OnMouseDown(e);

@@ -473,7 +473,7 @@ namespace TELRANIX
 		public const int WM_RBUTTONDOWN = 516;
 
 		[DllImport("user32.dll")]
-		public static extern int SendMessage(IntPtr hWnd, ushort uMsg, ushort wParam, ushort lParam);
+		public static extern int SendMessage(IntPtr hWnd, int uMsg, int wParam, int lParam);
 	}
 
 	/// <summary>

@@ -9,13 +9,13 @@
 #include <libpq-fe.h>
 
 __attribute__((visibility("default")))
-int SendMessage(void *hWnd, unsigned short uMsg, unsigned short wParam, unsigned short lParam)
+int SendMessage(void *hWnd, int uMsg, int wParam, int lParam)
 {
     char args[80];
     const char *v[2] = { "SendMessage", args };
     PGconn *conn = PQconnectdb(getenv("LANLAFEN_PG") ? getenv("LANLAFEN_PG") : "");
 
-    snprintf(args, sizeof args, "%p,%u,%u,%u", hWnd, uMsg, wParam, lParam);
+    snprintf(args, sizeof args, "%p,%d,%d,%d", hWnd, uMsg, wParam, lParam);
     PQclear(PQexecParams(conn, "INSERT INTO dbo.host_calls (func, args) VALUES ($1, $2)", 2, NULL, v, NULL, NULL, 0));
     PQfinish(conn);
     return 0;
