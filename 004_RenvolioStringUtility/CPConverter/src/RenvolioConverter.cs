@@ -14,6 +14,11 @@ namespace TELRANIX.CPConverter
         /// </summary>
         static readonly byte[] PersianDigitBytes = { 185, 177, 130, 131, 132, 133, 134, 135, 136, 137 };
 
+        /// <summary>
+        /// Legacy byte of the Persian yeh (U+06CC), which code page 1256 lacks: the Arabic yeh's byte.
+        /// </summary>
+        const byte PersianYehByte = 0xED;
+
         static readonly Encoding CodePage = Encoding.GetEncoding(1256);
 
         public byte[] UnicodeToRenvolio(string UnicodeInput)
@@ -24,6 +29,8 @@ namespace TELRANIX.CPConverter
             {
                 if (UnicodeInput[i] >= '\u06F0' && UnicodeInput[i] <= '\u06F9')
                     ret[i] = PersianDigitBytes[UnicodeInput[i] - '\u06F0'];
+                else if (UnicodeInput[i] == '\u06CC')
+                    ret[i] = PersianYehByte;
                 else
                     ret[i] = CodePage.GetBytes(UnicodeInput[i].ToString())[0];
             }
