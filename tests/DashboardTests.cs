@@ -256,11 +256,18 @@ namespace Tests
             System.Reflection.MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
             onMouseDown.Invoke(d.SelectedTab, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
-            onMouseDown.Invoke(d.SelectedTab, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0) });
+            foreach (System.Drawing.Point at in new[] { new System.Drawing.Point(500, 600), new System.Drawing.Point(700, 300) })
+            {
+                Cursor.Position = at;
+                Dialogs.Pump(100, () => Control.MousePosition == at);
+                onMouseDown.Invoke(d.SelectedTab, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0) });
+            }
 
-            string args = (string)TestDb.Scalar("SELECT string_agg(args, '|') FROM host_calls WHERE func = 'SendMessage'");
-            Assert.StartsWith(string.Format("0x{0:x},516,0,", _Host.Handle.ToInt64()), args);
-            Assert.DoesNotContain("|", args);
+            string[] args = ((string)TestDb.Scalar("SELECT string_agg(args, '|' ORDER BY id) FROM host_calls WHERE func = 'SendMessage'")).Split('|');
+            Assert.Equal(2, args.Length);
+            Assert.All(args, a => Assert.StartsWith(string.Format("0x{0:x},516,0,", _Host.Handle.ToInt64()), a));
+            int[] lParams = args.Select(a => int.Parse(a.Split(',')[3])).ToArray();
+            Assert.Equal(new[] { 500, 600, 700, 300 }, lParams.SelectMany(l => new[] { l & 0xFFFF, l >> 16 }));
         }
 
         [Fact]
@@ -301,6 +308,10 @@ namespace Tests
 
             Assert.Equal("110000000000000000000000", TestDb.Scalar("SELECT def_rights FROM host_widgets WHERE class_name = 'Calendar.Calendar'"));
             Assert.Equal("1", TestDb.Scalar("SELECT string_agg(pos::text, ',') FROM host_widget_rights WHERE widget_id = @p0", CalendarId()));
+            // the names come back from the host's legacy text with their yeh (kept as the Arabic yeh's byte)
+            Func<string, string> stored = sql => new TELRANIX.CPConverter.RenvolioConverter().RenvolioToUnicode((byte[])TestDb.Scalar(sql, CalendarId())).Replace('\u064A', '\u06CC');
+            Assert.Equal("تقویم رویدادها", stored("SELECT name FROM host_widgets WHERE id = @p0"));
+            Assert.Equal("پیکربندی", stored("SELECT name FROM host_widget_rights WHERE widget_id = @p0"));
             Assert.Equal("0,20,0,0", TestDb.Scalar("SELECT args FROM host_calls WHERE func = 'DoShowForm'"));
         }
 
@@ -482,13 +493,16 @@ namespace Tests
             AddPage(11, "یک", 1);
             AddPage(12, "دو", 2);
             AddWidget(1, 12, 10, 40, 270, 320);
+            AddWidget(2, 11, 10, 40, 270, 320);
             Dashboard d = Start();
+            Loaded(d.TabPages[0], 1);
             d.SelectedIndex = 1;
             WidgetContainer cnt = Container(d.SelectedTab, 1);
             Loaded(d.SelectedTab, 1);
             cnt.Bounds = new System.Drawing.Rectangle(150, 60, 300, 250);
             cnt.ShowTitlebar = false;
 
+            // stored while page 12 is shown: the title bar of the widget of page 11 stays shown
             d.StoreLayout();
             d.DoDispose();
 
@@ -497,6 +511,7 @@ namespace Tests
             cnt = Container(d.SelectedTab, 1);
             Assert.Equal(new System.Drawing.Rectangle(150, 60, 300, 250), cnt.Bounds);
             Assert.False(cnt.ShowTitlebar);
+            Assert.True(Container(d.TabPages[0], 2).ShowTitlebar);
         }
 
         [Fact]
