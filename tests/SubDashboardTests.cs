@@ -15,8 +15,9 @@ namespace Tests
     /// </summary>
     public class SubDashboardTests
     {
-        const string Layout = "<Dashboard Title='فروش ماهانه'><DataSource ComponentName='dataSource1'>"
-            + "<MsSqlConnection ServerName='127.0.0.1' DatabaseName='lanlafen' UserName='sa' /></DataSource>"
+        static readonly string Layout = "<Dashboard Title='فروش ماهانه'><DataSource ComponentName='dataSource1'>"
+            + "<MsSqlConnection ServerName='" + new System.Data.SqlClient.SqlConnectionStringBuilder(TestDb.ConnectionString).DataSource
+            + "' DatabaseName='lanlafen' UserName='sa' /><Query>SELECT name FROM host_users WHERE id = 1</Query></DataSource>"
             + "<Pie Name='pieSales' DataSource='dataSource1' LabelContentType='Argument' TooltipContentType='Value' ContentLineCount='3' ShowCaption='true'>"
             + "<Value DataMember='Amount' /><Argument DataMember='Month' /></Pie></Dashboard>";
 
@@ -38,7 +39,9 @@ namespace Tests
             using (DevDashboard d = new DevDashboard())
             {
                 MsSqlConnectionParameters login = null;
+                object rows = null;
                 d.DashboardViewer.ConfigureDataConnection += (s, e) => login = (MsSqlConnectionParameters)e.ConnectionParameters;
+                d.DashboardViewer.DataLoading += (s, e) => rows = e.Data;
                 Action<Form> pick = f => ((TextBox)Find(f, "txtFileName")).Text = file;
 
                 using (new Dialogs(f => { pick(f); ((Button)Find(f, "btnCancel")).PerformClick(); }))
@@ -51,6 +54,8 @@ namespace Tests
                 Assert.Contains("pieSales", Saved(d));
                 Assert.Equal("lanlafen", login.UserName);
                 Assert.Equal("lanlafen", login.Password);
+                // read through the connection with the host's login
+                Assert.Equal("admin", ((System.Data.DataTable)rows).Rows[0]["name"]);
             }
         }
 

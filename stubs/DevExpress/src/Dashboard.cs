@@ -4,20 +4,23 @@
 //   <Dashboard Title="...">
 //     <DataSource ComponentName="dataSource1">
 //       <MsSqlConnection ServerName="..." DatabaseName="..." UserName="..." />   (optional; the password is not kept)
+//       <Query>SELECT ...</Query>   (optional; the SQL text run over that connection for the source's rows)
 //     </DataSource>
 //     <Pie Name="..." DataSource="dataSource1" LabelContentType="Argument" TooltipContentType="Value"
 //          ContentLineCount="3" ShowCaption="true">
 //       <Value DataMember="..." /> <Argument DataMember="..." /> <SeriesDimension DataMember="..." GroupInterval="None" />
 //     </Pie>
 //   </Dashboard>
-// The viewer asks for each data source's data (ConfigureDataConnection for one with connection parameters, then
-// DataLoading) when it is given a dashboard or ReloadData is called, and paints the title, the items and the rows.
+// The viewer asks for each data source's data (ConfigureDataConnection for one with connection parameters, then runs
+// its query through System.Data.SqlClient, then DataLoading) when it is given a dashboard or ReloadData is called,
+// and paints the title, the items and the rows, or the error of a failed connection or query in their place.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -59,6 +62,7 @@ namespace DevExpress.DashboardCommon
     {
         internal string ComponentName;
         internal MsSqlConnectionParameters ConnectionParameters;
+        internal string Query;
         internal object Data;
 
         internal DataSource()
@@ -169,6 +173,8 @@ namespace DevExpress.DashboardCommon
                 XmlElement c = e["MsSqlConnection"];
                 if (c != null)
                     ds.ConnectionParameters = new MsSqlConnectionParameters { ServerName = c.GetAttribute("ServerName"), DatabaseName = c.GetAttribute("DatabaseName"), UserName = c.GetAttribute("UserName") };
+                if (e["Query"] != null)
+                    ds.Query = e["Query"].InnerText;
                 DataSource old = DataSources.Find(ds.ComponentName);
                 if (old != null)
                     DataSources.Remove(old);
@@ -212,6 +218,8 @@ namespace DevExpress.DashboardCommon
                     c.SetAttribute("DatabaseName", ds.ConnectionParameters.DatabaseName ?? "");
                     c.SetAttribute("UserName", ds.ConnectionParameters.UserName ?? "");
                 }
+                if (ds.Query != null)
+                    Add(e, "Query").InnerText = ds.Query;
             }
             foreach (PieDashboardItem item in Items)
             {
@@ -307,12 +315,35 @@ namespace DevExpress.XtraDashboard
                 {
                     if (ds.ConnectionParameters != null && ConfigureDataConnection != null)
                         ConfigureDataConnection(this, new ConfigureDataConnectionEventArgs(ds.ConnectionParameters));
+                    if (ds.ConnectionParameters != null && ds.Query != null)
+                        ds.Data = Query(ds.ConnectionParameters, ds.Query);
                     DataLoadingEventArgs e = new DataLoadingEventArgs(ds.ComponentName, ds.Data);
                     if (DataLoading != null)
                         DataLoading(this, e);
                     ds.Data = e.Data;
                 }
             Invalidate();
+        }
+
+        // The rows of the query, or its error message as the only row.
+        private static object Query(MsSqlConnectionParameters c, string query)
+        {
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+            builder.DataSource = c.ServerName ?? "";
+            builder.InitialCatalog = c.DatabaseName ?? "";
+            builder.UserID = c.UserName ?? "";
+            builder.Password = c.Password ?? "";
+            try
+            {
+                DataTable table = new DataTable();
+                using (SqlDataAdapter adapter = new SqlDataAdapter(query, builder.ConnectionString))
+                    adapter.Fill(table);
+                return table;
+            }
+            catch (Exception ex)
+            {
+                return new[] { ex.Message };
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
