@@ -161,6 +161,22 @@ static int out(char *buf, int cap, PGresult *r, int row, int col, int legacy)
     return ok;
 }
 
+/* First field of r into buf (see out); clears r. */
+static int text(char *buf, int cap, PGresult *r, int legacy)
+{
+    int ok = out(buf, cap, r, 0, 0, legacy);
+    PQclear(r);
+    return ok;
+}
+
+/* A picked row (id, name): the name into name as host text, the id returned (0 when none); clears r. */
+static int picked(char *name, int cap, PGresult *r)
+{
+    int id = out(name, cap, r, 0, 1, 1) ? atoi(PQgetvalue(r, 0, 0)) : 0;
+    PQclear(r);
+    return id;
+}
+
 /* First field of r as int (dflt when there is no row or it is NULL); clears r. */
 static int num(PGresult *r, int dflt)
 {
@@ -257,19 +273,13 @@ static int opt_append(const char *name, const char *value, int uid)
 
 static int opt_get(const char *name, int uid, char *value)
 {
-    PGresult *r = q("SELECT value FROM host_options WHERE name = $1 AND user_id = $2", "si", name, uid);
-    int ok = out(value, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(value, 255, q("SELECT value FROM host_options WHERE name = $1 AND user_id = $2", "si", name, uid), 0);
 }
 
 static int opt_get_at(const char *name, int uid, int index, char *value)
 {
-    PGresult *r = q("SELECT (string_to_array(value, ';'))[$3::int + 1] FROM host_options WHERE name = $1 AND user_id = $2 "
-                    "AND $3::int >= 0 AND $3::int < cardinality(string_to_array(value, ';'))", "sii", name, uid, index);
-    int ok = out(value, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(value, 255, q("SELECT (string_to_array(value, ';'))[$3::int + 1] FROM host_options WHERE name = $1 AND user_id = $2 "
+                              "AND $3::int >= 0 AND $3::int < cardinality(string_to_array(value, ';'))", "sii", name, uid, index), 0);
 }
 
 API int Dashboard_GetOptionValue(const char *name, int uid, char *value) { return opt_get(name, uid, value); }
@@ -293,11 +303,8 @@ API int AppendOptionValue(const char *name, const char *value, int userlevel) { 
 /* The user's own value of a numbered host option, else the global one. */
 API int GetLanlafenUserOption(int option, int uid, char *value)
 {
-    PGresult *r = q("SELECT value FROM host_numbered_options WHERE option_id = $1 AND user_id IN ($2, 0) ORDER BY user_id = 0",
-                    "ii", option, uid);
-    int ok = out(value, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(value, 255, q("SELECT value FROM host_numbered_options WHERE option_id = $1 AND user_id IN ($2, 0) ORDER BY user_id = 0",
+                              "ii", option, uid), 0);
 }
 
 /* Set for the logged-on user, and kept at once. */
@@ -317,10 +324,7 @@ API int Dashboard_GetRegisteredLibraries(int *arr) { ids(q("SELECT id FROM host_
 
 API int Dashboard_GetLibFileName(int id, char *file)
 {
-    PGresult *r = q("SELECT file_name FROM host_libraries WHERE id = $1", "i", id);
-    int ok = out(file, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(file, 255, q("SELECT file_name FROM host_libraries WHERE id = $1", "i", id), 0);
 }
 
 API int Dashboard_GetWidgetInfo(int id, char *file, char *cls)
@@ -405,10 +409,7 @@ API int Dashboard_GetUserPages(int uid, int *arr)
 
 API int Dashboard_GetPageTitle(int page, char *title)
 {
-    PGresult *r = q("SELECT PageTitle FROM __DashboardPage__ WHERE Id = $1", "i", page);
-    int ok = out(title, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(title, 255, q("SELECT PageTitle FROM __DashboardPage__ WHERE Id = $1", "i", page), 0);
 }
 
 API int Dashboard_SetPageTitle(int page, const char *title)
@@ -489,10 +490,7 @@ API int GetLoggedOnUserId(void) { return user(); }
 
 API int GetLoggedOnUserName(char *name)
 {
-    PGresult *r = q("SELECT name FROM host_users WHERE id = $1", "i", user());
-    int ok = out(name, 1023, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(name, 1023, q("SELECT name FROM host_users WHERE id = $1", "i", user()), 0);
 }
 
 API int IsAdmin(int uid) { return num(q("SELECT is_admin::int FROM host_users WHERE id = $1", "i", uid), 0); }
@@ -548,23 +546,14 @@ static int can_access(const char *kind, int id)
 /* -1 when the system has no ratios; 0 for a cancelled dialog. */
 API int DoSelectFinancialRatio(char *name)
 {
-    PGresult *r;
-    int id;
-
     if (rows(q("SELECT 1 FROM host_ratios LIMIT 1", "")) == 0)
         return -1;
-    r = q(PICK("ratio") "SELECT r.id, r.name FROM p JOIN host_ratios r ON r.id = p.item_id", "");
-    id = out(name, 255, r, 0, 1, 1) ? atoi(PQgetvalue(r, 0, 0)) : 0;
-    PQclear(r);
-    return id;
+    return picked(name, 255, q(PICK("ratio") "SELECT r.id, r.name FROM p JOIN host_ratios r ON r.id = p.item_id", ""));
 }
 
 API int GetFRatioNameFromId(int id, char *name)
 {
-    PGresult *r = q("SELECT name FROM host_ratios WHERE id = $1", "i", id);
-    int ok = out(name, 255, r, 0, 0, 1);
-    PQclear(r);
-    return ok;
+    return text(name, 255, q("SELECT name FROM host_ratios WHERE id = $1", "i", id), 1);
 }
 
 API int GetFinancialRatioLimites(int id, double *min, double *max)
@@ -618,28 +607,19 @@ API double GetFinancialRatioValueAtDateFromDate(int id, double date, double star
 
 API int DoSelectDrillDownMethod(int ratio, char *name)
 {
-    PGresult *r = q(PICK("drilldown") "SELECT d.id, d.name FROM p JOIN host_drilldowns d ON d.ratio_id = $1 AND d.id = p.item_id",
-                    "i", ratio);
-    int id = out(name, 255, r, 0, 1, 1) ? atoi(PQgetvalue(r, 0, 0)) : 0;
-    PQclear(r);
-    return id;
+    return picked(name, 255, q(PICK("drilldown") "SELECT d.id, d.name FROM p JOIN host_drilldowns d ON d.ratio_id = $1 AND d.id = p.item_id",
+                               "i", ratio));
 }
 
 API int GetDrillDownMethodNameFromId(int ratio, int dd, char *name)
 {
-    PGresult *r = q("SELECT name FROM host_drilldowns WHERE ratio_id = $1 AND id = $2", "ii", ratio, dd);
-    int ok = out(name, 255, r, 0, 0, 1);
-    PQclear(r);
-    return ok;
+    return text(name, 255, q("SELECT name FROM host_drilldowns WHERE ratio_id = $1 AND id = $2", "ii", ratio, dd), 1);
 }
 
 /* The method's procedure is a standing one of the workspace database: its name is given. */
 API int PrepareDrillDownMethodSProc(int ratio, int dd, char *proc)
 {
-    PGresult *r = q("SELECT proc_name FROM host_drilldowns WHERE ratio_id = $1 AND id = $2", "ii", ratio, dd);
-    int ok = out(proc, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(proc, 255, q("SELECT proc_name FROM host_drilldowns WHERE ratio_id = $1 AND id = $2", "ii", ratio, dd), 0);
 }
 
 API int UnPrepareDrillDownMethodSProc(int ratio, int dd)
@@ -699,18 +679,12 @@ API int DoSelectMerchandise(char *name, char *code, int forceNormal, int groupOn
 
 API int GetMerchandiseNameFromId(int id, char *name)
 {
-    PGresult *r = q("SELECT name FROM host_merchandise WHERE id = $1", "i", id);
-    int ok = out(name, 255, r, 0, 0, 1);
-    PQclear(r);
-    return ok;
+    return text(name, 255, q("SELECT name FROM host_merchandise WHERE id = $1", "i", id), 1);
 }
 
 API int GetMerchandiseCodeFromId(int id, char *code)
 {
-    PGresult *r = q("SELECT code FROM host_merchandise WHERE id = $1", "i", id);
-    int ok = out(code, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(code, 255, q("SELECT code FROM host_merchandise WHERE id = $1", "i", id), 0);
 }
 
 /* 12 values per array, index 0 = Farvardin; months without a row are 0. */
@@ -749,28 +723,19 @@ API int GetMerchandiseVSalesAndCostsPerMonth(int id, double *sales)
 
 API int DoSelectUserReport(char *name)
 {
-    PGresult *r = q(PICK("userreport") "SELECT u.id, u.name FROM p JOIN host_user_reports u ON u.id = p.item_id", "");
-    int id = out(name, 255, r, 0, 1, 1) ? atoi(PQgetvalue(r, 0, 0)) : 0;
-    PQclear(r);
-    return id;
+    return picked(name, 255, q(PICK("userreport") "SELECT u.id, u.name FROM p JOIN host_user_reports u ON u.id = p.item_id", ""));
 }
 
 API int GetUserReportNameFromId(int id, char *name)
 {
-    PGresult *r = q("SELECT name FROM host_user_reports WHERE id = $1", "i", id);
-    int ok = out(name, 255, r, 0, 0, 1);
-    PQclear(r);
-    return ok;
+    return text(name, 255, q("SELECT name FROM host_user_reports WHERE id = $1", "i", id), 1);
 }
 
 API int CanAccessUserReport(int id) { return can_access("report", id); }
 
 API int GetUserReportProcName(int id, char *proc)
 {
-    PGresult *r = q("SELECT proc_name FROM host_user_reports WHERE id = $1", "i", id);
-    int ok = out(proc, 255, r, 0, 0, 0);
-    PQclear(r);
-    return ok;
+    return text(proc, 255, q("SELECT proc_name FROM host_user_reports WHERE id = $1", "i", id), 0);
 }
 
 API int GetURParameterInfo(int id, char *names, char *defaults)
@@ -816,18 +781,12 @@ API int Do_RunUserReport(int id, char **given, char *values)
 
 API int DoSelectAccDiagram(char *name)
 {
-    PGresult *r = q(PICK("diagram") "SELECT d.id, d.name FROM p JOIN host_diagrams d ON d.id = p.item_id", "");
-    int id = out(name, 1023, r, 0, 1, 1) ? atoi(PQgetvalue(r, 0, 0)) : 0;
-    PQclear(r);
-    return id;
+    return picked(name, 1023, q(PICK("diagram") "SELECT d.id, d.name FROM p JOIN host_diagrams d ON d.id = p.item_id", ""));
 }
 
 API int GetAccDiagramNameFromId(int id, char *name)
 {
-    PGresult *r = q("SELECT name FROM host_diagrams WHERE id = $1", "i", id);
-    int ok = out(name, 255, r, 0, 0, 1);
-    PQclear(r);
-    return ok;
+    return text(name, 255, q("SELECT name FROM host_diagrams WHERE id = $1", "i", id), 1);
 }
 
 /* Returns the number of rows (accounts). The accounts are joined in row order as the host's
@@ -883,10 +842,7 @@ API int MainMenu_GetActiveMenuResourceId(void) { return num(q("SELECT resource_i
 
 API int MainMenu_GetActiveMenuName(char *name)
 {
-    PGresult *r = q("SELECT name FROM host_menus WHERE active LIMIT 1", "");
-    int ok = out(name, 255, r, 0, 0, 1);
-    PQclear(r);
-    return ok;
+    return text(name, 255, q("SELECT name FROM host_menus WHERE active LIMIT 1", ""), 1);
 }
 
 API int MainMenu_RunCommand(int id)
