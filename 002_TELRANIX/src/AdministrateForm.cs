@@ -290,9 +290,9 @@ namespace TELRANIX
         {
             WidgetOptionsAPI options = new WidgetOptionsAPI(GetType().Name, true, true);
 
-            // Bounds are not stored while maximized, so the maximized size never overwrites the
-            // last normal bounds.
-            if (WindowState != FormWindowState.Maximized)
+            // Bounds are stored only in the normal state, so maximized or minimized bounds never
+            // overwrite the last normal bounds.
+            if (WindowState == FormWindowState.Normal)
             {
                 options.UpdateOptionValue("LocationX", Location.X);
                 options.UpdateOptionValue("LocationY", Location.Y);
