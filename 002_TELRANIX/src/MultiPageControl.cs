@@ -63,7 +63,7 @@ namespace TELRANIX
 		{
 			get
 			{
-				if (m_SelectedIndex == -1)
+				if (m_SelectedIndex < 0 || m_SelectedIndex >= m_TabPages.Count)
 					return null;
 				else
 					return m_TabPages[m_SelectedIndex];
@@ -79,7 +79,7 @@ namespace TELRANIX
 		{
 			get
 			{
-				if (m_SelectedIndex == -1)
+				if (m_SelectedIndex < 0 || m_SelectedIndex >= m_TabTitles.Count)
 					return null;
 				else
 					return m_TabTitles[m_SelectedIndex];
