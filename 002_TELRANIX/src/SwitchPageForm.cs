@@ -825,7 +825,7 @@ namespace TELRANIX
         /// </summary>
         private void btnNextShift_Click(object sender, EventArgs e)
         {
-            if (_Dashboard.SelectedTab.Tag != null)
+            if (_Dashboard.SelectedTab != null && _Dashboard.SelectedTab.Tag != null)
             {
                 int firstPageOrder = -1;
                 int secondPageOrder = -1;
@@ -927,7 +927,7 @@ namespace TELRANIX
         /// </summary>
         private void btnPreviousShift_Click(object sender, EventArgs e)
         {
-            if (_Dashboard.SelectedTab.Tag != null)
+            if (_Dashboard.SelectedTab != null && _Dashboard.SelectedTab.Tag != null)
             {
                 int firstPageOrder = -1;
                 int secondPageOrder = -1;
