@@ -55,6 +55,11 @@ namespace TELRANIX
                 }
                 catch(Exception ex)
                 {
+                    if (_Connection != null)
+                    {
+                        _Connection.Dispose();
+                        _Connection = null;
+                    }
                     MessageBox.Show(ex.ToString());
                     return null;                    
                 }
