@@ -237,7 +237,7 @@ namespace TELRANIX
 			using (MemoryStream stm = new MemoryStream())
 			{
 				doc.Save(stm);
-				return stm.GetBuffer();
+				return stm.ToArray();
 			}
 		}
 
@@ -348,7 +348,8 @@ namespace TELRANIX
 									byte[] bytes = new byte[strImg.Length / 2];
 									for (int i = 0; i < bytes.Length; i++)
 										bytes[i] = byte.Parse(strImg.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
-									using (MemoryStream stm2 = new MemoryStream(bytes))
+									// The image reads from this stream for its whole lifetime, so it stays open.
+									MemoryStream stm2 = new MemoryStream(bytes);
 									{
 										Image img = System.Drawing.Image.FromStream(stm2);
 										prop.SetValue(this, img, null);
