@@ -316,7 +316,7 @@ namespace TELRANIX
 
             if (TadbirAPI.Dashboard_InstallLibary(LibFileName) != 0)
             {
-                _Instance.LoadWidgetLibrary(LibFileName);
+                _Instance.LoadWidgetLibrary(Path.GetFileName(LibFileName));
                 return true;
             }
 
