@@ -176,16 +176,19 @@ namespace TadbirDataModel
 		}
 
 		/// <summary>
-		/// These buffers are shared static state. They are reallocated on every call, so concurrent
-		/// conversions on different threads can overwrite each other.
+		/// These buffers are per-thread static state. They are reallocated on every call, so
+		/// conversions on different threads do not overwrite each other.
 		/// </summary>
+		[ThreadStatic]
 		static ushort[] unicode_byte_array;
+		[ThreadStatic]
 		static byte[] renvolio_byte_array;
 
         /// <summary>
         /// This array is public and is replaced on each conversion, so it always holds the bidi
-        /// types of the most recent string converted.
+        /// types of the most recent string converted on the current thread.
         /// </summary>
+        [ThreadStatic]
         public static BidiCharacterType[] bidi_character_type;
 
 		public static string UnicodeStringToRenvolio(string unicode_str)
