@@ -206,6 +206,7 @@ namespace GarraVo
         }
         private void lstCommands_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            DialogResult = DialogResult.OK;
             DoRun();
         }
 
