@@ -71,7 +71,7 @@ namespace GarraVo
             // the menus are in reversed order in DOTNet.
             // This means that the l;astest menu is at the first of array, 
             // and the veery first one is at the end of array.
-            for (int nCounter = nChildrenCount; nCounter > 0; nCounter--)
+            for (int nCounter = nChildrenCount - 1; nCounter >= 0; nCounter--)
             {
                 StringBuilder sb = new StringBuilder(256);
                 int nItemType = LanlafenAPI.MainMenu_GetItemInfo(nAncestorsCount, Ancestors, nCounter, sb);
@@ -114,7 +114,7 @@ namespace GarraVo
                 int[] DesChildren = new int[nDesChildrenCount];
                 LanlafenAPI.MainMenu_Parse(nAncestorsCount + 1, subAncestors, DesChildren);
 
-                for (int DesCounter = nDesChildrenCount - 1; DesCounter > 0; DesCounter--)
+                for (int DesCounter = nDesChildrenCount - 1; DesCounter >= 0; DesCounter--)
                 {
                     int nItemDesType = LanlafenAPI.MainMenu_GetItemInfo(
                                              nAncestorsCount + 1,
