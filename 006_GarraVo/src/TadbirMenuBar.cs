@@ -103,9 +103,8 @@ namespace GarraVo
             using (MemoryStream ms = new MemoryStream())
             {
                 baseConfigDoc.Save(ms);
-                // GetBuffer returns the stream's whole internal buffer, which can be longer than
-                // the XML that was written.
-                return ms.GetBuffer();
+                // ToArray returns only the bytes of the XML that was written.
+                return ms.ToArray();
             }
         }
         /// <summary>
@@ -152,6 +151,7 @@ namespace GarraVo
                     }
                     _CommandsArray = result.ToArray();
                 }
+                return true;
             }
             return false;
         }
@@ -426,7 +426,7 @@ namespace GarraVo
             {
                 // A file node matches the saved command on Id, Position, ancestor count and the
                 // first ancestor only; deeper ancestors are not compared.
-                if (((id == menuItem.Id) && (position == menuItem.Position)) && ((list.Count == menuItem.AncestorsCount) && (list[0] == menuItem.Ancestors[0])))
+                if (((id == menuItem.Id) && (position == menuItem.Position)) && ((list.Count == menuItem.AncestorsCount) && (list.Count == 0 || list[0] == menuItem.Ancestors[0])))
                 {
                     // The match is also written to the shared field, so callers higher up the
                     // recursion can see it.
@@ -438,7 +438,7 @@ namespace GarraVo
             {
                 // Commands saved with Id -1 have no usable Id, so the match uses the visible Text
                 // in place of the Id, with the same Position and ancestor checks.
-                if (((text == menuItem.Text) && (position == menuItem.Position)) && ((list.Count == menuItem.AncestorsCount) && (list[0] == menuItem.Ancestors[0])))
+                if (((text == menuItem.Text) && (position == menuItem.Position)) && ((list.Count == menuItem.AncestorsCount) && (list.Count == 0 || list[0] == menuItem.Ancestors[0])))
                 {
                     SelectedIconName = IconFileName;
                     return SelectedIconName;
