@@ -352,7 +352,7 @@ namespace ValneLix
       _FillTickShapeDic.Add(TickmarkShapeType.Circular18, "دایره ای شماره ۱۷_۱");
       _FillTickShapeDic.Add(TickmarkShapeType.Circular18_1, "دایره ای شماره ۱۷_۲");
       _FillTickShapeDic.Add(TickmarkShapeType.Circular19, "دایره ای شماره ۱۸_۱");
-      _FillTickShapeDic.Add(TickmarkShapeType.Circular19_1, "دایره ای شماره ۱۸_۱");
+      _FillTickShapeDic.Add(TickmarkShapeType.Circular19_1, "دایره ای شماره ۱۸_۲");
       _FillTickShapeDic.Add(TickmarkShapeType.Circular20, "دایره ای شماره ۱۹_۱");
       _FillTickShapeDic.Add(TickmarkShapeType.Circular20_1, "دایره ای شماره ۱۹_۲");
       _FillTickShapeDic.Add(TickmarkShapeType.Circular21, "دایره ای شماره ۲۰_۱");
@@ -411,7 +411,7 @@ namespace ValneLix
       _FillTickShapeDic.Add(TickmarkShapeType.Line16_1, "خطی شماره ۱۵_۲");
       _FillTickShapeDic.Add(TickmarkShapeType.Line17, "خطی شماره ۱۶_۱");
       _FillTickShapeDic.Add(TickmarkShapeType.Line17_1, "خطی شماره ۱۶_۲");
-      _FillTickShapeDic.Add(TickmarkShapeType.Line18_1, "خطی شماره ۱۷_۲");
+      _FillTickShapeDic.Add(TickmarkShapeType.Line18_1, "خطی شماره ۱۷_۱");
       _FillTickShapeDic.Add(TickmarkShapeType.Line18_1_1, "خطی شماره ۱۷_۲");
       _FillTickShapeDic.Add(TickmarkShapeType.Line18_1_2, "خطی شماره ۱۸_۱");
       _FillTickShapeDic.Add(TickmarkShapeType.Line18_1_3, "خطی شماره ۱۸_۲");
