@@ -219,8 +219,8 @@ namespace TELRANIX
         {
             WidgetOptionsAPI api = new WidgetOptionsAPI("ManagePages", true, true);
             // Bounds are saved only in the normal state. This keeps the last restored size instead
-            // of overwriting it with the maximized bounds.
-            if (WindowState != FormWindowState.Maximized)
+            // of overwriting it with the maximized or minimized bounds.
+            if (WindowState == FormWindowState.Normal)
             {
                 api.UpdateOptionValue("LocationX", Location.X);
                 api.UpdateOptionValue("LocationY", Location.Y);
