@@ -322,7 +322,7 @@ namespace TELRANIX
 
             if (LanlafenAPI.Dashboard_InstallLibary(LibFileName) != 0)
             {
-                _Instance.LoadWidgetLibrary(LibFileName);
+                _Instance.LoadWidgetLibrary(Path.GetFileName(LibFileName));
                 return true;
             }
 
