@@ -223,6 +223,13 @@ namespace Tests
                 Assert.True(d.DelCurrentPage());
             Assert.Equal(new[] { "یک" }, d.TabTitles);
             Assert.Null(TestDb.Scalar("SELECT Id FROM __DashboardPage__ WHERE Id = @p0", newId));
+
+            // with no page left, the switcher's shift buttons do nothing
+            using (new Dialogs(Answer(DialogResult.Yes)))
+                Assert.True(d.DelCurrentPage());
+            using (new Dialogs(f => { foreach (Button b in All(f).OfType<Button>().Where(b => b.Name.EndsWith("Shift"))) b.PerformClick(); f.DialogResult = DialogResult.OK; }))
+                d.SwitchPage();
+            Assert.Empty(d.TabTitles);
         }
 
         [Fact]

@@ -170,6 +170,20 @@ namespace Tests
                 click(bar, EventArgs.Empty);
             Assert.Equal(new[] { "حسابداری", "سند حسابداری" }, listed);
             Assert.Equal("2001", LastRun());
+
+            // a double-click on a command runs it too
+            using (new Dialogs(f =>
+            {
+                ((TextBox)Find(f, "cmbCommands")).Text = "کالا";
+                ListBox list = (ListBox)Find(f, "lstCommands");
+                list.SelectedIndex = 0;
+                typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                if (f.DialogResult != DialogResult.OK)
+                    f.Close();
+            }))
+                click(bar, EventArgs.Empty);
+            Assert.Equal("3001", LastRun());
         }
 
         [Fact]

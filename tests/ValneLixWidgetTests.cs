@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraDashboard;
+using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Win.Gauges.Circular;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -175,9 +176,12 @@ namespace Tests
                 Assert.False(g.DoConfigDialog());
             Assert.Equal(before, new object[] { g.RatioId, g.BkDesign, g.MajorTickmarkShapeType, g.NeedleShapeType, g.GaugeTextColor.ToArgb(), g.ShapeOffset, g.DecimalPoint, g.CheckUpdate, g.PeriodVal, g.UpdateHour, g.ShowCurrentVal, g.TitleFont.Size });
 
+            // a tick shape whose name is close to another's stays as it is
+            g.MinorTickmarkShapeType = TickmarkShapeType.Circular19_1;
             TestDb.Exec("INSERT INTO host_picks (kind, item_id) VALUES ('ratio', 8107)");
             using (new Dialogs(f => { change(f); Find<Button>(f, "btnOK").PerformClick(); }))
                 Assert.True(g.DoConfigDialog());
+            Assert.Equal(TickmarkShapeType.Circular19_1, g.MinorTickmarkShapeType);
             object[] after = { g.RatioId, g.BkDesign, g.MajorTickmarkShapeType, g.NeedleShapeType, g.GaugeTextColor.ToArgb(), g.ShapeOffset, g.DecimalPoint, g.CheckUpdate, g.PeriodVal, g.UpdateHour, g.ShowCurrentVal, g.TitleFont.Size };
             Assert.Equal(new object[] { 8107, 10f, 2, 1, 20, 1, 1, 20f }, after.Where((v, i) => i == 0 || i > 4));
             Assert.NotEqual(before.Take(5), after.Take(5));
