@@ -652,13 +652,13 @@ namespace GarraVo {
                 // A match needs equal Id (or Text, when Id is -1), Position and ancestor count,
                 // and also the same first ancestor. The first ancestor tells apart items with
                 // equal positions under different top menus.
-                if (Id == menuItem.Id && Position == menuItem.Position && tempAns.Count == menuItem.AncestorsCount && tempAns[0] == menuItem.Ancestors[0]) {
+                if (Id == menuItem.Id && Position == menuItem.Position && tempAns.Count == menuItem.AncestorsCount && (tempAns.Count == 0 || tempAns[0] == menuItem.Ancestors[0])) {
                     SelectedIconName = Result;
                     return SelectedIconName;
                 }
             }
             else {
-                if (Text == menuItem.Text && Position == menuItem.Position && tempAns.Count == menuItem.AncestorsCount && tempAns[0] == menuItem.Ancestors[0]) {
+                if (Text == menuItem.Text && Position == menuItem.Position && tempAns.Count == menuItem.AncestorsCount && (tempAns.Count == 0 || tempAns[0] == menuItem.Ancestors[0])) {
                     SelectedIconName = Result;
                     return SelectedIconName;
                 }
