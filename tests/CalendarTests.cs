@@ -13,7 +13,7 @@ using CalendarWidget = Calendar.Calendar;
 namespace Tests
 {
     /// <summary>
-    /// The Calendar widget (001) on a page of the dashboard as the example host runs it; its events
+    /// The Calendar widget on a page of the dashboard as the example host runs it; its events
     /// come from __CalEveCalendarRemarks__ over __CalendarRemarks__ (fiscal period 1 is the current one).
     /// </summary>
     public class CalendarTests : IDisposable

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The dashboard (002) as the example host drives it: a window holding TELRANIX.Dashboard with
+    /// The dashboard (TELRANIX) as the example host drives it: a window holding TELRANIX.Dashboard with
     /// ParentHandle set and InitializePages called; dialogs are answered through Dialogs.
     /// </summary>
     public class DashboardTests : IDisposable

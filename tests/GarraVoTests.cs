@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The menu-bar widget (006) as the dashboard runs it, over the host's main menu in
+    /// The menu-bar widget (GarraVo) as the dashboard runs it, over the host's main menu in
     /// stubs/sqlserver/schema.sql: export of the live menu, the config dialog, the bar, the
     /// command search and the saved settings. Menu and icon files go to Resource beside the EXE.
     /// </summary>

@@ -13,7 +13,7 @@ using MapWidget = IranMap.IranMap;
 namespace Tests
 {
     /// <summary>
-    /// The IranMap widget (003) on a page of the dashboard as the example host runs it. Ratio 5 has
+    /// The IranMap widget on a page of the dashboard as the example host runs it. Ratio 5 has
     /// three coloured ranges and drill-down 1 by province, whose procedure __FRDrillDownProvinces__
     /// lists __ProvinceValues__; ratio 6 has no ranges.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The sub-dashboard widget (005) as the dashboard runs it: configured with a layout file,
+    /// The sub-dashboard widget as the dashboard runs it: configured with a layout file,
     /// serialized into its page widget row and read back at the next start.
     /// </summary>
     public class SubDashboardTests

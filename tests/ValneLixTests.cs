@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 008 chart widget (TadbirXChartControl) jobs, on data put in the host stand-in's tables.
+    /// ValneLix chart widget (TadbirXChartControl) jobs, on data put in the host stand-in's tables.
     /// </summary>
     [Collection("ValneLix")]
     public class ValneLixChartTests

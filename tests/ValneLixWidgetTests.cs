@@ -16,12 +16,12 @@ using static Tests.ValneLixChartTests;
 
 namespace Tests
 {
-    // The 008 tests share host rows, and some switch the logged-on user, so they run alone.
+    // The ValneLix tests share host rows, and some switch the logged-on user, so they run alone.
     [CollectionDefinition("ValneLix", DisableParallelization = true)]
     public class ValneLixCollection { }
 
     /// <summary>
-    /// 008 multi-chart (LanvoVo), ratio gauge (XFRatioGauge) and user-report grid
+    /// ValneLix multi-chart (LanvoVo), ratio gauge (XFRatioGauge) and user-report grid
     /// (UserReportViewWidget) jobs, on data put in the host stand-in's tables.
     /// </summary>
     [Collection("ValneLix")]

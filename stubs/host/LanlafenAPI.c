@@ -1,9 +1,9 @@
 /*
  * Stand-in for the host accounting program's native API, LanlafenAPI.dll, which the project reaches
- * through DllImport("LanlafenAPI.dll") (007 LanlafenAPI.cs). Built as libLanlafenAPI.so; Mono finds
- * it through LD_LIBRARY_PATH. It exports every function the code calls (notes/hostapi.md), cdecl,
- * under its declared name, and answers from the host_* tables of the PostgreSQL database
- * (stubs/sqlserver/schema.sql) and from __DashboardPage__ / __DashboardPageWidget__.
+ * through DllImport("LanlafenAPI.dll") (DotNetPluginCommon's LanlafenAPI.cs). Built as libLanlafenAPI.so;
+ * Mono finds it through LD_LIBRARY_PATH. It exports every function the code calls, cdecl, under its declared
+ * name, and answers from the host_* tables of the PostgreSQL database (stubs/sqlserver/schema.sql) and
+ * from __DashboardPage__ / __DashboardPageWidget__.
  *
  * Settings: LANLAFEN_PG (libpq connection string), LANLAFEN_USER (logged-on user id, default 1),
  * LANLAFEN_LATIN (1 = Latin mode), LANLAFEN_WORKSPACE (what GetWorkspaceConnectionStr returns).

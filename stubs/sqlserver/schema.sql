@@ -9,7 +9,7 @@ CREATE SCHEMA IF NOT EXISTS dbo;
 SET search_path = dbo, public;
 DO $$ BEGIN EXECUTE format('ALTER DATABASE %I SET search_path = dbo, public', current_database()); END $$;
 
--- ==== dashboard pages and widgets (issue 3) ====
+-- ==== dashboard pages and widgets ====
 -- Ids are given by the code (MAX + 1), not generated. PageTitle holds hex text, shared pages' too.
 -- Thumbnail holds PNG bytes, PropertyValues the widget's XML settings.
 CREATE TABLE IF NOT EXISTS __DashboardPage__ (
@@ -45,7 +45,7 @@ CREATE INDEX IF NOT EXISTS __DashboardPageWidget__PageId ON __DashboardPageWidge
 
 -- ==== end dashboard ====
 
--- ==== host stand-in tables (issue 4) ====
+-- ==== host stand-in tables ====
 -- Tables of stubs/host (libLanlafenAPI.so), the host's own data. Text columns of type bytea hold the
 -- host's legacy ("Renvolio") bytes (cp1256 layout, Persian digits at bytes of their own), in the order
 -- the host gives them (visual order for text that callers run through GetUnicodeString in Persian
@@ -94,11 +94,11 @@ INSERT INTO host_subsystems VALUES (1000) ON CONFLICT DO NOTHING;
 INSERT INTO host_fiscal_periods VALUES (1, date_trunc('year', now())::date, (date_trunc('year', now()) + interval '1 year - 1 day')::date, true) ON CONFLICT DO NOTHING;
 -- ==== end host ====
 
--- ==== calendar (issue 7) ====
--- Tables and functions of 001 Calendar (notes/sql.md 3.1-3.7). Text the host keeps in its legacy
--- encoding (Name, CDesc, event titles) is stored as the client reads it: cp1256 characters in visual
--- order. Dates come as nvarchar, either yyyy-MM-dd or the client's short date; a string that does not
--- start with a 4-digit year is read month first, as SQL Server's default DATEFORMAT mdy does.
+-- ==== calendar ====
+-- Tables and functions of the Calendar. Text the host keeps in its legacy encoding (Name, CDesc, event
+-- titles) is stored as the client reads it: cp1256 characters in visual order. Dates come as nvarchar,
+-- either yyyy-MM-dd or the client's short date; a string that does not start with a 4-digit year is read
+-- month first, as SQL Server's default DATEFORMAT mdy does.
 CREATE TABLE IF NOT EXISTS __CalendarEventsSource__ (Id int PRIMARY KEY, Name text NOT NULL, FuncName text NOT NULL,
     DefAggFuncCallType int NOT NULL DEFAULT 0, CDesc text NOT NULL DEFAULT '', SysId int NOT NULL DEFAULT 0,
     FormId int NOT NULL DEFAULT -1, SecurityType int NOT NULL DEFAULT 0, UserReportId int NOT NULL DEFAULT 0);
@@ -154,8 +154,8 @@ CREATE OR REPLACE FUNCTION __CalEveCalendarRemarks__(EventDate text, FPId text, 
 $$;
 -- ==== end calendar ====
 
--- ==== iran map (issue 8) ====
--- 003 IranMap: the drill-down procedure by province that a ratio's drill-down method names
+-- ==== iran map ====
+-- IranMap: the drill-down procedure by province that a ratio's drill-down method names
 -- (host_drilldowns.proc_name = '__FRDrillDownProvinces__'); EXEC [dbo].[name] calls it. Its five
 -- columns are the ones IranMap reads; ItemName is the province's name as the host keeps it (cp1256
 -- characters in visual order), ItemId the key GetDrillDownFRatioValue is asked with.
@@ -167,8 +167,8 @@ CREATE OR REPLACE FUNCTION __FRDrillDownProvinces__() RETURNS TABLE (ItemId varc
 $$;
 -- ==== end iran map ====
 
--- ==== valnelix (issues 11, 12) ====
--- 008 ValneLix. Sold quantities of a merchandise per month, for the host's
+-- ==== valnelix ====
+-- ValneLix. Sold quantities of a merchandise per month, for the host's
 -- GetMerchandiseVSalesAndCostsPerMonth (the charts' quantity comparison).
 ALTER TABLE host_merchandise_months ADD COLUMN IF NOT EXISTS sales_qty float8 NOT NULL DEFAULT 0;
 
@@ -192,7 +192,7 @@ CREATE OR REPLACE FUNCTION __URSalesByDay__(FromDate text, ToDate text) RETURNS 
 $$;
 -- ==== end valnelix ====
 
--- ==== widgets: garravo menu bar (issue 10) ====
+-- ==== widgets: garravo menu bar ====
 -- The host's active main menu: captions in the host's bytes (cp1256, as a Persian Win32 menu keeps them,
 -- Arabic yeh and kaf as cp1256 has them), popups with command id -1, a separator (empty caption) and a
 -- greyed item (flags 1). The host gives the top level last menu first (TadbirCommandsNavBar.cs:70-73), so
