@@ -224,14 +224,13 @@ namespace GarraVo {
 
             // The codes are 3 for "TadbirMenu.xml", and 0 and 1 for the two other types. 0 and 1
             // are the indexes of the matching names in MenutypeNewUser. Any other name gives -1.
-            int retval = -1;
             if (type == "TadbirMenu.xml")
-                return retval = 3;
+                return 3;
             if (type == "FomTadbirMenu.xml")
-                return retval = 0;
+                return 0;
             if (type == "SanatiTadbirMenu.xml")
-                return retval = 1;
-            return retval;
+                return 1;
+            return -1;
         }
         /// <summary>
         /// تابع بررسی منو

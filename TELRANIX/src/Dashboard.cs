@@ -1321,8 +1321,7 @@ namespace TELRANIX
                 // The workspace string is in OLE DB form. The provider clause is removed because
                 // SqlClient rejects the Provider keyword, and the removal matches only this exact
                 // text.
-                string connectionStr = connectionString.ToString().Replace("Provider=SQLOLEDB;", "");
-                return connectionStr;
+                return connectionString.ToString().Replace("Provider=SQLOLEDB;", "");
             }
         }
 

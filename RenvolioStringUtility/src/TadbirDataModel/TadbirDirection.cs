@@ -217,8 +217,7 @@ namespace TadbirDataModel
 
 			// Decoding with 1256 turns each legacy byte into one character, so each char of the
 			// result stands for one legacy byte.
-			string ret = Encoding.GetEncoding(1256).GetString(renvolio_byte_array);
-			return ret;
+			return Encoding.GetEncoding(1256).GetString(renvolio_byte_array);
 		}
 
 

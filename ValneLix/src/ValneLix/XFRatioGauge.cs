@@ -685,8 +685,7 @@ namespace ValneLix
 
         public override bool Deserialize(byte[] serializationInfo)
         {
-            bool ret = base.Deserialize(serializationInfo);
-            return ret;
+            return base.Deserialize(serializationInfo);
         }
 
         protected override void Dispose(bool disposing)
