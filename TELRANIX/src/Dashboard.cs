@@ -1543,13 +1543,13 @@ VALUES (@Id,@UserId,@PageOrder,@PageTitle,@BackgroundStyle,@BackColor1,@BackColo
                 pnlPage.DrawToBitmap(newImage, pnlPage.ClientRectangle);
 
 
-                int height = 400;
-                // Despite its name, width holds the scaled height for a 400-pixel-wide thumbnail.
+                int width = 400;
+                // The height is scaled for a 400-pixel-wide thumbnail.
                 // Example: a 800x600 page gives 400*600/800 = 300, so the drawing fills the
                 // 400x300 bitmap exactly.
-                int width = (int)((float)(400 * pnlPage.Height) / (float)pnlPage.Width);
+                int height = (int)((float)(width * pnlPage.Height) / pnlPage.Width);
 
-                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(400, 300))
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, 300))
                 {
                     using (System.Drawing.Graphics graph = System.Drawing.Graphics.FromImage(bitmap))
                     {
@@ -1557,14 +1557,14 @@ VALUES (@Id,@UserId,@PageOrder,@PageTitle,@BackgroundStyle,@BackColor1,@BackColo
 
                         using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(pnlPage.BackColor))
                         {
-                            graph.FillRectangle(brush, new System.Drawing.Rectangle(0, 0, 400, 300));
+                            graph.FillRectangle(brush, new System.Drawing.Rectangle(0, 0, width, 300));
                         }
 
                         // The page image is drawn 400 wide and centred vertically in the 300-high
                         // canvas. Example: a computed height of 200 gives an offset of (300-200)/2
                         // = 50. A page taller than 3:4 gets a negative offset and is cropped top
                         // and bottom.
-                        graph.DrawImage(newImage, 0f, (300 - width) / 2f, height, width);
+                        graph.DrawImage(newImage, 0f, (300 - height) / 2f, width, height);
                     }
                     MemoryStream m = new MemoryStream();
                     bitmap.Save(m, System.Drawing.Imaging.ImageFormat.Png);
