@@ -923,7 +923,7 @@ namespace TELRANIX
         }
         /// <summary>
         /// Mirror of btnNextShift_Click: swaps PageOrder with the page before the selected one.
-        /// Here next holds the previous index, and -1 means the selected page is already first.
+        /// A previous index of -1 means the selected page is already first.
         /// </summary>
         private void btnPreviousShift_Click(object sender, EventArgs e)
         {
@@ -935,11 +935,11 @@ namespace TELRANIX
 
                 int currentId = (int)_Dashboard.SelectedTab.Tag;
 
-                int next = _Dashboard.SelectedIndex;
-                next--;//صفحه قبل از صفحه ای انتخابی
-                if (next != -1)
+                int previous = _Dashboard.SelectedIndex;
+                previous--;//صفحه قبل از صفحه ای انتخابی
+                if (previous != -1)
                 {
-                    Panel pnl2 = _Dashboard.TabPages[next];
+                    Panel pnl2 = _Dashboard.TabPages[previous];
                     if (pnl2.Tag != null)
                         secondId = (int)pnl2.Tag;
                 }
@@ -991,7 +991,7 @@ namespace TELRANIX
                             // After the reload, the moved page sits at the previous index, and the
                             // combo handler brings the dashboard and thumbnails back in line with
                             // it.
-                            this.cmbPages.SelectedIndex = next;
+                            this.cmbPages.SelectedIndex = previous;
                         }
 
                         Conn.Close();
