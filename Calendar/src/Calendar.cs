@@ -999,7 +999,7 @@ namespace Calendar
                 CellInfo info = new CellInfo();
 
                 info.shamsiDay = correctingValue.ToString();
-                int miladiDay = miladiDay = pc.ToDateTime(YearName, monthName, correctingValue, 1, 1, 1, 1).Day;
+                int miladiDay = pc.ToDateTime(YearName, monthName, correctingValue, 1, 1, 1, 1).Day;
                 info.miladiDay = miladiDay.ToString();
                 DateTime a = pc.ToDateTime(YearName, monthName, correctingValue, 0, 0, 0, 0);
                 info.hijriDay = GetHijriDay(a.ToShortDateString());
