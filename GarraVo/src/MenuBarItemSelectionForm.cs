@@ -411,7 +411,7 @@ namespace GarraVo {
                 if (selectedNode.Tag is LanlafenCommandWithIcon) {
                     LanlafenCommandWithIcon obj = selectedNode.Tag as LanlafenCommandWithIcon;
 
-                    Image img = this.GetPicName(obj);
+                    Image img = this.GetPicture(obj);
                     if (img != null) {
                         this.AddImage(img);
                         // AddImage always appends, so the new picture's index is Count - 1. Images
@@ -501,17 +501,17 @@ namespace GarraVo {
                         // main shipped menu, then the other shipped menus. The first file that
                         // yields an existing .ico wins.
                         for (int i = 0; i < MenutypeUser.Length; i++) {
-                            img = this.GetPicName(cmd, MenutypeUser[i]);
+                            img = this.GetPicture(cmd, MenutypeUser[i]);
 
                             if (img != null)
                                 break;
                         }
 
                         if (img == null) {
-                            img = this.GetPicName(cmd, "TadbirMenu.xml");
+                            img = this.GetPicture(cmd, "TadbirMenu.xml");
                             if (img == null) {
                                 for (int i = 0; i < Menutype.Length; i++) {
-                                    img = this.GetPicName(cmd, Menutype[i]);
+                                    img = this.GetPicture(cmd, Menutype[i]);
 
                                     if (img != null)
                                         break;
@@ -538,7 +538,7 @@ namespace GarraVo {
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public Image GetPicName(LanlafenCommandWithIcon item) {
+        public Image GetPicture(LanlafenCommandWithIcon item) {
             Image picImage = null;
             string Result = "";
             LanlafenCommandWithIcon Parentitem = item;
@@ -575,7 +575,7 @@ namespace GarraVo {
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        public Image GetPicName(LanlafenCommandWithIcon item, string path) {
+        public Image GetPicture(LanlafenCommandWithIcon item, string path) {
             Image picImage = null;
             string Result = "";
             LanlafenCommandWithIcon Parentitem = item;
@@ -1006,17 +1006,17 @@ namespace GarraVo {
                     Image img = null;
 
                     for (int i = 0; i < MenutypeUser.Length; i++) {
-                        img = this.GetPicName(obj, MenutypeUser[i]);
+                        img = this.GetPicture(obj, MenutypeUser[i]);
 
                         if (img != null)
                             break;
                     }
 
                     if (img == null) {
-                        img = this.GetPicName(obj, "TadbirMenu.xml");
+                        img = this.GetPicture(obj, "TadbirMenu.xml");
                         if (img == null) {
                             for (int i = 0; i < Menutype.Length; i++) {
-                                img = this.GetPicName(obj, Menutype[i]);
+                                img = this.GetPicture(obj, Menutype[i]);
 
                                 if (img != null)
                                     break;

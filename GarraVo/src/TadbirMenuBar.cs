@@ -191,18 +191,18 @@ namespace GarraVo
                             // first file that yields an icon wins.
                             for (int i = 0; i < MenutypeUser.Length; i++)
                             {
-                                pic = GetPicName(item, MenutypeUser[i]);
+                                pic = GetPicture(item, MenutypeUser[i]);
                                 if (pic != null)
                                     break;
                             }
                             if (pic == null)
                             {
-                                pic = GetPicName(item, "TadbirMenu.xml");
+                                pic = GetPicture(item, "TadbirMenu.xml");
                                 if (pic == null)
                                 {
                                     for (int i = 0; i < Menutype.Length; i++)
                                     {
-                                        pic = GetPicName(item, Menutype[i]);
+                                        pic = GetPicture(item, Menutype[i]);
                                         if (pic != null)
                                             break;
                                     }
@@ -246,18 +246,18 @@ namespace GarraVo
                             Image pic = null;
                             for (int i = 0; i < MenutypeUser.Length; i++)
                             {
-                                pic = GetPicName(item, MenutypeUser[i]);
+                                pic = GetPicture(item, MenutypeUser[i]);
                                 if (pic != null)
                                     break;
                             }
                             if (pic == null)
                             {
-                                pic = GetPicName(item, "TadbirMenu.xml");
+                                pic = GetPicture(item, "TadbirMenu.xml");
                                 if (pic == null)
                                 {
                                     for (int i = 0; i < Menutype.Length; i++)
                                     {
-                                        pic = GetPicName(item, Menutype[i]);
+                                        pic = GetPicture(item, Menutype[i]);
                                         if (pic != null)
                                             break;
                                     }
@@ -290,18 +290,18 @@ namespace GarraVo
                     Image pic = null;
                     for (int i = 0; i < MenutypeUser.Length; i++)
                     {
-                        pic = GetPicName(item, MenutypeUser[i]);
+                        pic = GetPicture(item, MenutypeUser[i]);
                         if (pic != null)
                             break;
                     }
                     if (pic == null)
                     {
-                        pic = GetPicName(item, "TadbirMenu.xml");
+                        pic = GetPicture(item, "TadbirMenu.xml");
                         if (pic == null)
                         {
                             for (int i = 0; i < Menutype.Length; i++)
                             {
-                                pic = GetPicName(item, Menutype[i]);
+                                pic = GetPicture(item, Menutype[i]);
                                 if (pic != null)
                                     break;
                             }
@@ -316,7 +316,7 @@ namespace GarraVo
             }
         }
 
-        public Image GetPicName(LanlafenCommandWithIcon item, string path)
+        public Image GetPicture(LanlafenCommandWithIcon item, string path)
         {
             Image pic = null;
             string IconFileName = "";
@@ -381,7 +381,7 @@ namespace GarraVo
         /// This overload takes the icon name from the command itself and skips the menu file
         /// search.
         /// </summary>
-        public Image GetPicName(LanlafenCommandWithIcon item)
+        public Image GetPicture(LanlafenCommandWithIcon item)
         {
 
             Image pic = null;
@@ -468,18 +468,18 @@ namespace GarraVo
             Image pic = null;
             for (int i = 0; i < MenutypeUser.Length; i++)
             {
-                pic = GetPicName(GetItem, MenutypeUser[i]);
+                pic = GetPicture(GetItem, MenutypeUser[i]);
                 if (pic != null)
                     break;
             }
             if (pic == null)
             {
-                pic = GetPicName(GetItem, "TadbirMenu.xml");
+                pic = GetPicture(GetItem, "TadbirMenu.xml");
                 if (pic == null)
                 {
                     for (int i = 0; i < Menutype.Length; i++)
                     {
-                        pic = GetPicName(GetItem, Menutype[i]);
+                        pic = GetPicture(GetItem, Menutype[i]);
                         if (pic != null)
                             break;
                     }
