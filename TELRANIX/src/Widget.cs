@@ -350,10 +350,8 @@ namespace TELRANIX
 										bytes[i] = byte.Parse(strImg.Substring(i * 2, 2), System.Globalization.NumberStyles.HexNumber);
 									// The image reads from this stream for its whole lifetime, so it stays open.
 									MemoryStream stm2 = new MemoryStream(bytes);
-									{
-										Image img = System.Drawing.Image.FromStream(stm2);
-										prop.SetValue(this, img, null);
-									}
+									Image img = System.Drawing.Image.FromStream(stm2);
+									prop.SetValue(this, img, null);
 								}
 							}
 							else if (propType.Equals(typeof(int[])))
