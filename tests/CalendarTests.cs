@@ -221,20 +221,33 @@ namespace Tests
         {
             Remark(Day(3), 1, 0, 1500, "جلسه هیئت مدیره");
             Remark(Day(3), 1, 1, 250.5m, "پرداخت قسط");
-            CalendarWidget c = Start();
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                // and the same under a day-first culture, from the bring-up on
+                foreach (CultureInfo current in new[] { culture, new CultureInfo("en-GB") })
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = current;
+                    CalendarWidget c = Start();
 
-            List<string> rows = new List<string>();
-            using (Dialogs dialogs = new Dialogs(f =>
-            {
-                foreach (DataGridViewRow row in Find<DataGridView>(f).Rows)
-                    rows.Add(row.Cells[0].FormattedValue + " " + row.Cells[1].FormattedValue);
-                f.Close();
-            }))
-            {
-                Click(c, 3, true);
-                Assert.StartsWith("رویدادهای روز : " + Persian(string.Format("{0}/{1:00}/03", Year, Month)), dialogs.Texts[0]);
+                    List<string> rows = new List<string>();
+                    using (Dialogs dialogs = new Dialogs(f =>
+                    {
+                        foreach (DataGridViewRow row in Find<DataGridView>(f).Rows)
+                            rows.Add(row.Cells[0].FormattedValue + " " + row.Cells[1].FormattedValue);
+                        f.Close();
+                    }))
+                    {
+                        Click(c, 3, true);
+                        Assert.StartsWith("رویدادهای روز : " + Persian(string.Format("{0}/{1:00}/03", Year, Month)), dialogs.Texts[0]);
+                    }
+                    Assert.Equal(new[] { "1500.00 جلسه هیئت مدیره", "250.50 پرداخت قسط" }, rows);
+                }
             }
-            Assert.Equal(new[] { "1500.00 جلسه هیئت مدیره", "250.50 پرداخت قسط" }, rows);
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

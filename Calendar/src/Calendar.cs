@@ -893,10 +893,10 @@ namespace Calendar
                     info.shamsiDay = (pc.GetDayOfMonth(date)).ToString();
                     info.miladiDay = (date.Day).ToString();
                     // Each day makes two database round trips (Hijri day and day-off). Both are
-                    // keyed by the current culture's short date string.
-                    info.hijriDay = GetHijriDay(date.ToShortDateString());
+                    // keyed by the date as yyyy-MM-dd, whatever the current culture.
+                    info.hijriDay = GetHijriDay(date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
 
-                    if (DayOffs(date.ToShortDateString()))
+                    if (DayOffs(date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)))
                     {
                         info.dayOffs = true;
                     }
@@ -976,7 +976,7 @@ namespace Calendar
                         int miladiDay = pc.ToDateTime(YearName, monthName, correctingValue, 1, 1, 1, 1).Day;
                         info.miladiDay = miladiDay.ToString();
                         DateTime a = pc.ToDateTime(YearName, monthName, correctingValue, 0, 0, 0, 0);
-                        info.hijriDay = GetHijriDay(a.ToShortDateString());
+                        info.hijriDay = GetHijriDay(a.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                         lock (_dictionary)
                         {
                             if (_dictionary.ContainsKey(j))
@@ -1002,7 +1002,7 @@ namespace Calendar
                 int miladiDay = pc.ToDateTime(YearName, monthName, correctingValue, 1, 1, 1, 1).Day;
                 info.miladiDay = miladiDay.ToString();
                 DateTime a = pc.ToDateTime(YearName, monthName, correctingValue, 0, 0, 0, 0);
-                info.hijriDay = GetHijriDay(a.ToShortDateString());
+                info.hijriDay = GetHijriDay(a.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                 lock (_dictionary)
                 {
                     if (_dictionary.ContainsKey(28))
@@ -1028,7 +1028,7 @@ namespace Calendar
         {
             lblShamsi.Text = ToPersianNumber(MiladiToShamsi(System.DateTime.Now));
             lblMiladi.Text = System.DateTime.Now.ToShortDateString();
-            lblHijri.Text = MiladiToHijri(lblMiladi.Text.ToString());
+            lblHijri.Text = MiladiToHijri(System.DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
         }
         /// <summary>
         /// Moves the grid to today's Persian month and makes today's cell the selected, current one.
@@ -1095,12 +1095,12 @@ namespace Calendar
                 selectedYear = YearName;
                 selectedShamsiDate = selectedYear + "/" + (selectdMonth.ToString().Length == 1 ? "0" + selectdMonth.ToString() : selectdMonth.ToString()) + "/" + (selectedDay.ToString().Length == 1 ? "0" + selectedDay.ToString() : selectedDay.ToString());
                 this.Text = "تقویم شمسی | تاریخ انتخاب شده :   " + selectedShamsiDate;
-                // lblMiladi keeps this date as a short date string, and a double-click later sends
-                // that string as @EventDate.
+                // lblMiladi shows this date as a short date string; the database is given it as
+                // yyyy-MM-dd, here and by a later double-click as @EventDate.
                 selectedMiladiDate = pc.ToDateTime(selectedYear, selectdMonth, selectedDay, 0, 0, 0, 0);
                 lblShamsi.Text = ToPersianNumber(selectedShamsiDate);
                 lblMiladi.Text = selectedMiladiDate.ToShortDateString();
-                lblHijri.Text = MiladiToHijri(lblMiladi.Text.ToString());
+                lblHijri.Text = MiladiToHijri(selectedMiladiDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             }
             else
             {
@@ -1446,9 +1446,9 @@ namespace Calendar
         }
 
         /// <summary>
-        /// Lists the events for the day in lblMiladi, which the preceding click set through
-        /// FindCurrentCell. EventTable is cleared and filled with every column before ShowEventDay,
-        /// which is given this widget, is shown.
+        /// Lists the events for the day that the preceding click selected through FindCurrentCell,
+        /// given as yyyy-MM-dd, or as "" when the cell holds no day. EventTable is cleared and
+        /// filled with every column before ShowEventDay, which is given this widget, is shown.
         /// </summary>
         private void dgvCalander_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -1470,7 +1470,7 @@ namespace Calendar
 
                     using (SqlDataAdapter adapter = new SqlDataAdapter(strSql, cn))
                     {
-                        adapter.SelectCommand.Parameters.AddWithValue("@EventDate", lblMiladi.Text ?? "");
+                        adapter.SelectCommand.Parameters.AddWithValue("@EventDate", selectedDay == 0 ? "" : selectedMiladiDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                         adapter.SelectCommand.Parameters.AddWithValue("@FPId", strFPId);
                         adapter.SelectCommand.Parameters.AddWithValue("@UserId", DotNetPluginCommon.LanlafenAPI.GetLoggedOnUserId());
                         adapter.Fill(EventTable);
