@@ -122,6 +122,10 @@ namespace Tests
         public void ChosenRatioColoursAndLabelsTheProvincesByRange()
         {
             MapWidget map = Start();
+            // a point one pixel past a region's block is outside every region, before and after the tints
+            MapInfo info = (MapInfo)typeof(MapWidget).GetField("_MapInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map);
+            ItemMapInfo kerman = Region(map, "کرمان");
+            Assert.Equal(-1, info.InArea(kerman.DrawX + kerman.Width, kerman.DrawY + 10));
             Picks("ratio", 5, "drilldown", 1);
             using (new Dialogs(Choose(DialogResult.OK)))
                 Assert.True(map.DoConfigDialog());
@@ -136,6 +140,7 @@ namespace Tests
             AssertColour(Color.White, Colour(map, "یزد"));
             Assert.True(Labelled(map, "تهران") && Labelled(map, "گیلان"));
             Assert.False(Labelled(map, "کرمان") || Labelled(map, "یزد"));
+            Assert.Equal(-1, info.InArea(kerman.DrawX + kerman.Width, kerman.DrawY + 10));
         }
 
         [Fact]
@@ -208,6 +213,17 @@ namespace Tests
             TestDb.Exec("UPDATE host_drilldown_values SET value = 15 WHERE ratio_id = 5 AND drilldown_id = 1 AND item_id = 'P0'");
             _Dashboard.RefreshAllWidgets();
             AssertColour(FRRangeColor.Yellow.ToColor(), Colour(map, "تهران"));
+
+            // equal values are coloured too
+            TestDb.Exec("UPDATE host_drilldown_values SET value = 25 WHERE ratio_id = 5 AND drilldown_id = 1");
+            _Dashboard.RefreshAllWidgets();
+            AssertColour(FRRangeColor.Green.ToColor(), Colour(map, "تهران"));
+
+            // ranges that cannot be read leave the provinces white
+            TestDb.Exec("DELETE FROM host_ratios WHERE id = 5");
+            using (new Dialogs(f => f.Close()))
+                _Dashboard.RefreshAllWidgets();
+            AssertColour(Color.White, Colour(map, "تهران"));
         }
     }
 }

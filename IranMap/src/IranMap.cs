@@ -119,12 +119,12 @@ namespace IranMap
         {
             double MinValue, MaxValue;
             // Only the success of this call is used, because the range loop overwrites the limits
-            // it returns. On failure RangesInfo keeps its previous value, which is null before the
-            // first successful load.
+            // it returns. On failure no range is kept, so every province is drawn white.
             if (!LanlafenAPI.GetFinancialRatioLimites(RatioId, out MinValue, out MaxValue))
             {
                 // "خطایی در استخراج بازه\u200Cهای شاخص پیش آمد."
                 LanlafenMessageBox.Show("خطایی در استخراج بازه\u200Cهای شاخص پیش آمد.");
+                RangesInfo = new FRRangeInfo[0];
                 return;
             }
             List<FRRangeInfo> itemInfoList = new List<FRRangeInfo>();
@@ -195,7 +195,7 @@ namespace IranMap
                                     {
                                         // ItemArray length is the table's column count, so every
                                         // row is skipped when the procedure returns other than
-                                        // five columns. Min and max then stay 0 and the map is not
+                                        // five columns. No value is then read and the map is not
                                         // redrawn.
                                         if (row.ItemArray.Length != FRATIODRILLDOWNVALUESQUERY_FLDCOUNT) continue;
                                         bool RatioVNull;
@@ -221,11 +221,9 @@ namespace IranMap
                                             provincesRatioValues.Add(provName ,RatioV);
                                         }
                                     }
-                                    // A zero spread leaves the map as it was, so nothing is drawn
-                                    // when only one province has a value or all values are equal.
-                                    // For example, two rows of 4.5 give min 4.5 and max 4.5, a
-                                    // spread of 0.
-                                    if ((maxRatioValue - minRatioValue) != 0)
+                                    // The map is drawn once a province has a value; the ranges
+                                    // colour it, so one value or equal values are drawn as well.
+                                    if (first)
                                     {
                                         Image oldImage;
                                         Image finalImage = null;
