@@ -75,6 +75,9 @@ namespace IranMap
                 word = text.Split('"');
                 if (word.Length < 2 && word[0] != "SecondPicture=") throw new Exception(String.Format("Format of file '{0}' is error!", fileName));
                 bmpSecond = new Bitmap(Image.FromFile(Path.Combine(Path.GetDirectoryName(fileName), word[1])));
+                // The overlay's background colour is made transparent once, here, so InArea and the
+                // tints see the same overlay from the start.
+                bmpSecond.MakeTransparent();
 
 
                 text = tr.ReadLine();
@@ -298,10 +301,6 @@ namespace IranMap
                 ItemMapInfo region = Parts[nRegionCode];
 
 
-
-                // This changes the shared overlay in place, so after the first call InArea sees
-                // the newly transparent pixels as outside every region.
-                bmpSecond.MakeTransparent();
 
                 // GDI+ multiplies each pixel as a row vector by this matrix; the fifth row adds
                 // the colour to R, G and B in 0..1 units and alpha is kept. For example, a channel
