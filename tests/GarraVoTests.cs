@@ -137,6 +137,9 @@ namespace Tests
             };
             using (new Dialogs(pick, f => FileDialog(f, ico, "Open"), f => FileDialog(f, ico, "Open")))
                 Assert.True(bar.DoConfigDialog());
+            // the icons go into the main menu's user file; the other menus have no file here, so get none
+            Assert.True(File.Exists(Path.Combine(Res, "TadbirMenu.User.xml")));
+            Assert.False(File.Exists(Path.Combine(Res, "FomTadbirMenu.User.xml")) || File.Exists(Path.Combine(Res, "SanatiTadbirMenu.User.xml")));
 
             ToolStrip strip = bar.Controls.OfType<ToolStrip>().First();
             Assert.Equal(new[] { "تراز آزمایشی", "انبار" }, Texts(strip.Items));

@@ -215,6 +215,9 @@ namespace GarraVo {
                     }
                 }
             }
+            // A file that is missing or fails to load leaves no items, so no other menu's items are
+            // written for it.
+            _MenuItems = new List<LanlafenCommandWithIcon>();
             // فایل آیکون ها را می فواند
             if (File.Exists(menuXml)) {
                 // مینو نیز را می خواند
@@ -729,6 +732,7 @@ namespace GarraVo {
 
                         for (int i = 0; i < Menutype.Length; i++) {
                             LoadXmlFileReturn = LoadXmlFile(Menutype[i]);
+                            FindFlag = "";
                             foreach (LanlafenCommandWithIcon item in _MenuItems) {
                                 if (cmd.Id != -1)
                                     FindFlag = FindNode(item, cmd);
@@ -1141,6 +1145,7 @@ namespace GarraVo {
 
                 for (int i = 0; i < Menutype.Length; i++) {
                     LoadXmlFileReturn = LoadXmlFile(Menutype[i]);
+                    FindFlag = "";
                     foreach (LanlafenCommandWithIcon item in _MenuItems) {
                         if (cmd.Id != -1)
                             FindFlag = FindNodeReset(item, cmd);
