@@ -491,6 +491,14 @@ namespace Tests
             Assert.Single(Loaded(d.TabPages[2], 1));
             Assert.Single(Loaded(d.TabPages[3], 1));
             Assert.Equal(4, Convert.ToInt32(TestDb.Scalar("SELECT count(*) FROM __DashboardPageWidget__")));
+
+            // with no page selected there is nothing to share
+            d.SelectedIndex = -1;
+            using (Dialogs dialogs = new Dialogs(f => f.Close()))
+            {
+                d.SharePage();
+                Assert.Contains("هیچ صفحه ای برای به اشتراک گذاری وجود ندارد", dialogs.Texts[0]);
+            }
         }
 
         [Fact]

@@ -411,14 +411,15 @@ namespace TELRANIX
 
             if (bRunInThread)
             {
-                _LoadingQueue.Enqueue(new LoadingWidgetInfo()
-                {
-                    OwnerPage = newPage,
-                    PageWidgetId = DWidgetId,
-                    WidgetBounds = rc,
-                    WidgetContainer = cnt,
-                    LoadingWidgetLabel = lblLoading
-                });
+                lock (_LoadingQueue)
+                    _LoadingQueue.Enqueue(new LoadingWidgetInfo()
+                    {
+                        OwnerPage = newPage,
+                        PageWidgetId = DWidgetId,
+                        WidgetBounds = rc,
+                        WidgetContainer = cnt,
+                        LoadingWidgetLabel = lblLoading
+                    });
             }
             else
             {
@@ -541,11 +542,13 @@ namespace TELRANIX
 
         void bkWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // Queue<T> is not thread-safe, and it is filled on the UI thread while this worker
-            // dequeues from it.
+            // Queue<T> is not thread-safe, and it is filled and cleared on the UI thread while this
+            // worker dequeues from it, so each of them takes the queue's lock.
             while (_LoadingQueue.Count > 0)
             {
-                LoadingWidgetInfo wdgtInfo = _LoadingQueue.Dequeue();
+                LoadingWidgetInfo wdgtInfo;
+                lock (_LoadingQueue)
+                    wdgtInfo = _LoadingQueue.Count > 0 ? _LoadingQueue.Dequeue() : null;
                 if (wdgtInfo != null)
                 {
                     DRY_LoadWidget(wdgtInfo.OwnerPage, wdgtInfo.PageWidgetId, wdgtInfo.WidgetBounds, wdgtInfo.WidgetContainer, wdgtInfo.LoadingWidgetLabel);
@@ -955,7 +958,8 @@ namespace TELRANIX
         {
             // Widgets still queued are dropped before disposal. A worker already running keeps the
             // item it has dequeued.
-            _LoadingQueue.Clear();
+            lock (_LoadingQueue)
+                _LoadingQueue.Clear();
 
             base.Dispose();
         }
@@ -1329,9 +1333,9 @@ namespace TELRANIX
 
         public void SharePage()
         {
-            // This unboxes the page Tag as an int, so it throws when no page is selected
-            // (SelectedTab is null) or when the Tag is not an int.
-            if (!((int)SelectedTab.Tag == -1))
+            // With no page selected (SelectedTab is null) there is nothing to share. The page Tag
+            // is unboxed as an int, so a Tag that is not an int throws.
+            if (SelectedTab != null && !((int)SelectedTab.Tag == -1))
             {
                 Panel pnlShare = null;
                 pnlShare = SelectedTab;
