@@ -95,6 +95,20 @@ namespace Tests
             Assert.Equal(new[] { 1, 15, 1 }, new[] { restored.CheckUpdateMChart, restored.PeriodValMChart, restored.UpdateTime });
             Assert.StartsWith("نمودار مقایسه‌ای فروش ماهیانه\r\n", LabelText(restored));
             w.CheckUpdateMChart = restored.CheckUpdateMChart = 0;
+
+            // the amount box switches the comparison to quantities, opens checked again, and unchecked goes back
+            using (new Dialogs(f => { Find<CheckBox>(f, "chkAmount").Checked = true; Find<Button>(f, "btnOK").PerformClick(); }))
+                Assert.True(w.DoConfigDialog());
+            Assert.Equal(new[] { "10|01. فروردین|قلم", "20|02. اردیبهشت|قلم", "8|01. فروردین|دفتر" }, ViewerRows(w));
+            using (new Dialogs(f =>
+            {
+                Assert.Equal(2, Find<TabControl>(f, "tab").SelectedIndex);
+                Assert.True(Find<CheckBox>(f, "chkAmount").Checked);
+                Find<CheckBox>(f, "chkAmount").Checked = false;
+                Find<Button>(f, "btnOK").PerformClick();
+            }))
+                Assert.True(w.DoConfigDialog());
+            Assert.Equal(new[] { "100|01. فروردین|قلم", "200|02. اردیبهشت|قلم", "40|01. فروردین|دفتر" }, ViewerRows(w));
         }
 
         static void PutGaugeRatio()

@@ -50,7 +50,11 @@ namespace ValneLix
 
 			// Tab pages are added in the same order as the LanvoVoTypes values, so the enum
 			// value is used directly as the page index. Reordering either one breaks this mapping.
-			tab.SelectedIndex = (int)_Owner.ChartContent;
+			// The amount variant has no page of its own: it shows the sale comparison page with
+			// chkAmount checked.
+			bool amount = _Owner.ChartContent == LanvoVoTypes.MerchsMonthSaleAmntComparison;
+			tab.SelectedIndex = amount ? (int)LanvoVoTypes.MerchsMonthSaleComparison : (int)_Owner.ChartContent;
+			chkAmount.Checked = amount;
 
 			cmbChartType.SelectedItem = LanlafenChartChartType.FromDevExpressViewType(ViewType.Pie);
 
@@ -136,6 +140,8 @@ namespace ValneLix
 		{
 			// This cast relies on the same rule: the page index equals the chart type value.
 			LanvoVoTypes NewType = (LanvoVoTypes)tab.SelectedIndex;
+			if (NewType == LanvoVoTypes.MerchsMonthSaleComparison && chkAmount.Checked)
+				NewType = LanvoVoTypes.MerchsMonthSaleAmntComparison;
 
 			// Setting the tab from the constructor raises this event with the owner's current
 			// type. This check stops that from triggering a reload.
@@ -271,14 +277,20 @@ namespace ValneLix
 
 		private void chkAmount_CheckedChanged(object sender, EventArgs e)
 		{
-			// Only checking the box triggers a reload, and only in the comparison view. Unchecking
-			// it does nothing.
+			// Switches only between the two sale comparison variants. For any other content the
+			// box is read later by the tab handler.
 			if (chkAmount.Checked)
 			{
 				if (_Owner.ChartContent == LanvoVoTypes.MerchsMonthSaleComparison)
 				{
+					_Owner.ChartContent = LanvoVoTypes.MerchsMonthSaleAmntComparison;
 					_Owner.DataLoadFinished();
 				}
+			}
+			else if (_Owner.ChartContent == LanvoVoTypes.MerchsMonthSaleAmntComparison)
+			{
+				_Owner.ChartContent = LanvoVoTypes.MerchsMonthSaleComparison;
+				_Owner.DataLoadFinished();
 			}
 		}
 
