@@ -185,12 +185,8 @@ namespace IranMap
                                     DataTable drillDownValuesData = new DataTable();
                                     // اجرای پرسمان مربوطه و بر گرداندن مقادیر بر اساس استان
                                     drillDownValuesDataAdapter.Fill(drillDownValuesData);
-                                    // کمترین و بیشترین مقدار شاخص
-                                    double minRatioValue = 0d, maxRatioValue = 0d;
                                     Dictionary<string, double> provincesRatioValues = new Dictionary<string,double>();
-                                    // The first non-null value seeds both min and max. Null values
-                                    // take no part in the spread or the map.
-                                    bool first = false;
+                                    // Null values take no part in the map.
                                     foreach (DataRow row in drillDownValuesData.Rows)
                                     {
                                         // ItemArray length is the table's column count, so every
@@ -202,17 +198,6 @@ namespace IranMap
                                         double RatioV = LanlafenAPI.GetDrillDownFRatioValue(RatioId, DrillDownId, row[UniqueColumnIndex].ToString(), out RatioVNull);
                                         if (!RatioVNull)
                                         {
-                                            if (!first)
-                                            {
-                                                minRatioValue = RatioV;
-                                                maxRatioValue = RatioV;
-                                                first = true;
-                                            }
-                                            else
-                                            {
-                                                if (RatioV < minRatioValue) minRatioValue = RatioV;
-                                                if (RatioV > maxRatioValue) maxRatioValue = RatioV;
-                                            }
                                             //unicode
                                             string provName = row[FRATIODRILLDOWNVALUESQUERY_FLD_ITEMNAME].ToString().GetUnicodeString();
                                             // A second row with the same province name makes Add
@@ -223,7 +208,7 @@ namespace IranMap
                                     }
                                     // The map is drawn once a province has a value; the ranges
                                     // colour it, so one value or equal values are drawn as well.
-                                    if (first)
+                                    if (provincesRatioValues.Count > 0)
                                     {
                                         Image oldImage;
                                         Image finalImage = null;
